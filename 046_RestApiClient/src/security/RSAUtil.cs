@@ -1,0 +1,168 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json;
+
+namespace RestApiClient.security
+{
+    public class KeyPairStr
+    {
+        public string publicKeyBase64;
+        [JsonIgnoreAttribute]
+        public string privateKeyBase64;
+    }
+
+    public class RSAUtil
+    {
+
+        /////////////////////////////////////    key pair ////////////////////////////////////
+
+        public static KeyPairStr genRSAKeyPairStr()
+        {
+            KeyPairStr keystr = new KeyPairStr();
+            var cp = new RSACryptoServiceProvider();
+            keystr.publicKeyBase64 = Convert.ToBase64String(cp.ExportParameters(false).Exponent);
+            keystr.privateKeyBase64 = Convert.ToBase64String(cp.ExportParameters(true).Exponent);
+            return keystr;
+        }
+
+        /////////////////////////////////////    Encrype ////////////////////////////////////
+
+        public static string RSAEncrypt(string plainText, string publicKeyBase64)
+        {
+            byte[] publicKeyByte = Convert.FromBase64String(publicKeyBase64);
+
+            int dwKeySize = 1024;
+            byte[] exponent = new byte[3];
+            byte[] modulus = new byte[dwKeySize / 8];
+
+            Array.Copy(publicKeyByte, publicKeyByte.Length - exponent.Length, exponent, 0, exponent.Length);
+            Array.Copy(publicKeyByte, publicKeyByte.Length - exponent.Length - 2 - modulus.Length, modulus, 0, modulus.Length);
+            var cp = new RSACryptoServiceProvider();
+            var rsaParameters = cp.ExportParameters(false);
+            rsaParameters.Modulus = modulus;
+            rsaParameters.Exponent = exponent;
+            cp.ImportParameters(rsaParameters);
+
+            return Convert.ToBase64String(RSAEncrypt(Encoding.UTF8.GetBytes(plainText), cp.ExportParameters(false), false));
+        }
+
+        /////////////////////////////////////    Decripte ////////////////////////////////////
+
+        public static string RSADecrypt(string encrypted, string privateKeyBase64)
+        {
+            byte[] PrivateKeyByte = Convert.FromBase64String(privateKeyBase64);
+
+            RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();
+
+            RSAParameters RSAKeyInfo = new RSAParameters();
+            using (var binr = new BinaryReader(new MemoryStream(PrivateKeyByte)))
+            {
+                ushort twobytes = 0;
+
+                twobytes = binr.ReadUInt16();
+                if (twobytes == 0x8130)
+                    binr.ReadByte();
+                else if (twobytes == 0x8230)
+                    binr.ReadInt16();
+                else throw new Exception("Unexpected value read binr.ReadUInt16()");
+
+                twobytes = binr.ReadUInt16();
+                if (twobytes != 0x0102)
+                    throw new Exception("Unexpected version");
+
+                if (binr.ReadByte() != 0x00)
+                    throw new Exception("Unexpected value read binr.ReadByte()");
+
+                RSAKeyInfo.Modulus = binr.ReadBytes(GetIntegerSize(binr));
+                RSAKeyInfo.Exponent = binr.ReadBytes(GetIntegerSize(binr));
+                RSAKeyInfo.D = binr.ReadBytes(GetIntegerSize(binr));
+                RSAKeyInfo.P = binr.ReadBytes(GetIntegerSize(binr));
+                RSAKeyInfo.Q = binr.ReadBytes(GetIntegerSize(binr));
+                RSAKeyInfo.DP = binr.ReadBytes(GetIntegerSize(binr));
+                RSAKeyInfo.DQ = binr.ReadBytes(GetIntegerSize(binr));
+                RSAKeyInfo.InverseQ = binr.ReadBytes(GetIntegerSize(binr));
+            }
+
+            rsa.ImportParameters(RSAKeyInfo);
+
+            byte[] encryptedByte = RSADecrypt(Convert.FromBase64String(encrypted), rsa.ExportParameters(true), false);
+            return Encoding.UTF8.GetString(encryptedByte);
+        }
+
+        private static int GetIntegerSize(BinaryReader binr)
+        {
+            byte bt = 0;
+            byte lowbyte = 0x00;
+            byte highbyte = 0x00;
+            int count = 0;
+            bt = binr.ReadByte();
+            if (bt != 0x02)
+                return 0;
+            bt = binr.ReadByte();
+
+            if (bt == 0x81)
+                count = binr.ReadByte();
+            else
+                if (bt == 0x82)
+            {
+                highbyte = binr.ReadByte();
+                lowbyte = binr.ReadByte();
+                byte[] modint = { lowbyte, highbyte, 0x00, 0x00 };
+                count = BitConverter.ToInt32(modint, 0);
+            }
+            else
+            {
+                count = bt;
+            }
+
+            while (binr.ReadByte() == 0x00)
+            {
+                count -= 1;
+            }
+            binr.BaseStream.Seek(-1, SeekOrigin.Current);
+            return count;
+        }
+
+        /////////////////////////////////////    기본 로직 ////////////////////////////////////
+        private static byte[] RSAEncrypt(byte[] DataToEncrypt, RSAParameters RSAKeyInfo, bool DoOAEPPadding)
+        {
+            try
+            {
+                byte[] encryptedData;
+                using (RSACryptoServiceProvider RSA = new RSACryptoServiceProvider())
+                {
+                    RSA.ImportParameters(RSAKeyInfo);
+                    encryptedData = RSA.Encrypt(DataToEncrypt, DoOAEPPadding);
+                }
+                return encryptedData;
+            }
+            catch (CryptographicException e)
+            {
+                Console.WriteLine(e.Message);
+                return null;
+            }
+        }
+
+        private static byte[] RSADecrypt(byte[] DataToDecrypt, RSAParameters RSAKeyInfo, bool DoOAEPPadding)
+        {
+            try
+            {
+                byte[] decryptedData;
+                using (RSACryptoServiceProvider RSA = new RSACryptoServiceProvider())
+                {
+                    RSA.ImportParameters(RSAKeyInfo);
+                    decryptedData = RSA.Decrypt(DataToDecrypt, DoOAEPPadding);
+                }
+                return decryptedData;
+            }
+            catch (CryptographicException e)
+            {
+                Console.WriteLine(e.ToString());
+                return null;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,17 @@
+using net.jalbevio.WinApis;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+
+namespace net.jalbevio.debugReport
+{
+    /// <summary>
+    /// Results a popup can report; NotUserInput marks a close not caused by a button.
+    /// </summary>
+    public enum InteractionPopupResult
+    {
+        Resume,
+        Button2,
+        Button3,
+        NotUserInput
+    }
+}

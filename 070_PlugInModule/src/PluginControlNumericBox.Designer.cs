@@ -1,0 +1,191 @@
+namespace PlugInModule
+{
+    partial class PluginControlNumericBox
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.pnl_Main = new System.Windows.Forms.Panel();
+            this.pnl_Text = new System.Windows.Forms.Panel();
+            this.nud_Value = new CommonComponent.SSNumericUpDown();
+            this.pnl_Plus = new System.Windows.Forms.Panel();
+            this.btn_Plus = new System.Windows.Forms.Button();
+            this.pnl_Label = new System.Windows.Forms.Panel();
+            this.lbl_Name = new System.Windows.Forms.Label();
+            this.pnl_Help = new System.Windows.Forms.Panel();
+            this.btn_Help = new System.Windows.Forms.Button();
+            this.pnl_UseOption = new System.Windows.Forms.Panel();
+            this.chk_UseOption = new CommonComponent.SSCheckBox();
+            this.pnl_Main.SuspendLayout();
+            this.pnl_Text.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nud_Value)).BeginInit();
+            this.pnl_Plus.SuspendLayout();
+            this.pnl_Label.SuspendLayout();
+            this.pnl_Help.SuspendLayout();
+            this.pnl_UseOption.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnl_Main
+            // 
+            this.pnl_Main.Controls.Add(this.pnl_Text);
+            this.pnl_Main.Controls.Add(this.pnl_Plus);
+            this.pnl_Main.Controls.Add(this.pnl_Label);
+            this.pnl_Main.Controls.Add(this.pnl_Help);
+            this.pnl_Main.Controls.Add(this.pnl_UseOption);
+            this.pnl_Main.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnl_Main.Location = new System.Drawing.Point(0, 0);
+            this.pnl_Main.Name = "pnl_Main";
+            this.pnl_Main.Size = new System.Drawing.Size(356, 28);
+            this.pnl_Main.TabIndex = 0;
+            // 
+            // pnl_Text
+            // 
+            this.pnl_Text.Controls.Add(this.nud_Value);
+            this.pnl_Text.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnl_Text.Location = new System.Drawing.Point(154, 0);
+            this.pnl_Text.Name = "pnl_Text";
+            this.pnl_Text.Padding = new System.Windows.Forms.Padding(2);
+            this.pnl_Text.Size = new System.Drawing.Size(134, 28);
+            this.pnl_Text.TabIndex = 3;
+            // 
+            // nud_Value
+            // 
+            this.nud_Value.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.nud_Value.Location = new System.Drawing.Point(2, 5);
+            this.nud_Value.Name = "nud_Value";
+            this.nud_Value.Size = new System.Drawing.Size(130, 21);
+            this.nud_Value.TabIndex = 0;
+            this.nud_Value.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // pnl_Plus
+            // 
+            this.pnl_Plus.Controls.Add(this.btn_Plus);
+            this.pnl_Plus.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnl_Plus.Location = new System.Drawing.Point(288, 0);
+            this.pnl_Plus.Name = "pnl_Plus";
+            this.pnl_Plus.Padding = new System.Windows.Forms.Padding(2);
+            this.pnl_Plus.Size = new System.Drawing.Size(34, 28);
+            this.pnl_Plus.TabIndex = 7;
+            this.pnl_Plus.Visible = false;
+            // 
+            // btn_Plus
+            // 
+            this.btn_Plus.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btn_Plus.Location = new System.Drawing.Point(2, 2);
+            this.btn_Plus.Name = "btn_Plus";
+            this.btn_Plus.Size = new System.Drawing.Size(30, 24);
+            this.btn_Plus.TabIndex = 0;
+            this.btn_Plus.Text = "+";
+            this.btn_Plus.UseVisualStyleBackColor = true;
+            this.btn_Plus.Click += new System.EventHandler(this.btn_Plus_Click);
+            // 
+            // pnl_Label
+            // 
+            this.pnl_Label.Controls.Add(this.lbl_Name);
+            this.pnl_Label.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnl_Label.Location = new System.Drawing.Point(24, 0);
+            this.pnl_Label.Name = "pnl_Label";
+            this.pnl_Label.Padding = new System.Windows.Forms.Padding(2);
+            this.pnl_Label.Size = new System.Drawing.Size(130, 28);
+            this.pnl_Label.TabIndex = 2;
+            // 
+            // lbl_Name
+            // 
+            this.lbl_Name.AutoEllipsis = true;
+            this.lbl_Name.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Name.Location = new System.Drawing.Point(2, 2);
+            this.lbl_Name.Name = "lbl_Name";
+            this.lbl_Name.Size = new System.Drawing.Size(126, 24);
+            this.lbl_Name.TabIndex = 0;
+            this.lbl_Name.Text = "label1";
+            this.lbl_Name.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // pnl_Help
+            // 
+            this.pnl_Help.Controls.Add(this.btn_Help);
+            this.pnl_Help.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnl_Help.Location = new System.Drawing.Point(322, 0);
+            this.pnl_Help.Name = "pnl_Help";
+            this.pnl_Help.Padding = new System.Windows.Forms.Padding(2);
+            this.pnl_Help.Size = new System.Drawing.Size(34, 28);
+            this.pnl_Help.TabIndex = 1;
+            this.pnl_Help.Visible = false;
+            // 
+            // btn_Help
+            // 
+            this.btn_Help.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btn_Help.Location = new System.Drawing.Point(2, 2);
+            this.btn_Help.Name = "btn_Help";
+            this.btn_Help.Size = new System.Drawing.Size(30, 24);
+            this.btn_Help.TabIndex = 0;
+            this.btn_Help.Text = "?";
+            this.btn_Help.UseVisualStyleBackColor = true;
+            this.btn_Help.Click += new System.EventHandler(this.btn_Help_Click);
+            // 
+            // pnl_UseOption
+            // 
+            this.pnl_UseOption.Controls.Add(this.chk_UseOption);
+            this.pnl_UseOption.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnl_UseOption.Location = new System.Drawing.Point(0, 0);
+            this.pnl_UseOption.Name = "pnl_UseOption";
+            this.pnl_UseOption.Padding = new System.Windows.Forms.Padding(2);
+            this.pnl_UseOption.Size = new System.Drawing.Size(24, 28);
+            this.pnl_UseOption.TabIndex = 4;
+            this.pnl_UseOption.Visible = false;
+            this.pnl_UseOption.VisibleChanged += new System.EventHandler(this.pnl_UseOption_VisibleChanged);
+            // 
+            // chk_UseOption
+            // 
+            this.chk_UseOption.CheckAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.chk_UseOption.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chk_UseOption.GroupName = null;
+            this.chk_UseOption.Location = new System.Drawing.Point(2, 2);
+            this.chk_UseOption.Name = "chk_UseOption";
+            this.chk_UseOption.OptionButton = CommonComponent.SSCheckBox.OptionButtonType.Normal;
+            this.chk_UseOption.ParentControl = null;
+            this.chk_UseOption.Size = new System.Drawing.Size(20, 24);
+            this.chk_UseOption.TabIndex = 0;
+            this.chk_UseOption.UseVisualStyleBackColor = true;
+            this.chk_UseOption.CheckedChanged += new System.EventHandler(this.chk_UseOption_CheckedChanged);
+            // 
+            // PluginControlNumericBox
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+            this.Controls.Add(this.pnl_Main);
+            this.Name = "PluginControlNumericBox";
+            this.Size = new System.Drawing.Size(356, 28);
+            this.VisibleChanged += new System.EventHandler(this.PluginControlNumericBox_VisibleChanged);
+            this.pnl_Main.ResumeLayout(false);
+            this.pnl_Text.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.nud_Value)).EndInit();
+            this.pnl_Plus.ResumeLayout(false);
+            this.pnl_Label.ResumeLayout(false);
+            this.pnl_Help.ResumeLayout(false);
+            this.pnl_UseOption.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.Panel pnl_Main;
+        private System.Windows.Forms.Panel pnl_Text;
+        private System.Windows.Forms.Panel pnl_Label;
+        private System.Windows.Forms.Label lbl_Name;
+        private System.Windows.Forms.Panel pnl_Help;
+        private System.Windows.Forms.Button btn_Help;
+        private System.Windows.Forms.Panel pnl_UseOption;
+        public CommonComponent.SSCheckBox chk_UseOption;
+        private System.Windows.Forms.Panel pnl_Plus;
+        private System.Windows.Forms.Button btn_Plus;
+        private CommonComponent.SSNumericUpDown nud_Value;
+    }
+}

@@ -1,0 +1,10 @@
+using ScenarioInfoClientService.PCScenarioService;
+namespace ScenarioInfoClientService
+{
+    //사용자 변수이 defaultValue에 사용
+    public class VariableDefaultValue
+    {
+        public int variableCode { get; set; }
+        public string defaultValue { get; set; }
+    }
+}
