@@ -47,7 +47,7 @@ namespace PAM_UpdateManager
 
         public static void RunUpdateApp(string baseFolder)
         {
-            string oldLauncherPath = "MirelorLauncher.exe";
+            string oldLauncherPath = Path.Combine(baseFolder, "MirelorLauncher.exe");
             string newLauncherFileName = "MirelorLauncherNew.exe";
             string launcherPath = baseFolder + @"\" + newLauncherFileName;
             // Quotes are stripped from the address so it stays a single quoted argument.
@@ -65,7 +65,7 @@ namespace PAM_UpdateManager
             // address and title; the old launcher starts with no arguments.
             if (File.Exists(launcherPath))
             {
-                startInfo.FileName = newLauncherFileName;
+                startInfo.FileName = launcherPath;
                 startInfo.Arguments = updateArgs;
             }
 
@@ -85,7 +85,7 @@ namespace PAM_UpdateManager
 
         private static void RunPamTray(string baseFolder)
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo("MirelorRPAUxRobotTray.exe");
+            ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(baseFolder, "MirelorRPAUxRobotTray.exe"));
             startInfo.WorkingDirectory = baseFolder;
             startInfo.CreateNoWindow = true;
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;

@@ -1,0 +1,77 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace Mirelor.Tests
+{
+    /// <summary>
+    /// One user's machine for a test: its own home (AppData, HKCU) and its own HKLM, seeded with the base keys
+    /// by the registry stand-in; runs the built programs from out/ with Mono as a user would.
+    /// </summary>
+    public sealed class Sandbox : IDisposable
+    {
+        public static readonly string Out = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out"));
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "mirelor-" + Guid.NewGuid().ToString("N"));
+        public string Home => Path.Combine(Root, "home");
+        public string AppData => Path.Combine(Home, ".config");
+
+        public Sandbox()
+        {
+            Directory.CreateDirectory(Home);
+            Run(Path.Combine(Out, "stubs", "RegistrySeed.exe"));
+        }
+
+        /// <summary>Copies the host-program stand-in to path; its runs are recorded in path + ".args".</summary>
+        public string StandIn(string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.Copy(Path.Combine(Out, "stubs", "HostStandIn.exe"), path, true);
+            return path + ".args";
+        }
+
+        public (int Code, string Output) Run(string exe, params string[] args)
+        {
+            var psi = new ProcessStartInfo("mono", Quote(exe) + " " + string.Join(" ", Array.ConvertAll(args, Quote)))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = Root,
+            };
+            psi.EnvironmentVariables["HOME"] = Home;
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = AppData;
+            psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(Root, "registry");
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var p = Process.Start(psi))
+            {
+                var err = p.StandardError.ReadToEndAsync();
+                string output = p.StandardOutput.ReadToEnd();
+                if (!p.WaitForExit(120000)) { p.Kill(); throw new TimeoutException(exe); }
+                return (p.ExitCode, output + err.Result);
+            }
+        }
+
+        /// <summary>The values file of a key in Mono's file-backed registry ("" when the key has none).</summary>
+        public string RegValues(bool machine, string key)
+        {
+            string hive = machine ? Path.Combine(Root, "registry", "LocalMachine") : Path.Combine(Home, ".mono", "registry", "CurrentUser");
+            string file = Path.Combine(hive, key.ToLowerInvariant().Replace('\\', '/'), "values.xml");
+            return File.Exists(file) ? File.ReadAllText(file) : "";
+        }
+
+        /// <summary>Waits for a program started without waiting (the runs a stand-in records) to write its file.</summary>
+        public static string WaitForFile(string path)
+        {
+            for (int i = 0; i < 100 && !File.Exists(path); i++) System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(200);
+            return File.Exists(path) ? File.ReadAllText(path) : null;
+        }
+
+        private static string Quote(string a) => "\"" + a.Replace("\"", "\\\"") + "\"";
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Root, true); } catch (IOException) { }
+        }
+    }
+}
