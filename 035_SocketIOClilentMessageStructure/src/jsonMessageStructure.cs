@@ -5,24 +5,24 @@ using System.Text;
 
 namespace SocketIOClilent.MessageStructure
 {
-    public class ArgosSocketIOCommand
+    public class MirelorSocketIOCommand
     {
         public String name { get; set; }
-        public ArgosSocketIOCommandFilter filter { get; set; }
+        public MirelorSocketIOCommandFilter filter { get; set; }
         /// <summary>
         /// Kept as a raw JToken so each command can read its own parameter shape, for example
         /// parameter["id"], without a fixed type.
         /// </summary>
-        public JToken parameter { get; set; }   // To be able to get in other formats eg. parameter["id"]
-        public ArgosSocketIOCommandResponse response { get; set; }
+        public dynamic parameter { get; set; }   // To be able to get in other formats eg. parameter["id"]
+        public MirelorSocketIOCommandResponse response { get; set; }
 
-        public ArgosSocketIOCommand ()
+        public MirelorSocketIOCommand ()
         {
             // Filter and response are created up front so ToString and callers can read their
             // fields without null checks; a JSON payload that sets them to null still replaces
             // them.
-            filter = new ArgosSocketIOCommandFilter();
-            response = new ArgosSocketIOCommandResponse();
+            filter = new MirelorSocketIOCommandFilter();
+            response = new MirelorSocketIOCommandResponse();
         }
 
 
@@ -47,7 +47,7 @@ namespace SocketIOClilent.MessageStructure
     }
 
 
-    public class ArgosSocketIOMessage
+    public class MirelorSocketIOMessage
     {
         public String message_id { get; set; }
         public String response_id { get; set; }
@@ -55,11 +55,11 @@ namespace SocketIOClilent.MessageStructure
         public String dst_channel { get; set; }
         public String type { get; set; }
 
-        public ArgosSocketIOCommand command { get; set; }
+        public MirelorSocketIOCommand command { get; set; }
 
-        public ArgosSocketIOMessage()
+        public MirelorSocketIOMessage()
         {
-            command = new ArgosSocketIOCommand();
+            command = new MirelorSocketIOCommand();
         }
 
 
@@ -77,7 +77,7 @@ namespace SocketIOClilent.MessageStructure
             stringBuilder.Append(string.Format("type : {0}\r\n", type));
             // The command dump supplies its own tab indentation and trailing line breaks, nesting
             // under this header.
-            stringBuilder.Append(string.Format("ArgosSocketIOCommand \r\n{0}", command));
+            stringBuilder.Append(string.Format("MirelorSocketIOCommand \r\n{0}", command));
 
             return stringBuilder.ToString();
         }
@@ -91,7 +91,7 @@ namespace SocketIOClilent.MessageStructure
     /// <summary>
     /// Data structure acrgos_socketio_commandting as a filter or a everall structure definition
     /// </summary>
-    public class ArgosSocketIOCommandFilter
+    public class MirelorSocketIOCommandFilter
     {
         public String title { get; set; }
         public String url { get; set; }
@@ -120,7 +120,7 @@ namespace SocketIOClilent.MessageStructure
     }
 
 
-    public class ArgosSocketIOCommandResponse
+    public class MirelorSocketIOCommandResponse
     {
         public string response_source { get; set; }
         /// <summary>
@@ -128,7 +128,7 @@ namespace SocketIOClilent.MessageStructure
         /// unset status.
         /// </summary>
         public long status { get; set; }
-        public JToken data { get; set; }
+        public object data { get; set; }
 
 
 
@@ -143,9 +143,23 @@ namespace SocketIOClilent.MessageStructure
             stringBuilder.Append(string.Format("\t\tresponse_source : {0}\r\n", response_source));
             stringBuilder.Append(string.Format("\t\tstatus : {0}\r\n", status));
             // Data is printed on one line like the command parameter, with "null" when absent.
-            stringBuilder.Append(string.Format("\t\tdata : {0}\r\n", (data == null) ? "null" : data.ToString(Formatting.None)));
+            stringBuilder.Append(string.Format("\t\tdata : {0}\r\n", (data == null) ? "null" : JToken.FromObject(data).ToString(Formatting.None)));
 
             return stringBuilder.ToString();
         }
+    }
+}
+
+namespace SocketIOClilent.MessageStructure
+{
+    /// <summary>
+    /// The command names a command message carries in command.name (compared without case).
+    /// </summary>
+    public enum MirelorSocketIOCommandName
+    {
+        Stop,
+        Add,
+        Append,
+        StopAndAdd,
     }
 }

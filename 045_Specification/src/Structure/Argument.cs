@@ -15,7 +15,10 @@ namespace Specification.Structure
             variable,
             dynamicchoices,
             mouse,
-            image
+            image,
+            Text,
+            Variable,
+            DynamicComboBox
         };
 
         /// <summary>
@@ -27,7 +30,9 @@ namespace Specification.Structure
             filewrite,
             fileread,
             password,
-            folderread
+            folderread,
+            File,
+            EditBox
         }
 
         public string name { get; set; }
