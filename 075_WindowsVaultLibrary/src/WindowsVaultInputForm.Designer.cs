@@ -23,11 +23,11 @@ namespace WindowsVaultLibrary
         {
             if (checkBox_Security.CheckState == System.Windows.Forms.CheckState.Checked)
             {
-                textBox_Value.UseSystemPasswordChar = false;
+                textBox_Value.UseSystemPasswordChar = true;
             }
             else
             {
-                textBox_Value.UseSystemPasswordChar = true;
+                textBox_Value.UseSystemPasswordChar = false;
             }
 
         }
