@@ -10,7 +10,7 @@ namespace ArgosExecuteScenarioManager
         private string encKey = "CHANGE_ME_KEY_16";
         private string cmdTypeString = null;
         private string scenarioId = null;
-        private const string K_AgentProcessName = "ArgosRPAUxRobotAgent.V3";
+        private const string K_AgentProcessName = "MirelorRPAUxRobotAgent.V3";
         private string measureTypeString = null;
 
         public ExecuteManager(string[] args)
@@ -66,7 +66,7 @@ namespace ArgosExecuteScenarioManager
             pamAgentStartInfo.RedirectStandardOutput = true;
             pamAgentStartInfo.UseShellExecute = false;
 
-            pamAgentStartInfo.FileName = K_AgentProcessName + ".exe";
+            pamAgentStartInfo.FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, K_AgentProcessName + ".exe");
             pamAgentStartInfo.Arguments = "shortcut " + scenarioId;
 
             if (!string.IsNullOrWhiteSpace(measureTypeString))

@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 
 namespace net.beltero.bsl.utils
 {
+    using WinApis = net.beltero.bsl.win32.classes.WinApis;
 	/// <summary>
 	/// Captures the desktop or a window into a GDI bitmap, copies it into a managed Bitmap, and
 	/// saves it as a scaled JPEG or with found-region rectangles drawn on.

@@ -103,7 +103,7 @@ namespace net.beltero.bsl.utils
         /// </summary>
         /// <param name="use"></param>
         /// <param name="RollingHour"></param>
-        public static void SetLog4Net(Boolean use, Boolean RollingHour = true, Boolean usePidName = true)
+        public static void SetLog4Net(Boolean use = true, Boolean RollingHour = true, Boolean usePidName = true)
         {
             useLog4Net = use;
             isRollingHour = RollingHour;

@@ -6,7 +6,6 @@ using System;
 using YamlDotNet.Serialization;
 using System.Windows.Forms;
 using System.Text;
-using SharpRaven.Data;
 
 namespace net.beltero.bsl.utils
 {

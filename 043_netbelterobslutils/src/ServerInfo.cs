@@ -99,6 +99,16 @@ namespace net.beltero.bsl.utils
         public string UpdateUrlStu { get; set; }
         public string dorrirexPpmHost { get; set; }
         /// <summary>
+        /// The package-index host under its other name; the setting is dorrirexPpmHost.
+        /// </summary>
+        public string alabsPpmHost { get { return dorrirexPpmHost; } set { dorrirexPpmHost = value; } }
+        private string _STUServiceHost;
+        public string STUServiceHost
+        {
+            get { return _STUServiceHost != null && _STUServiceHost.StartsWith("/") ? ApiHost + _STUServiceHost : _STUServiceHost; }
+            set { _STUServiceHost = value; }
+        }
+        /// <summary>
         /// OpenServerInfo fills this from the first YAML entry rather than the selected one.
         /// </summary>
         public string TessdataUrl

@@ -191,6 +191,7 @@ namespace net.beltero.bsl.utils
         public void ControlManagerService(K_ServiceControl state)
         {
             string procName = "MirelorRPAUxRobotManager";
+            if (state == K_ServiceControl.Restart) { ControlManagerService(K_ServiceControl.Stop); state = K_ServiceControl.Start; }
             try
             {
                 /*

@@ -176,5 +176,93 @@ namespace net.beltero.bsl.utils
             }
             return list.ToArray();
         }
+
+        public static string insertNewLineBeforeUpperChar(string value, int newlineCount = 1)
+        {
+            bool isLocalStr = false;
+
+            // The private tag is stripped before scanning so it never receives a line break, and
+            // re-added on every return.
+            if (value.StartsWith(Resource.TextLib.PrivateTag))
+            {
+                isLocalStr = true;
+                value = value.Substring(Resource.TextLib.PrivateTag.Length);
+            }
+
+            char[] valueChars = value.ToCharArray();
+            int newlineAdded = 0;
+            
+            bool isAllLower = true;
+
+            for (int i=0; i<valueChars.Length; i++)
+            {
+                if(Char.IsLower(valueChars[i]))
+                {
+                    isAllLower = false;
+                    break;
+                }
+            }
+
+            // No lowercase letters: only the first space becomes a line break.
+            if (isAllLower)
+            {
+                if (value.Contains(" "))
+                {
+                    int c = value.IndexOf(" ");
+                    value = value.Remove(c, 1);
+                    value = value.Insert(c, Environment.NewLine);
+                }
+
+                if (isLocalStr)
+                {
+                    value = Resource.TextLib.PrivateTag + value;
+                }
+
+                return value;
+            }
+
+            // Indexes come from the unmodified char array while value grows, so they only line up
+            // until the first insert; newlineCount caps the inserts.
+            for (int i=1; i<valueChars.Length; i++)
+            {
+                if (Char.IsUpper(valueChars[i]) || valueChars[i] == ' ')
+                {
+                    // Skips an uppercase letter followed by another uppercase, space or digit, so
+                    // acronyms stay on one line.
+                    if (Char.IsUpper(valueChars[i]) && i+ 1 < valueChars.Length && (Char.IsUpper(valueChars[i+1]) || valueChars[i+1] == ' ' || Char.IsDigit(valueChars[i+1])))
+                        continue;
+
+                    if (valueChars[i] == ' ' && i + 1 < valueChars.Length && Char.IsLower(valueChars[i + 1]))
+                        continue;
+
+                    value = value.Insert(i, Environment.NewLine);
+
+                    // After inserting the line break the original space has moved right by the
+                    // break's length, two chars on Windows.
+                    if (valueChars[i] == ' ')
+                    {
+                        value = value.Remove(i + 2, 1);
+                    }
+                    else if (valueChars[i-1] == ' ')
+                    {
+                        value = value.Remove(i - 1, 1);
+                    }
+
+                    newlineAdded++;
+
+                    if (newlineCount == newlineAdded)
+                    {
+                        break;
+                    }
+                }
+            }
+
+            if (isLocalStr)
+            {
+                value = Resource.TextLib.PrivateTag + value;
+            }
+
+            return value;
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace net.beltero.bsl.utils
             // termination. Disposing only releases the Process object, not the started taskkill.
             var taskTast = Task.Factory.StartNew(() =>
             { 
-                System.Diagnostics.ProcessStartInfo ps = new System.Diagnostics.ProcessStartInfo(System.Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\taskkill.exe");
+                System.Diagnostics.ProcessStartInfo ps = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.System), "taskkill.exe"));
                 ps.Arguments = String.Format("/PID {0} /T /F", pid);
                 ps.CreateNoWindow = true;  // 실행창
                 ps.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden; // 창숨김

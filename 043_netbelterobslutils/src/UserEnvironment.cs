@@ -494,7 +494,7 @@ namespace net.beltero.bsl.utils
         {
             get
             {
-                if (!WEBSITEMONITOR_LOG_FOLDER.Contains(":"))
+                if (!System.IO.Path.IsPathRooted(WEBSITEMONITOR_LOG_FOLDER))
                 {
                     return APP_DATA_BASE_DIR + WEBSITEMONITOR_LOG_FOLDER;
                 }
@@ -1223,6 +1223,108 @@ namespace net.beltero.bsl.utils
                 return MirelorAgentProcessName.V2;
             }
             return MirelorAgentProcessName.V1;
+        }
+
+        // Pre-rename (ARGOS) names of the agent settings above.
+        public static string ARGOS_AGENT_PROCESS_NAME
+        {
+            get { return MIRELOR_AGENT_PROCESS_NAME; }
+            set { MIRELOR_AGENT_PROCESS_NAME = value; }
+        }
+
+        public static string ARGOS_VERSION
+        {
+            get { return MIRELOR_VERSION; }
+            set { MIRELOR_VERSION = value; }
+        }
+
+        public class ArgosScenarioVersion : MirelorScenarioVersion
+        {
+        }
+
+        public static string getArgosAgentProcessName(string version)
+        {
+            return getMirelorAgentProcessName(version);
+        }
+
+        /// <summary>
+        /// Registry key (HKCU) where the PAM registration (device account, name, keys) is saved.
+        /// </summary>
+        public static string SAM_SAVE_LOCATION => "Software\\MIRELOR LABS\\UxRobotForRPA";
+
+        /// <summary>
+        /// Milliseconds the manager waits before trying again after a failed pass.
+        /// </summary>
+        public static int THREAD_SLEEP2
+        {
+            get
+            {
+                string value = Environment.GetEnvironmentVariable("RPA_THREAD_SLEEP2", EnvironmentVariableTarget.Machine);
+                if (string.IsNullOrEmpty(value))
+                {
+                    value = "60000";
+                }
+                return int.Parse(value);
+            }
+            set
+            {
+                EnvironmentSetEnvironmentVariable("RPA_THREAD_SLEEP2", value.ToString(), EnvironmentVariableTarget.Machine);
+            }
+        }
+
+        private static int SCENARIOSTUDIO_LOG_FOLDER_RefreshTime = -1;
+        private static string private_SCENARIOSTUDIO_LOG_FOLDER;
+
+        public static string SCENARIOSTUDIO_LOG_FOLDER
+        {
+            get
+            {
+                if (SCENARIOSTUDIO_LOG_FOLDER_RefreshTime != (Environment.TickCount / realoadInterval))
+                {
+                    SCENARIOSTUDIO_LOG_FOLDER_RefreshTime = ((Environment.TickCount / realoadInterval));
+
+                    // Kept in the application's user registry key, not in an environment variable.
+                    private_SCENARIOSTUDIO_LOG_FOLDER = (string)getEnvValueFromRegistry("SCENARIOSTUDIO_LOG_FOLDER", WEBSITEMONITOR_BASE_FOLDER + "Logs");
+                }
+
+                return private_SCENARIOSTUDIO_LOG_FOLDER;
+            }
+            set
+            {
+                setEnvValueToRegistry("SCENARIOSTUDIO_LOG_FOLDER", value);
+                private_SCENARIOSTUDIO_LOG_FOLDER = value;
+            }
+        }
+
+        /// <summary>
+        /// Reads from Application.UserAppDataRegistry; a failure is logged and gives the default.
+        /// </summary>
+        private static object getEnvValueFromRegistry(string optionProperty, object defaultValue)
+        {
+            try
+            {
+                return System.Windows.Forms.Application.UserAppDataRegistry.GetValue(optionProperty, defaultValue);
+            }
+            catch (Exception e)
+            {
+                Logger.Error("Get enviroment value from registry error => {0}", e.ToString());
+                return defaultValue;
+            }
+        }
+
+        private static void setEnvValueToRegistry(string optionProperty, object value)
+        {
+            if (value == null)
+                return;
+
+            try
+            {
+                System.Windows.Forms.Application.UserAppDataRegistry.SetValue(optionProperty, value);
+            }
+            catch (Exception e)
+            {
+                Logger.Error("Set enviroment value to registry error => {0}", e.ToString());
+            }
         }
 
         private static int MIRELOR_VERSION_RefreshTime = -1;

@@ -9,7 +9,7 @@ using net.beltero.bsl.collector.webclient;
 using net.beltero.bsl.utils;
 using net.beltero.bsl.collector.webclient.Argos;
 using Newtonsoft.Json;
-using RestApiClient.ManagerRequestData.ReportRequest;
+using static RestApiClient.ManagerRequestData.ReportRequest;
 
 namespace net.beltero.CollectorManager
 {

@@ -1,6 +1,6 @@
 using RestApiClient;
-using RestApiClient.ManagerRequestData;
-using RestApiClient.ManagerResponseData;
+using static RestApiClient.ManagerRequestData;
+using static RestApiClient.ManagerResponseData;
 using net.beltero.bsl.collector.webclient.Mirelor;
 using net.beltero.bsl.utils;
 using MirelorRegistry = net.beltero.bsl.utils.MirelorRegistry;

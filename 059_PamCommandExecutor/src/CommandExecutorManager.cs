@@ -125,7 +125,7 @@ namespace PamCommandExecutor
                 MirelorConfig.LoadConfig("");
 
                 Process proc = new Process();
-                proc.StartInfo.FileName = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + @"Win\MirelorRPAUxRobotTray.exe";
+                proc.StartInfo.FileName = (UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + @"Win\MirelorRPAUxRobotTray.exe").Replace('\\', System.IO.Path.DirectorySeparatorChar);
                 // Each value is quoted so that spaces, tabs or quotes in the password or names
                 // still arrive as one argument each.
                 proc.StartInfo.Arguments = String.Format("PamRegist {0} {1} {2}", QuoteArgument(accountName), QuoteArgument(passWord), QuoteArgument(pamName));                

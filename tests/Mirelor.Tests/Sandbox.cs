@@ -13,12 +13,23 @@ namespace Mirelor.Tests
         public static readonly string Out = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out"));
         public readonly string Root = Path.Combine(Path.GetTempPath(), "mirelor-" + Guid.NewGuid().ToString("N"));
         public string Home => Path.Combine(Root, "home");
+        /// <summary>Stand-in commands of Windows (sc, taskkill.exe, tasklist), first on the programs' PATH.</summary>
+        public static readonly string StubCommands = Path.GetFullPath(Path.Combine(Out, "..", "stubs", "commands"));
         public string AppData => Path.Combine(Home, ".config");
 
         public Sandbox()
         {
             Directory.CreateDirectory(Home);
             Run(Path.Combine(Out, "stubs", "RegistrySeed.exe"));
+        }
+
+        /// <summary>Copies the programs (and libraries) of out/Win into Root/Win and returns that folder.</summary>
+        public string CopyWin()
+        {
+            string win = Path.Combine(Root, "Win");
+            Directory.CreateDirectory(win);
+            foreach (string f in Directory.GetFiles(Path.Combine(Out, "Win"))) File.Copy(f, Path.Combine(win, Path.GetFileName(f)));
+            return win;
         }
 
         /// <summary>Copies the host-program stand-in to path; its runs are recorded in path + ".args".</summary>
@@ -29,7 +40,10 @@ namespace Mirelor.Tests
             return path + ".args";
         }
 
-        public (int Code, string Output) Run(string exe, params string[] args)
+        public (int Code, string Output) Run(string exe, params string[] args) => Finish(Start(exe, args), exe);
+
+        /// <summary>Starts a program without waiting for it (its output is redirected: read it or kill it).</summary>
+        public Process Start(string exe, params string[] args)
         {
             var psi = new ProcessStartInfo("mono", Quote(exe) + " " + string.Join(" ", Array.ConvertAll(args, Quote)))
             {
@@ -42,7 +56,13 @@ namespace Mirelor.Tests
             psi.EnvironmentVariables["XDG_CONFIG_HOME"] = AppData;
             psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(Root, "registry");
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (var p = Process.Start(psi))
+            psi.EnvironmentVariables["PATH"] = StubCommands + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
+            return Process.Start(psi);
+        }
+
+        private static (int Code, string Output) Finish(Process started, string exe)
+        {
+            using (var p = started)
             {
                 var err = p.StandardError.ReadToEndAsync();
                 string output = p.StandardOutput.ReadToEnd();

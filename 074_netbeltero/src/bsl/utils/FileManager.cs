@@ -326,6 +326,10 @@ namespace net.beltero.bsl.utils
 		/// <returns></returns>
 		public static bool DeleteFolderByDate(DirectoryInfo BaseUrl, DateTime ToDeleteTime, DeleteType Type, bool Recursive)
 		{
+			// WhenEmpty starts at the year level like YEAR and then also removes the date folders left empty.
+			bool whenEmpty = Type == DeleteType.WhenEmpty;
+			if (whenEmpty) Type = DeleteType.YEAR;
+
 			DirectoryInfo[] subdirInfo = BaseUrl.GetDirectories();
 
 			int delNum = 0;
@@ -396,6 +400,7 @@ namespace net.beltero.bsl.utils
 					}
 				}
 			}
+			if (whenEmpty) DeleteEmptyFolder(BaseUrl, 0, DeleteFileAttribute.CREATETIME);
 			return true;
 		}
 		
@@ -425,7 +430,8 @@ namespace net.beltero.bsl.utils
 			YEAR = 0,
 			MONTH=1,
 			DAY=2,
-			HOUR=3
+			HOUR=3,
+			WhenEmpty=4
 		};
 
 

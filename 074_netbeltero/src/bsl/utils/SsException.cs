@@ -7,7 +7,8 @@ namespace net.beltero.bsl.utils
         public enum ExceptionType
         {
             UserCancel,
-            NotExist
+            NotExist,
+            INVALID_INPUT
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-namespace net.beltero.renriza.utils
+namespace net.beltero.bsl.utils
 {
     /// <summary>
     /// All accounts are kept as one AES-encrypted JSON array under config key "ac". Every lookup

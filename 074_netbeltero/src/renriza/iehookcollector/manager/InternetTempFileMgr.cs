@@ -1,9 +1,9 @@
 using Microsoft.Win32;
-using net.beltero.renriza.utils;
+using net.beltero.bsl.utils;
 using System;
 using System.IO;
 
-namespace net.beltero.renriza.iehookcollector.manager
+namespace net.beltero.bsl.iehookcollector.manager
 {
     /// <summary>
     /// Points the current user's "Cache" shell folder at a base directory, or at numbered
@@ -222,6 +222,21 @@ namespace net.beltero.renriza.iehookcollector.manager
             }
 
             Logger.Info("DeleteSubDir, {0}", currentUserInternetCache_Shell);
+        }
+
+        /// <summary>
+        /// Thread start of the manager: removes the temp subfolders left from earlier days.
+        /// </summary>
+        public static void DelOldTempSubFolder()
+        {
+            try
+            {
+                GetConfigInstance().DeleteSubDir(DateTime.Today);
+            }
+            catch (Exception e)
+            {
+                Logger.Warning("DelOldTempSubFolder Exception : {0}", e.ToString());
+            }
         }
 
         public void DeleteSubDir()

@@ -1,0 +1,9 @@
+namespace net.beltero.bsl.utils
+{
+    public enum K_ImageType
+    {
+        UNDEFINED,
+        JPG,
+        PNG,
+    }
+}
