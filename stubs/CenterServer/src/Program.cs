@@ -88,7 +88,7 @@ namespace CenterServer
         }
     }
 
-    static class Program
+    static partial class Program
     {
         static string DataDir;
         static readonly Dictionary<string, Token> AccessTokens = new Dictionary<string, Token>();
