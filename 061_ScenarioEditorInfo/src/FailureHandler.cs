@@ -9,7 +9,7 @@ namespace ScenarioEditorInfo
         public bool actionResumeOrGoto { get; set; }
         public int actionResumeOrGotoType { get; set; }
 
-        public int resumePostion { get; set; }
+        public int resumePosition { get; set; }
         public int goToStepNum { get; set; }
         public int goToItemNum { get; set; }
 

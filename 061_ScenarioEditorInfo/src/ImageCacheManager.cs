@@ -27,6 +27,8 @@ namespace ScenarioEditorInfo
                 imageCacheData.TryAdd(path, imageData);
                 FixedCacheSize();
             }
+            if (imageData == null)
+                return null;
 
             using (var memStream = new MemoryStream(imageData.GetData()))
             {

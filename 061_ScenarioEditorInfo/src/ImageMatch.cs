@@ -75,6 +75,13 @@ namespace ScenarioEditorInfo
         public string pathToSave { get; set; }
         public string googleVisionApiKeyFilePath { get; set; }
         public string imageIndexScanDirection { get; set; }
+        public bool isDTI { get; set; }
+        public bool isDPIRequired { get; set; }
+        public bool isNewVerifyVersion { get; set; }
+        public bool isNewOcrVersion { get; set; }
+        public bool isUseWindowOCR { get; set; }
+        public int uixRobotOcrModelUpdate { get; set; }
+        public string uixRobotOcrModelPath { get; set; }
         public enum K_CaptchaEngine
         {
             Supreme_Court_Module,

@@ -113,7 +113,7 @@ namespace ScenarioEditorInfo
         {
             string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productName = Application.ProductName;
-            string dir = $@"{appData}\{productName}\{imgFolderPath}\{fileName}";
+            string dir = $@"{appData}\{productName}\{imgFolderPath}\{fileName}{(fileName.EndsWith(".png") ? "" : ".png")}";
 
             // 이미 파일이 있는경우, 체크섬을 비교한다.
             if (!String.IsNullOrEmpty(checkSum) && IsImageFileExist(dir))
@@ -145,7 +145,7 @@ namespace ScenarioEditorInfo
             LoadImage(fileName);
             string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productName = Application.ProductName;
-            string path = $@"{appData}\{productName}\{imgFolderPath}\{fileName}";
+            string path = $@"{appData}\{productName}\{imgFolderPath}\{fileName}{(fileName.EndsWith(".png") ? "" : ".png")}";
             
             Logger.Info("Image File Path !! :{0}", path);
             
@@ -193,7 +193,7 @@ namespace ScenarioEditorInfo
             }
             string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productName = Application.ProductName;
-            string dir = $@"{appData}\{productName}\{imgFolderPath}\{filePath}";
+            string dir = $@"{appData}\{productName}\{imgFolderPath}\{filePath}{(filePath.EndsWith(".png") ? "" : ".png")}";
 
 			if (MirelorRegistry.IsTestMode || GlobalVariables.bOfflineMode)
 			{

@@ -9,7 +9,7 @@ namespace ScenarioEditorInfo
         /// Returns the first StringValue text, or the member name when the member has no attribute;
         /// null input returns null.
         /// </summary>
-        public static string GetStringValue(Enum value)
+        public static string GetStringValue(this Enum value)
         {
             if (value == null)
                 return null;
