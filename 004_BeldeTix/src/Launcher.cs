@@ -993,7 +993,7 @@ namespace BeldeTix
                     Guid uuid = Guid.NewGuid();
                     Options.clientId = uuid.ToString();
 
-                    PerfReporting.sendPerfReportingAsync(Options.apiHost, "PC STU", "Start");
+                    RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "PC STU", "Start", 0, "");
 
                     SelsaLix.Program.startForm(false, this, new string[] { "--ByLIcensed", version + ":" + Resources.VERSION_PAM , botFilePath});
                     SelsaLix.Program.pcForm.FormClosed += pcForm_FormClosed;
@@ -1011,7 +1011,7 @@ namespace BeldeTix
 
                 Options.clientId = Guid.NewGuid().ToString();
                 
-                PerfReporting.sendPerfReportingAsync(Options.apiHost, "PC STU", "Start");
+                RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "PC STU", "Start", 0, "");
                 
                 SelsaLix.Program.startForm(false, this, new string[] { "--ByLauncher", LUI_PATH, version + ":" + Resources.VERSION_PAM , botFilePath});
                 SelsaLix.Program.pcForm.FormClosed += pcForm_FormClosed;

@@ -96,7 +96,7 @@ namespace ImageSearchNameSpase
             // 81x41 scores.
             using (var result = new Mat(
                 new OpenCvSharp.Size(baseImage.Width - searchImage.Width + 1, baseImage.Height - searchImage.Height + 1),
-                MatType.CV_32FC1, 1.0))
+                MatType.CV_32FC1, new Scalar(1.0)))
             {
                 Cv2.MatchTemplate(baseImage, searchImage, result, TemplateMatchModes.CCoeffNormed, null);
 

@@ -14,7 +14,7 @@ using Microsoft.Win32;
 
 using net.beltero.bsl.utils;
 using net.beltero.bsl.collector.webclient;
-using net.beltero.bsl.collector.webclient.Mirelor;
+using net.beltero.bsl.collector.webclient.Argos;
 
 using net.jalbevio.common;
 using net.jalbevio.WinApis;

@@ -1,4 +1,5 @@
 using System;
+using net.beltero.bsl.utils;
 
 namespace Ocr.Tesseract4
 {

@@ -517,7 +517,7 @@ namespace net.beltero.ServiceMeasure
         private Boolean GetNotPurchasedPlugin(List<string> pluginListString, out List<CheckPurchasedPluginResponseData> notPurchaseList)
         {
             notPurchaseList = new List<CheckPurchasedPluginResponseData>();
-            PerfReporting.PerfReporting.AddPerfReportingLog(ActionNameType.Initialize, PerfReporting.ActionStep.Start, "check purchase plugin-start");
+            PerfReporting.PerfReporting.AddPerfReportingLog(ActionNameType.CheckPurchasedPlugin, PerfReporting.ActionStep.Start, "check purchase plugin-start");
 
             ChiefBackendApi chiefBackendApi = new ChiefBackendApi(GetApiHost());
 
@@ -536,7 +536,7 @@ namespace net.beltero.ServiceMeasure
 
             notPurchaseList = chiefBackendApi.CheckPurchasedPlugin(clientId, pluginListString);
 
-            PerfReporting.PerfReporting.AddPerfReportingLog(ActionNameType.Initialize, PerfReporting.ActionStep.End, "check purchase plugin-end");
+            PerfReporting.PerfReporting.AddPerfReportingLog(ActionNameType.CheckPurchasedPlugin, PerfReporting.ActionStep.End, "check purchase plugin-end");
             
             return true;
         }

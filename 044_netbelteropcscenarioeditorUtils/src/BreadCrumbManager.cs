@@ -48,7 +48,7 @@ namespace net.beltero.pc.scenarioeditorUtils
                 if (breadCrumbs[i].stepIndex == stepIndex )
                 {
                     //remove
-                    int removeCount = (breadCrumbs.Count -1 )-(i+1);
+                    int removeCount = breadCrumbs.Count-(i+1);
                     if (removeCount >0)
                     {
                         breadCrumbs.RemoveRange(i + 1, removeCount);

@@ -1,5 +1,4 @@
 using CommonComponent;
-using net.beltero.pc.scenarioeditorDesigner.View.GridPickImage;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;

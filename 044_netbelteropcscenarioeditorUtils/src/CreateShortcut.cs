@@ -29,7 +29,7 @@ namespace net.beltero.pc.scenarioeditorUtils
             // The machine-level variable is concatenated directly, so it must end with a path
             // separator for the exe path to resolve.
             csCodeString.AppendLine("             string envPath = Environment.GetEnvironmentVariable(\"RPA_WEBSITEMONITOR_BASE_FOLDER\", EnvironmentVariableTarget.Machine); ");
-            csCodeString.AppendLine("             string v3Path = envPath + @\"Win\\ArgosRPAUxRobotAgent.V3.exe\"; ");
+            csCodeString.AppendLine("             string v3Path = envPath + @\"Win\\MirelorRPAUxRobotAgent.V3.exe\"; ");
             csCodeString.AppendLine("             if(!File.Exists(v3Path)) {MessageBox.Show(\"Please install the PAM\"); return;}");
             csCodeString.AppendLine("             FileInfo v3File = new FileInfo(v3Path); ");
             csCodeString.AppendLine("             Process v3Starter = new Process();");

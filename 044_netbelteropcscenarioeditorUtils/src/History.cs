@@ -68,9 +68,9 @@ namespace net.beltero.pc.scenarioeditorUtils
 
             if (history.Count > 0)
             {
-                // When the last entry is a Current snapshot, the entry at the front is dropped so
-                // the new state replaces it.
-                if (history[history.Count - 1].name == HistoryType.Current.ToString())
+                // When the newest entry is a Current snapshot, it is dropped so the new state
+                // replaces it.
+                if (history[0].name == HistoryType.Current.ToString())
                 {
                     history.RemoveAt(0);
                 }

@@ -1,4 +1,3 @@
-using net.beltero.pc.scenarioeditorDesigner.Models.Action;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -6,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
-using Resource = net.beltero.pc.scenarioeditorResource.Properties.Resources;
 
 namespace net.beltero.pc.scenarioeditorUtils
 {

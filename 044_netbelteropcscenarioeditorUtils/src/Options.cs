@@ -161,7 +161,7 @@ namespace net.beltero.pc.scenarioeditorUtils
         /// <summary>
         /// dorriRex Ppm host name
         /// </summary>
-        public static string dorrirexPpmHost = "";
+        public static string alabsPpmHost = "";
 
         /// <summary>
         /// oauth host name
@@ -783,6 +783,13 @@ namespace net.beltero.pc.scenarioeditorUtils
         {
             setOptionValueToRegistry("icon listbox hide width", width);
             iconListBoxHideWidth = width;
+        }
+
+        public static void registerAccessToken(String token)
+        {
+            if (String.IsNullOrEmpty(token)) return;
+            setOptionValueToRegistry("access token", token);
+            accessToken = token;
         }
 
         public static void registerSendPerformanceLog(bool  b)

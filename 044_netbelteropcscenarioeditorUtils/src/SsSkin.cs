@@ -12,6 +12,7 @@ using Telerik.WinControls.UI;
 using CommonComponent;
 namespace net.beltero.pc.scenarioeditorUtils
 {
+    using WinApis = net.beltero.bsl.win32.classes.WinApis;
     public static class SsSkin
     {
         /// <summary>
@@ -26,7 +27,11 @@ namespace net.beltero.pc.scenarioeditorUtils
 			Normal9f,
             Small,
             Normal12f,
-            Normal11f
+            Normal11f,
+            normalFont,
+            TitleLabel,
+            TitleLabel2,
+            Button
         }
         public static Color topMenuColor = Color.FromArgb(206, 206, 206);
         public static Color panelBackColor = Color.FromArgb(240, 240, 240);

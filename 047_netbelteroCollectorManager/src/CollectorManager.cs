@@ -1,5 +1,5 @@
 using net.beltero.bsl.collector.webclient;
-using net.beltero.bsl.collector.webclient.Mirelor;
+using net.beltero.bsl.collector.webclient.Argos;
 using net.beltero.bsl.utils;
 using Newtonsoft.Json;
 using System;

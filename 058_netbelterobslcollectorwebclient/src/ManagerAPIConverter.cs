@@ -1,9 +1,10 @@
 using RestApiClient;
 using static RestApiClient.ManagerRequestData;
 using static RestApiClient.ManagerResponseData;
-using net.beltero.bsl.collector.webclient.Mirelor;
+using net.beltero.bsl.collector.webclient.Argos;
 using net.beltero.bsl.utils;
 using MirelorRegistry = net.beltero.bsl.utils.MirelorRegistry;
+using bundle_info = AppScenarioInfoClientService.ScenarioEditorService.bundle_info;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -288,10 +289,8 @@ namespace net.beltero.bsl.collector.webclient
                     if (ex.Message.Contains("invalid_token"))
                     {
                         Logger.Info("GetScenario Exception To Retry....");
-                        // A fresh token is requested only when deviceAccount is blank.
-                        // GetOauthToken returns at once in that case, so the retry then runs with
-                        // the same state.
-                        if (string.IsNullOrWhiteSpace(ReadScheduleInfo()))
+                        // A fresh token is requested when a deviceAccount is stored.
+                        if (!string.IsNullOrWhiteSpace(ReadScheduleInfo()))
                             GetOauthToken();
                         return GetScenario(qmsClient, sitecode, macAddress, timestamp_version, timestampVersionSpecified, false);
                     }
@@ -465,15 +464,11 @@ namespace net.beltero.bsl.collector.webclient
         {
             try
             {
-                // The account comes from "tokenID" here, unlike the other methods, which read
-                // "deviceAccount".
-                var deviceAccount = (string)MirelorRegistry.ReadMirelorReg("tokenID", "", "Software\\MIRELOR LABS\\UxRobotForRPA");
+                var deviceAccount = (string)MirelorRegistry.ReadMirelorReg("deviceAccount", "", "Software\\MIRELOR LABS\\UxRobotForRPA");
 
                 if (string.IsNullOrWhiteSpace(pamId))
                     pamId = PamKeyManager.GetPamKey;
-                // When deviceAccount is blank, GetOauthToken returns without doing anything, so
-                // this step has no effect in that case.
-                if (string.IsNullOrWhiteSpace(ReadScheduleInfo()))
+                if (!string.IsNullOrWhiteSpace(ReadScheduleInfo()))
                     GetOauthToken();
 
                 var authKey = ManagerApi.GetInstance.GetOauthToken(deviceAccount, pamId, false, false);

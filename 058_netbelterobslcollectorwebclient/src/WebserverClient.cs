@@ -1,4 +1,3 @@
-using net.beltero.bsl.collector.utils;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,6 +19,20 @@ namespace net.beltero.bsl.collector.webclient
         public int CommandType;
         public int intValue;          // it is value by itself, or index to strValStr
         public string strValue;
+        /// <summary>
+        /// Bits of CommandType (128 and 512 are the collector manager's own kill-self and measure-complete commands).
+        /// </summary>
+        public enum COMMAND_TYPE
+        {
+            IE_ALIVE = 1,
+            DELETE_TEMP = 2,
+            RESERVED = 4,
+            SLEEP = 8,
+            SET_ALIVE = 16,
+            KILLED_PROCESS_AND_START = 32,
+            DELETE_OLD_LOG = 64,
+            START_MEASURE_SITE = 256
+        }
         public CommandItem() { }
         /// <summary>
         /// Serializes every public field with Newtonsoft.Json, for logging.

@@ -17,7 +17,10 @@ namespace CommonComponent
         public enum OptionButtonType
         {
             Check = 0,
-            Radio
+            Radio,
+            // Names the callers use: plain check box or radio.
+            None = Check, Normal = Check, none = Check, check = Check,
+            Exclusive = Radio, exclusive = Radio, radio = Radio
         }
 
         #region Properties

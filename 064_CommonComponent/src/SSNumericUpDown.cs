@@ -12,7 +12,8 @@ namespace CommonComponent
 
         private void SSComboBox_MouseWheel(object sender, MouseEventArgs e)
         {
-            ((HandledMouseEventArgs)e).Handled = true;
+            // Mono raises a plain MouseEventArgs for the wheel.
+            if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
         }
     }
 }

@@ -98,6 +98,7 @@ namespace CommonComponent
 
         public SSTextBox()
         {
+            InitializeComponent();
             AllowDrop = true;
             DragEnter += new System.Windows.Forms.DragEventHandler(SSTextBox_DragEnter);
             DragDrop += new System.Windows.Forms.DragEventHandler(SSTextBox_DragDrop);

@@ -270,7 +270,7 @@ namespace PlugInModule
       {
         int num = 0;
         int count = ((JArray) result).Count;
-        PerfReporting.sendPerfReportingAsync(Options.apiHost, "Create plugin list", "Start", 0, "");
+        RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "Create plugin list", "Start", 0, "");
         Logger.Info("plugin list create ->> create plugin list [start]");
         foreach (JToken jtoken in result)
         {
@@ -374,7 +374,7 @@ namespace PlugInModule
             }
           }
         }
-        PerfReporting.sendPerfReportingAsync(Options.apiHost, "Create plugin list", "End", 0, "");
+        RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "Create plugin list", "End", 0, "");
         Logger.Info("plugin list create ->> create plugin list [end]");
       }
       PluginManager.StatusCallback statusCallback = this.statusCallback;
@@ -816,7 +816,7 @@ namespace PlugInModule
       if (!string.IsNullOrEmpty(Options.apiHost))
       {
         JArray plugins = new JArray();
-        PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get plugin list from chief", "Start", 0, "");
+        RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get plugin list from chief", "Start", 0, "");
         Logger.Info("=========================================================  getPluginsAsync from chief start");
         try
         {
@@ -829,7 +829,7 @@ namespace PlugInModule
             foreach (JToken token in (JArray) pi)
               plugins.Add(token);
           }
-          PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get plugin list from chief", "End", 0, "");
+          RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get plugin list from chief", "End", 0, "");
           Logger.Info("=========================================================  getPluginsAsync from chief end");
         }
         catch (Exception ex)
@@ -848,14 +848,14 @@ namespace PlugInModule
             foreach (JToken token in (JArray) pi)
               plugins.Add(token);
           }
-          PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get plugin list from chief", "End", 0, "");
+          RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get plugin list from chief", "End", 0, "");
           Logger.Info("=========================================================  getMarketPluginsAsync from chief end");
         }
         catch (Exception ex)
         {
           Logger.Info("=========================================================  getMarketPluginsAsync from chief Error => {0}", (object) ex.ToString());
         }
-        PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get private plugin list from chief", "Start", 0, "");
+        RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get private plugin list from chief", "Start", 0, "");
         Logger.Info("=========================================================  getPrivatePluginRepositoryAsync from chief start");
         try
         {
@@ -909,7 +909,7 @@ namespace PlugInModule
               }
             }
           }
-          PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get private plugin list from chief", "End", 0, "");
+          RestRequestClient.PerfReporting.sendPerfReportingAsync(Options.apiHost, "Get private plugin list from chief", "End", 0, "");
           Logger.Info("=========================================================  getPrivatePluginRepositoryAsync from chief end");
         }
         catch (Exception ex)

@@ -164,8 +164,8 @@ namespace RestRequestClient
 
             if(requestBody != null)
             {
-                // The JSON body is added before the form parameters and files; RestSharp builds
-                // the body from all of them when the request is sent.
+                // The JSON body is added before the form parameters and files; with a JSON body
+                // RestSharp sends no form parameters, so they then go in the query string.
                 request.AddJsonBody(requestBody);
             }
 
@@ -175,7 +175,7 @@ namespace RestRequestClient
                 {
                     // GetOrPost puts these in the form body for a POST, unlike the URL query
                     // string used for GET.
-                    request.AddParameter(key, paramDic[key], ParameterType.GetOrPost);
+                    request.AddParameter(key, paramDic[key], requestBody != null ? ParameterType.QueryString : ParameterType.GetOrPost);
                 }
             }
 

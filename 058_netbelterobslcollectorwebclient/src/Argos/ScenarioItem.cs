@@ -1,5 +1,6 @@
 namespace net.beltero.bsl.collector.webclient.Argos {
     using System.Xml.Serialization;
+    using AppScenarioInfoClientService.ScenarioEditorService;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]

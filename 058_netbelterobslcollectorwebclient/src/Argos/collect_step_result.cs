@@ -1,6 +1,7 @@
 namespace net.beltero.bsl.collector.webclient.Argos
 {
     using System.Xml.Serialization;
+    using AppScenarioInfoClientService.ScenarioEditorService;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]

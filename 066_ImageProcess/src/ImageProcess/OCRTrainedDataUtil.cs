@@ -19,7 +19,7 @@ namespace ImageProcess
         string envName = "Tesseract_Trained_data_path";
 
         /* https://github.com/tesseract-ocr/tessdata_fast   위 url에서 다운로드 받음 */
-        public string tesseractPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\tesseract trained data";
+        public string tesseractPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\tesseract trained data";
 
         public string tesserdateFileURL = "";
 

@@ -18,7 +18,7 @@ namespace ImageProcess
         public OCROptionProperties option;
 
         private string envName = "Tesseract_Trained_data_path";
-        private string tessDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\tesseract trained data";
+        private string tessDataPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\tesseract trained data";
         private string lang = "eng";
 
         private Tesseract.TesseractEngine tesseractBaseAPI = null;

@@ -113,6 +113,10 @@ namespace CenterServer
         static void Main(string[] args)
         {
             DataDir = Path.GetFullPath(args.Length > 1 ? args[1] : "center-data");
+            AddEasyOcrRoutes();
+            AddAppScenarioEditorService();
+            AddReports();
+            AddQmsServices();
             Directory.CreateDirectory(DataDir);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
@@ -144,6 +148,7 @@ namespace CenterServer
                 status = 500;
                 answer = new { status, error = "server_error", message = e.Message };
             }
+            if (answer is RawAnswer raw) { raw.Write(context); return; }
             Console.WriteLine("{0} {1} -> {2}", context.Request.HttpMethod, context.Request.Url.AbsolutePath, status);
             var bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer));
             context.Response.StatusCode = status;

@@ -25,7 +25,15 @@ namespace Telerik.WinControls
         public RoundRectShape(int radius) { Radius = radius; }
         public int Radius { get; set; }
     }
-    public class RadToolTip : ToolTip { }
+    public class RadToolTip : ToolTip
+    {
+        /// <summary>Shows the text at the screen point (x, y), over the active window of this process.</summary>
+        public void Show(string text, int x, int y)
+        {
+            Form f = Form.ActiveForm;
+            if (f != null) Show(text, f, f.PointToClient(new Point(x, y)));
+        }
+    }
     public class RadThemeManager : System.ComponentModel.Component { }
 
     public class ToolTipTextNeededEventArgs : EventArgs { public string ToolTipText { get; set; } }

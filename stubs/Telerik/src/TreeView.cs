@@ -104,6 +104,33 @@ namespace Telerik.WinControls.UI
         public new event RadTreeViewEventHandler NodeMouseDoubleClick;
         public new event RadTreeViewEventHandler NodeMouseHover;
         public event RadTreeViewEventHandler NodeMouseLeave;
+        /// <summary>In-place editing of a node's value (the TreeView's label edit), with the editor events around it.</summary>
+        public bool AllowEdit { get { return LabelEdit; } set { LabelEdit = value; } }
+        public event EventHandler<TreeNodeEditorRequiredEventArgs> EditorRequired;
+        public event EventHandler<TreeNodeEditingEventArgs> Editing;
+        public event EventHandler<TreeNodeEditorInitializedEventArgs> EditorInitialized;
+        public event EventHandler<TreeNodeValueChangingEventArgs> ValueChanging;
+
+        protected override void OnBeforeLabelEdit(NodeLabelEditEventArgs e)
+        {
+            base.OnBeforeLabelEdit(e);
+            var node = (RadTreeNode)e.Node;
+            EditorRequired?.Invoke(this, new TreeNodeEditorRequiredEventArgs { Node = node, EditorType = typeof(TreeViewTextBoxEditor) });
+            var editing = new TreeNodeEditingEventArgs { Node = node };
+            Editing?.Invoke(this, editing);
+            e.CancelEdit |= editing.Cancel;
+            if (!e.CancelEdit) EditorInitialized?.Invoke(this, new TreeNodeEditorInitializedEventArgs { Editor = new TreeViewTextBoxEditor { Value = node.Text } });
+        }
+        protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)
+        {
+            base.OnAfterLabelEdit(e);
+            if (e.CancelEdit || e.Label == null) return;
+            var node = (RadTreeNode)e.Node;
+            var changing = new TreeNodeValueChangingEventArgs { OldValue = node.Value, NewValue = e.Label };
+            ValueChanging?.Invoke(this, changing);
+            if (changing.Cancel) { e.CancelEdit = true; return; }
+            node.Value = changing.NewValue;
+        }
 
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {

@@ -1,4 +1,4 @@
-namespace net.beltero.renriza.collector.webclient.Argos {
+namespace net.beltero.bsl.collector.webclient.Argos {
     using System.Xml.Serialization;
     
     /// <remarks/>

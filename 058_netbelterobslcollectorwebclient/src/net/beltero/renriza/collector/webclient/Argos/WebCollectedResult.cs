@@ -1,4 +1,4 @@
-namespace net.beltero.renriza.collector.webclient.Argos {
+namespace net.beltero.bsl.collector.webclient.Argos {
     using System.Xml.Serialization;
     
     
@@ -88,7 +88,7 @@ namespace net.beltero.renriza.collector.webclient.Argos {
         }
         public void InitV3(CollectSiteWithTransactionV2 siteInfo)
         {
-            result_base_key _base = new result_base_key(siteInfo.site.site_code, siteInfo.equip_code, (int)siteInfo.input_time);
+            result_base_key _base = new result_base_key(siteInfo.site.site_code, siteInfo.equip_code, (System.DateTime)siteInfo.input_time);
             mainResult = new collect_main_result(_base);
             errors = new CollectErrors();
             subResults = new content_result_ws[0];
