@@ -363,9 +363,9 @@ namespace PamStatusReporting
 
     class PAM_ProcessName
     {
-        public const string ManagerProcessName = "ArgosRPAUxRobotManager";
-        public const string AgentProcessName = "ArgosRPAUxRobotAgent.V3";
-        public const string TrayProcessName = "ArgosRPAUxRobotTray";
+        public const string ManagerProcessName = "MirelorRPAUxRobotManager";
+        public const string AgentProcessName = "MirelorRPAUxRobotAgent.V3";
+        public const string TrayProcessName = "MirelorRPAUxRobotTray";
     }
 
     public class RunStatus

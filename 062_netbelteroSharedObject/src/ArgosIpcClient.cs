@@ -28,6 +28,7 @@ namespace net.beltero.SharedObject
 
             try
             {
+                if (channel == null) // the server's own process must not register it: Mono then hangs on the first call
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(BrowserEventRecord)
                     , "ipc://ArgosBrowserEventPort/BrowserEventValue");
             }
