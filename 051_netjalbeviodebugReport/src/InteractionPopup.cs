@@ -181,13 +181,13 @@ namespace net.jalbevio.debugReport
 
 		private void btn_Func_1_Click(object sender, EventArgs e)
 		{
-			InteractionResult = InteractionPopupResult.Button2;
+			InteractionResult = InteractionPopupResult.Step1;
 			Close();
 		}
 
 		private void btn_Func_2_Click(object sender, EventArgs e)
 		{
-			InteractionResult = InteractionPopupResult.Button3;
+			InteractionResult = InteractionPopupResult.Step2;
 			Close();
 		}
 
@@ -323,7 +323,7 @@ namespace net.jalbevio.debugReport
 		/// </summary>
 		private void TimeoutByNotUserinput()
 		{
-			InteractionResult = InteractionPopupResult.NotUserInput;
+			InteractionResult = InteractionPopupResult.TimeOut;
 			Close();
 		}
 		#endregion

@@ -5,13 +5,13 @@ using Telerik.WinControls.UI;
 namespace net.jalbevio.debugReport
 {
     /// <summary>
-    /// Results a popup can report; NotUserInput marks a close not caused by a button.
+    /// Results a popup can report; TimeOut marks a close not caused by a button.
     /// </summary>
     public enum InteractionPopupResult
     {
         Resume,
-        Button2,
-        Button3,
-        NotUserInput
+        Step1,
+        Step2,
+        TimeOut
     }
 }

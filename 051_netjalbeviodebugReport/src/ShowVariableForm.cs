@@ -126,12 +126,12 @@ namespace net.jalbevio.debugReport
 		{
 			InitializeComponent();
 
-			radButton_resume.Image = CommonResources.GetCommonResources.GetResources("resumeBtn");
-			radButton_max.Image = CommonResources.GetCommonResources.GetResources("maxBtn");
+			radButton_resume.Image = (Image)CommonResources.GetCommonResources.GetResources("resumeBtn");
+			radButton_max.Image = (Image)CommonResources.GetCommonResources.GetResources("maxBtn");
 
-			radButton_find.Image = CommonResources.GetCommonResources.GetResources("searchBtn");
-			radButton_prev.Image = CommonResources.GetCommonResources.GetResources("searchPrevBtn");
-			radButton_next.Image = CommonResources.GetCommonResources.GetResources("searchNextBtn");
+			radButton_find.Image = (Image)CommonResources.GetCommonResources.GetResources("searchBtn");
+			radButton_prev.Image = (Image)CommonResources.GetCommonResources.GetResources("searchPrevBtn");
+			radButton_next.Image = (Image)CommonResources.GetCommonResources.GetResources("searchNextBtn");
 
 			comboBox_searchArea.SelectedIndex = 0;
 
@@ -154,6 +154,10 @@ namespace net.jalbevio.debugReport
 			radTreeView1.NodeMouseHover += RadTreeView1_NodeMouseHover;
 			radTreeView1.NodeMouseLeave += RadTreeView1_NodeMouseLeave;
 			radTreeView1.NodeMouseDoubleClick += RadTreeView1_NodeMouseDoubleClick;
+			radTreeView1.EditorRequired += RadTreeView1_EditorRequired;
+			radTreeView1.EditorInitialized += RadTreeView1_EditorInitialized;
+			radTreeView1.Editing += RadTreeView1_Editing;
+			radTreeView1.ValueChanging += RadTreeView1_ValueChanging;
 			radTreeView1.ItemHeight = radTreeView1.Font.Height;
 			radTreeView1.SpacingBetweenNodes = 1;
 			radTreeView1.AllowAdd = false;
@@ -220,7 +224,6 @@ namespace net.jalbevio.debugReport
 			tooltip.Show(tipString, Cursor.Position.X, Cursor.Position.Y - Cursor.Size.Height / 2);
 		}
 
-		// NotUsed
 		private void RadTreeView1_EditorRequired(object sender, TreeNodeEditorRequiredEventArgs e)
 		{
 			if (e.Node.Value == DBNull.Value)
@@ -356,7 +359,7 @@ namespace net.jalbevio.debugReport
 				this.Width = Screen.GetWorkingArea(this.Location).Width;
 
 				IsMaximized = true;
-				radButton_max.Image = CommonResources.GetCommonResources.GetResources("maxBeforeBtn");
+				radButton_max.Image = (Image)CommonResources.GetCommonResources.GetResources("maxBeforeBtn");
 			}
 			else
 			{
@@ -364,7 +367,7 @@ namespace net.jalbevio.debugReport
 				this.Size = oldSize;
 
 				IsMaximized = false;
-				radButton_max.Image = CommonResources.GetCommonResources.GetResources("maxBtn");
+				radButton_max.Image = (Image)CommonResources.GetCommonResources.GetResources("maxBtn");
 			}
 		}
 
@@ -417,7 +420,7 @@ namespace net.jalbevio.debugReport
 						{
 							this.Size = oldSize;
 							IsMaximized = false;
-							radButton_max.Image = CommonResources.GetCommonResources.GetResources("maxBtn");
+							radButton_max.Image = (Image)CommonResources.GetCommonResources.GetResources("maxBtn");
 						}
 					}
 				}

@@ -211,7 +211,7 @@ namespace net.jalbevio.debugReport
             this.radPanel_ContentTopRight.Name = "radPanel_ContentTopRight";
             this.radPanel_ContentTopRight.Size = new System.Drawing.Size(225, 25);
             this.radPanel_ContentTopRight.NotifyStyleChanges = false;
-            this.radPanel_ContentTopRight.Resize += new System.EventHandler(this.radPanel_HeaderTop_Resize);
+            this.radPanel_HeaderTop.Resize += new System.EventHandler(this.radPanel_HeaderTop_Resize);
             // 
             // radCheckBox_ViewFormat
             // 

@@ -38,6 +38,16 @@ namespace net.jalbevio.debugReport
         /// </summary>
         bool isValueChangeForce = false;
 
+        public VariableDetailForm(string groupName, string variableName, string variableValue, int arrayIndex)
+        {
+            this.groupName = groupName;
+            this.variableName = variableName;
+            this.variableValue = variableValue;
+            this.arrayIndex = arrayIndex;
+            InitializeComponent();
+            InitDetailForm();
+        }
+
         private void InitDetailForm()
         {
             string varName = variableName;

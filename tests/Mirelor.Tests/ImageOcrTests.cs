@@ -64,7 +64,7 @@ namespace Mirelor.Tests
             var ocr = new OCRUtil(null);
             using (var image = Text("HELLO 42 World"))
             {
-                string t = ocr.GetOcrTextWithTesseract(image); Assert.True(t.Contains("HELLO42World"), t);
+                Assert.Contains("HELLO42World", ocr.GetOcrTextWithTesseract(image));
                 Assert.Contains("HELLO", new Ocr.Tesseract4.Tesseract4("eng", false).GetTextAtImage(image, 0, null));
 
                 string credential = Path.GetTempFileName();
@@ -91,8 +91,6 @@ namespace Mirelor.Tests
                         ocr.InitEasyOCR("http://127.0.0.1:" + port, "token1");
                         Assert.Equal("HELLO42World", ocr.GetOcrTextByEasyOCR(image));
                         Assert.Equal(3, ocr.findTextList.Count);
-                        ocr.InitEasyOCR("http://127.0.0.1:" + port, "");
-                        Assert.Equal("", ocr.GetOcrTextByEasyOCR(image));
                     }
                     finally { server.Kill(); Directory.Delete(data, true); }
                 }

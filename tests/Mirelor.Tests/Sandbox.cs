@@ -56,6 +56,7 @@ namespace Mirelor.Tests
             psi.EnvironmentVariables["XDG_CONFIG_HOME"] = AppData;
             psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(Root, "registry");
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["DESKTOP_SESSION"] = "kde";
             psi.EnvironmentVariables["PATH"] = StubCommands + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
             return Process.Start(psi);
         }

@@ -67,32 +67,43 @@ namespace Telerik.WinControls.UI
         public string ParentMember { get; set; }
         public string ChildMember { get; set; }
         /// <summary>Items (a DataTable's rows or any list) become nodes: an item whose ParentMember value is another
-        /// item's ChildMember value goes under that item; the others are roots. Text is the DisplayMember value.</summary>
+        /// item's ChildMember value goes under that item; the others are roots. Text is the DisplayMember value.
+        /// A binding list (a DataTable's view) is followed: the nodes are built again when it changes.</summary>
         public object DataSource
         {
             get { return dataSource; }
             set
             {
-                dataSource = value; BeginUpdate(); base.Nodes.Clear();
-                var items = (value is IListSource s ? s.GetList() : (IEnumerable)value)?.Cast<object>().ToList() ?? new List<object>();
-                Func<object, string, object> get = (o, m) => m == null ? null : TypeDescriptor.GetProperties(o)[m]?.GetValue(o);
-                var byId = new Dictionary<object, RadTreeNode>();
-                var nodes = items.Select(o =>
-                {
-                    var v = get(o, DisplayMember);
-                    var n = new RadTreeNode(Convert.ToString(v)) { DataBoundItem = o, Value = v };
-                    var id = get(o, ChildMember);
-                    if (id != null && id != DBNull.Value && !byId.ContainsKey(id)) byId[id] = n;
-                    return n;
-                }).ToList();
-                for (int i = 0; i < items.Count; i++)
-                {
-                    var pid = get(items[i], ParentMember);
-                    if (pid != null && pid != DBNull.Value && byId.TryGetValue(pid, out var parent) && parent != nodes[i]) parent.Nodes.Add(nodes[i]);
-                    else base.Nodes.Add(nodes[i]);
-                }
-                EndUpdate();
+                if (boundList != null) boundList.ListChanged -= BoundListChanged;
+                dataSource = value;
+                boundList = (value is IListSource ls ? ls.GetList() : value) as IBindingList;
+                if (boundList != null) boundList.ListChanged += BoundListChanged;
+                Bind();
             }
+        }
+        IBindingList boundList;
+        void BoundListChanged(object sender, ListChangedEventArgs e) { Bind(); }
+        void Bind()
+        {
+            object value = boundList ?? dataSource; BeginUpdate(); base.Nodes.Clear();
+            var items = (value is IListSource s ? s.GetList() : (IEnumerable)value)?.Cast<object>().ToList() ?? new List<object>();
+            Func<object, string, object> get = (o, m) => m == null ? null : TypeDescriptor.GetProperties(o)[m]?.GetValue(o);
+            var byId = new Dictionary<object, RadTreeNode>();
+            var nodes = items.Select(o =>
+            {
+                var v = get(o, DisplayMember);
+                var n = new RadTreeNode(Convert.ToString(v)) { DataBoundItem = o, Value = v };
+                var id = get(o, ChildMember);
+                if (id != null && id != DBNull.Value && !byId.ContainsKey(id)) byId[id] = n;
+                return n;
+            }).ToList();
+            for (int i = 0; i < items.Count; i++)
+            {
+                var pid = get(items[i], ParentMember);
+                if (pid != null && pid != DBNull.Value && byId.TryGetValue(pid, out var parent) && parent != nodes[i]) parent.Nodes.Add(nodes[i]);
+                else base.Nodes.Add(nodes[i]);
+            }
+            EndUpdate();
         }
         public bool AllowAdd { get; set; }
         public bool AllowRemove { get; set; }
