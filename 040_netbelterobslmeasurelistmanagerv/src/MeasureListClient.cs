@@ -64,7 +64,7 @@ namespace net.beltero.bsl.measurelistmanager.v3
                         {
                             channel = new IpcChannel();
                             ChannelServices.RegisterChannel(channel, false);
-                            if (ChannelServices.GetChannel("argos") is IpcServerChannel == false) // not in the server's own process: Mono then hangs on the first call
+                            if (Array.Find(RemotingConfiguration.GetRegisteredWellKnownServiceTypes(), e => e.ObjectUri == "MeasureListService") == null) // not in the server's own process: Mono then hangs on the first call
                             RemotingConfiguration.RegisterWellKnownClientType(
                                 new System.Runtime.Remoting.WellKnownClientTypeEntry(typeof(MeasureListService), serverUri));
                         }

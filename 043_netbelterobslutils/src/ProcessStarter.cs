@@ -42,9 +42,9 @@ namespace net.beltero.bsl.utils
         {
             try
             {
-                ProcessStartInfo ps = new ProcessStartInfo(path, arguments ?? "");
+                ProcessStartInfo ps = new ProcessStartInfo(path.Replace('\\', System.IO.Path.DirectorySeparatorChar), arguments ?? "");
                 ps.UseShellExecute = false;
-                if (!string.IsNullOrEmpty(workingDirectory)) ps.WorkingDirectory = workingDirectory;
+                if (!string.IsNullOrEmpty(workingDirectory)) ps.WorkingDirectory = workingDirectory.Replace('\\', System.IO.Path.DirectorySeparatorChar);
                 process = Process.Start(ps);
                 return process == null ? 0 : process.Id;
             }

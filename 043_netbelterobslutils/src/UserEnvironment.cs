@@ -64,10 +64,13 @@ namespace net.beltero.bsl.utils
 
         private static int CENTER_SERVER_INFO_RefreshTime = -1;
         private static string private_CENTER_SERVER_INFO;
+        private static bool CENTER_SERVER_INFO_Set; // a value set in code (test mode, equip config) wins over the config file
         public static string CENTER_SERVER_INFO
         {
             get
             {
+                if (CENTER_SERVER_INFO_Set)
+                    return private_CENTER_SERVER_INFO;
                 try
                 {
                     string host = GetServerInfo.PAMServiceHost;
@@ -103,6 +106,7 @@ namespace net.beltero.bsl.utils
                 EnvironmentSetEnvironmentVariable("RPA_CENTER_SERVER_INFO", value, EnvironmentVariableTarget.Machine);
 
                 private_CENTER_SERVER_INFO = value;
+                CENTER_SERVER_INFO_Set = true;
             }
 
         }

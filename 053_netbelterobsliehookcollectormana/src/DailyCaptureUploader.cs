@@ -116,8 +116,9 @@ namespace net.beltero.bsl.iehookcollector.manager
 
         public void StopUploeader()
         {
-            // Only sets the flag and interrupts the immediate-run thread; the timer keeps firing.
+            // Sets the flag, stops the timer and interrupts the immediate-run thread.
             isStop = true;
+            if (tm != null) tm.Dispose();
 
             if (threadTimer != null)
             {

@@ -298,9 +298,8 @@ namespace net.beltero.bsl.iehookcollector.manager
                             sortProcessList[startTime].Dispose();
                             sortProcessList[startTime] = null;
 
-                            // The post-increment check lets the loop kill excess + 1 processes;
-                            // with 6 running and a limit of 4 it kills the 3 oldest.
-                            if (noCount++ >= (plist.Count - g_CurrentProcessCount) ) break;
+                            // With 6 running and a limit of 4 it kills the 2 oldest.
+                            if (++noCount >= (plist.Count - g_CurrentProcessCount) ) break;
                         }
                     }
                 }
@@ -644,10 +643,11 @@ namespace net.beltero.bsl.iehookcollector.manager
         
         public void AddInfo(CollectSiteWithTransactionV2 site, int processId)
         {
+            if (siteInfo?.site?.site_code != site?.site?.site_code) retry_count = 0;
             siteInfo = site;
             pid = processId;
-            // Restarting the stopwatch on each start sets the 60 s retry window, but the retry
-            // count is never reset here and so counts across all starts.
+            // Restarting the stopwatch on each start sets the 60 s retry window; the retry count
+            // starts again when another site is started.
             sw = Stopwatch.StartNew();
         }
 

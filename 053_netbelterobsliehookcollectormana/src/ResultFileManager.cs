@@ -9,7 +9,7 @@ namespace net.beltero.bsl.iehookcollector.manager
 {
     public enum DeleteType
     {
-        Folder, File
+        Folder, File, Capture = Folder, Log = File
     }
 
     /// <summary>

@@ -28,7 +28,7 @@ namespace net.beltero.SharedObject
 
             try
             {
-                if (channel == null) // the server's own process must not register it: Mono then hangs on the first call
+                if (Array.Find(RemotingConfiguration.GetRegisteredWellKnownServiceTypes(), e => e.ObjectUri == "BrowserEventValue") == null) // not in the server's own process: Mono then hangs on the first call
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(BrowserEventRecord)
                     , "ipc://ArgosBrowserEventPort/BrowserEventValue");
             }

@@ -211,6 +211,7 @@ namespace WebSiteMonitorManager
         {
             MeasureListServer.RegServerChannel ();
             AgentManagerFacade.RegisterFacade ();
+            CommandManager.SetCallbackMeasureCompleteEvent (CollectStateManager.instance.MeasureComplete);
 
             cntsite = "1000";
 
@@ -400,7 +401,7 @@ namespace WebSiteMonitorManager
             // The config location comes from a helper process that must run first. An empty string
             // is passed when that process or its output file is missing.
             MirelorConfig.LoadConfig (GetPamSettingLocation());
-            UserEnvironment.MIRELOR_PROBE_TYPE = Properties.Settings.Default.MIRELOR_PROBE_TYPE;
+            UserEnvironment.MIRELOR_PROBE_TYPE = Properties.Settings.Default.ARGOS_PROBE_TYPE;
             // The base folder is the parent of the executable's directory. The "Win\\" helper
             // paths used later are built from it.
             UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = new System.IO.DirectoryInfo (System.AppDomain.CurrentDomain.BaseDirectory).Parent.FullName + "\\";

@@ -725,9 +725,8 @@ namespace WebSiteMonitorManager
         {
             equipState.agentTime = curDate;
             equipState.agentTimeSpecified = true;
-            // DateTime ticks are 100 ns, so 57000 ticks is 5.7 ms. Within that window the cached
-            // state is returned with only agentTime refreshed.
-            if (DateTime.Now.Ticks - equipObjectCreateTime.Ticks < 57000L)
+            // Within 57 seconds the cached state is returned with only agentTime refreshed.
+            if (DateTime.Now.Ticks - equipObjectCreateTime.Ticks < 57000L * TimeSpan.TicksPerMillisecond)
             {
                 return equipState;
             }
@@ -765,9 +764,7 @@ namespace WebSiteMonitorManager
             equipState.completed_sites = stateCount.sendResultSiteCount;
             equipState.completed_sitesSpecified = true;
 
-            // The cast to int applies to the tick difference before the division, so tick spans
-            // larger than int.MaxValue (about 214 seconds) wrap around.
-            equipState.cost_time = (int)(stateCount.endDateTime.Ticks - stateCount.startDateTime.Ticks) / 10000000;
+            equipState.cost_time = (int)((stateCount.endDateTime.Ticks - stateCount.startDateTime.Ticks) / 10000000);
             equipState.cost_timeSpecified = true;
 
             equipState.cpu_usage = SystemMonitor.GetPercentProcessTime();
@@ -813,12 +810,10 @@ namespace WebSiteMonitorManager
                 }
                 SiteCountState.addNewSiteCount(res.Length);
                 int size = int.Parse(equipState.maxSiteSize);
-                // Extra entries are cleared only from index sites up to maxSiteSize. Entries
-                // beyond maxSiteSize are left as they are.
+                // Entries beyond maxSiteSize are dropped.
                 if (res.Length > size)
                 {
-                    for (int i = equipState.sites.Value; i < size; i++)
-                        res[i] = null;
+                    Array.Resize(ref res, size);
                 }
                 writeSiteScenarioFile(res);
                 fillScenarioText(res);

@@ -1,4 +1,5 @@
 using net.beltero.bsl.utils;
+using Properties = WebSiteMonitorManager.Properties;
 using System;
 using System.Collections.Generic;
 
