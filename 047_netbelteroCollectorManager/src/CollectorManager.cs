@@ -445,12 +445,11 @@ namespace net.beltero.CollectorManager
             
 
 
+            webComponent.Clear();
             for (int k = 0 ; k < result.pageMainResult.Length ; k++)
             {
                 if (result.pageMainResult[k] != null)
                 {
-                    // This fails with a duplicate key if webComponent already holds a page from an
-                    // earlier run, since that static dictionary is never cleared here.
                     dicPageNoToMainIdx.Add(result.pageMainResult[k].page_num.Value, k);
                     webComponent.Add(result.pageMainResult[k].page_num.Value, new WebComponentInfo());
                 }

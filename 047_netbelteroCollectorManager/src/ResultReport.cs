@@ -10,6 +10,7 @@ using net.beltero.bsl.utils;
 using net.beltero.bsl.collector.webclient.Argos;
 using Newtonsoft.Json;
 using static RestApiClient.ManagerRequestData.ReportRequest;
+using FileServerService = net.beltero.bsl.collector.webclient.FileServer;
 
 namespace net.beltero.CollectorManager
 {
@@ -366,11 +367,10 @@ namespace net.beltero.CollectorManager
             var onlyFailSave = Convert.ToBoolean((int)ArgosRegistry.ReadArgosReg("bOnlyFailSave", 0, @"Software\JALBEVIO\UxRobotForRPA"));
 
             // Nothing is saved locally when captures go to the server, or when the run succeeded
-            // and only failures are kept. IS_UPLOAD_CAPTURE.Value throws if the option was never
-            // set.
+            // and only failures are kept. An option never set counts as not uploaded.
             if (((result.mainResult.collect_status == "S") && (onlyFailSave==true))
                 // 측정값이 성공이면서 실패시에만 파일 저장 기능이 켜저 있으면 파일을 저장하지 않음
-                || UserEnvironment.IS_UPLOAD_CAPTURE.Value)
+                || UserEnvironment.IS_UPLOAD_CAPTURE == true)
             {
             }
             else
@@ -885,11 +885,10 @@ namespace net.beltero.CollectorManager
                 // starting retryCount of 3.
                 Logger.Info("Result Report Failed!!!! , Retry Result Report!! // {0} / retry count : {1}", result.centerServerInfo, 4 - retryCount);
                 // Each failed attempt recurses with one fewer retry, so retryCount = 3 gives up to
-                // four sends in all. The outer call still returns false even when a recursive
-                // retry succeeds, because only the innermost call sets its own retBool. Only the
+                // four sends in all; the outcome of the retry is this call's outcome. Only the
                 // call that reaches zero writes the fail file, and only when isRetryProcess is
                 // false.
-                this.SendMeasureResult(result, retryCount: retryCount - 1, isRetryProcess: false);
+                retBool = this.SendMeasureResult(result, retryCount: retryCount - 1, isRetryProcess: false);
             }
             else
             {

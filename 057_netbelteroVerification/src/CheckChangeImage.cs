@@ -482,14 +482,13 @@ namespace net.beltero.Verification
                                 // the Similarity rule applied below.
                                 using (ImageSearchNameSpase.ImageSearchResult res = imageSearch.SearchMatchedLocationFromBaseImage(fullScreenImage, tempSearchRect, SearchImage, .5))
                                 {
-                                    temp_matchingRatio = res.matchingRatio;
-
                                     if (res == null)
                                     {
                                         result = false;
                                         Logger.Info("Verify Image Error, Check cropimage size, Search Area!!!, Image Verify Failed!!");
                                         break;
                                     }
+                                    temp_matchingRatio = res.matchingRatio;
                                     lastSimilarity = res.matchingRatio;
                                     double sub = res.matchingRatio - Similarity;
                                     // For example, with Similarity 0.9 and HighLow 1, a ratio of

@@ -117,14 +117,13 @@ namespace net.beltero.Verification
 
                                 using (ImageSearchNameSpase.ImageSearchResult res = imageSearch.SearchMatchedLocationFromBaseImage(fullScreenImage, tempSearchRect, SearchImage, .5))
                                 {
-                                    temp_matchingRatio = res.matchingRatio;
-
                                     if (res == null)
                                     {
                                         result = false;
                                         Logger.Info("Verify Image Error, Check cropimage size, Search Area!!!, Image Verify Failed!!");
                                         break;
                                     }
+                                    temp_matchingRatio = res.matchingRatio;
                                     lastSimilarity = res.matchingRatio;
                                     double sub = res.matchingRatio - Similarity;
                                     // Equality with Similarity never counts as a match, in either

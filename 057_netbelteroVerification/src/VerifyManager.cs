@@ -3,6 +3,9 @@ using System.Drawing;
 using System.Threading;
 using net.beltero.selenium.command;
 using net.beltero.bsl.utils;
+using net.beltero.bsl.data;
+using net.beltero.selenium.TransactionCommand;
+using ScenarioEditorInfo;
 
 namespace net.beltero.Verification
 {
@@ -42,12 +45,13 @@ namespace net.beltero.Verification
             K_ScreenCaptureMode kCaptureMode,
             int stepIndex,
             int itemIndex,
-            out string verifyResult,
-            out long endTime,
+            ref string verifyResult,
+            ref long endTime,
             string highLow = "High",
             string procName = "",
             string wndTitle = "",
-            string tesetrunFolder = ""
+            string tesetrunFolder = "",
+            DataSet<bool?, bool?, bool?> dataSet = null
         )
         {
 
@@ -65,6 +69,8 @@ namespace net.beltero.Verification
                 ImageCheck.ItemIndex = itemIndex;                
                 ImageCheck.StepIndex = stepIndex;
                 ImageCheck.CurrTestrunFolderName = tesetrunFolder;
+                // DTI, DPI-required and new-verify-version flags: the screen here has no scaling.
+                Logger.Info("CheckCompareImage flags : {0} {1} {2}", dataSet?.Item1, dataSet?.Item2, dataSet?.Item3);
                 
                 bFind = ImageCheck.Run(timeout, kCaptureMode, procName, wndTitle, out verifyResult, out endTime);
             }
@@ -83,7 +89,7 @@ namespace net.beltero.Verification
                     K_ScreenCaptureMode kCaptureMode, 
                     int stepIndex, 
                     int itemIndex,
-                    out string verifyResult,
+                    ref string verifyResult,
                     OcrOption ocrOption,
                     int magnificationRatio,
                     string highLow = "High",
@@ -92,8 +98,13 @@ namespace net.beltero.Verification
                     string languageHintJson = "",
                     string currTestrunFolderName = "",
                     bool isNewGoogleOcr = false,
-                    string googleCredentialPath=""
-            
+                    string googleCredentialPath="",
+                    bool isNewOcrVersion = false,
+                    bool isUseWindowOCR = false,
+                    bool uixRobotOcrModelUpdate = false,
+                    string uixRobotOcrModelPath = "",
+                    OcrLibType ocrLibType = OcrLibType.Uix_Robot,
+                    ImageServer imageServer = null
             )
         {
             bool bFind = false;
@@ -121,6 +132,8 @@ namespace net.beltero.Verification
                 textCheck.CurrTestrunFolderName = currTestrunFolderName;
                 textCheck.isNewGoogleOcr = isNewGoogleOcr;
                 textCheck.googleCredentialPath = googleCredentialPath;
+                // Windows OCR and the Uix_Robot OCR model are not on this machine; the text is read by OcrUtils' engines.
+                Logger.Info("CheckTextMatch OCR : {0} new({1}) windows({2}) model({3} {4})", ocrLibType, isNewOcrVersion, isUseWindowOCR, uixRobotOcrModelUpdate, uixRobotOcrModelPath);
                 
                 bFind = textCheck.Run(timeout, kCaptureMode, procName, wndTitle, out verifyResult);
             }
@@ -159,12 +172,13 @@ namespace net.beltero.Verification
             int stepIndex,
             int itemIndex,
             bool isWaitChange,
-            out string verifyResult,
-            out long endTime,
+            ref string verifyResult,
+            ref long endTime,
             string highLow = "High",
             string procName = "", 
             string wndTitle = "",
-            string testrunFolder = ""
+            string testrunFolder = "",
+            DataSet<bool?, bool?> dataSet = null
         )
         {
             bool bFind = false;

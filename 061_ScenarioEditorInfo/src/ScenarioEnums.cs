@@ -10,7 +10,8 @@ namespace ScenarioEditorInfo
     public enum K_VerifyBranchKind { Continue, F }
     public enum RepeatType { Count, Time }
     public enum TypeTextType { Property, SavedText, UserVariable }
-    public enum SetVariableType { Clipboard, GlobalVariable, Date, Value, Clear }
+    // The editor (013) saves a typed value as "Text": the same as Value.
+    public enum SetVariableType { Clipboard, GlobalVariable, Date, Value, Clear, Text = Value }
     public enum PluginReturnType { Variable, File, LastLineToVariable }
     public enum ImageIndexScanDirection { LeftToRightUpper, LeftToRightLower, RightToLeftUpper, RightToLeftLower, TopToBottomLeft, TopToBottomRight, BottomToTopLeft, BottomToTopRight }
     public enum OcrLibType { Uix_Robot }
