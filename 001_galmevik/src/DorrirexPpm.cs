@@ -22,12 +22,12 @@ namespace galmevik
         public delegate void StandardError(string error);
         public event StandardError ppmStandardError;
 
-        private static string MIRELOR_PBTAIL_FILE_PATH = Path.GetTempPath() + @"\mirelor-pbtail.exe";
-        private static string MIRELOR_PYTHON_ZIP_FILE_PATH = Path.GetTempPath() + @"\Python39.withPpm.zip";
+        private static string MIRELOR_PBTAIL_FILE_PATH = Path.Combine(Path.GetTempPath(), "mirelor-pbtail.exe");
+        private static string MIRELOR_PYTHON_ZIP_FILE_PATH = Path.Combine(Path.GetTempPath(), "Python39.withPpm.zip");
 
         public static string getVenvRootDir()
         {
-            string mirelorRpaVenvDir = Environment.GetEnvironmentVariable("userprofile") + @"\.mirelor-rpa.venv";
+            string mirelorRpaVenvDir = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), ".mirelor-rpa.venv");
             // File.Exists is false for a directory, so this runs on every call; CreateDirectory
             // does nothing if the folder already exists.
             if( ! File.Exists( mirelorRpaVenvDir ) )
@@ -39,17 +39,17 @@ namespace galmevik
 
         public static string getOrgPythonDir()
         {
-            return getVenvRootDir() + @"\Python39";
+            return Path.Combine(getVenvRootDir(), "Python39");
         }
 
         public static string getOrgPythonExe()
         {
-            return getOrgPythonDir() + @"\python.exe";
+            return Path.Combine(getOrgPythonDir(), "python.exe");
         }
 
         public static string getPpmExe()
         {
-            return getOrgPythonDir() + @"\Scripts\" + "dorrirex.ppm.exe";
+            return Path.Combine(getOrgPythonDir(), "Scripts", "dorrirex.ppm.exe");
         }
 
         public bool preparePython( )

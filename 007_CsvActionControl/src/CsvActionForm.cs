@@ -21,14 +21,13 @@ namespace CsvActionControl
         }
 
         /// <summary>
-        /// Builds a new action from the controls. actionType is the shown, localized item text.
-        /// Rows without a variable name are dropped; the rest follow pnl_List.Controls order,
-        /// newest row first.
+        /// Builds a new action from the controls. actionType is the fixed string "Read" or "Write".
+        /// Rows without a variable name are dropped; the rest are kept in on-screen order.
         /// </summary>
         public CsvAction getInputData()
         {
             CsvAction csvAction = new CsvAction();
-            csvAction.actionType = cbo_ReadWrite.SelectedItem.Text;
+            csvAction.actionType = (cbo_ReadWrite.SelectedItem.Text == Resource.TextLib.Read ? "Read" : "Write");
             csvAction.fileName = txt_FileName.Text;
             csvAction.groupName = txt_VariableGroupName.Text;
             List<UserStructer> userStructureList = new List<UserStructer>();
@@ -40,7 +39,7 @@ namespace CsvActionControl
                 {
                     userStructer = ((WriteCsvControl)(this.pnl_List.Controls[i])).getInputData();
                     if(userStructer != null && string.IsNullOrEmpty( userStructer.VariableName) == false)
-                        userStructureList.Add(userStructer);
+                        userStructureList.Insert(0, userStructer);
                 }
             }
             csvAction.userStructures = userStructureList.ToArray();
@@ -80,11 +79,10 @@ namespace CsvActionControl
         public void setInputData(CsvAction csvAction)
         {
             // Selecting fires cbo_ReadWrite_SelectedIndexChanged, which clears pnl_List, so rows
-            // must be rebuilt after this. A type matching no current item text leaves the
-            // selection as it was.
+            // must be rebuilt after this. Any stored type other than "Read" loads back as Write.
             foreach(RadListDataItem item in cbo_ReadWrite.Items)
             {
-                if (item.Text == csvAction.actionType)
+                if (item.Text == (csvAction.actionType == "Read" ? Resource.TextLib.Read : Resource.TextLib.Write))
                     cbo_ReadWrite.SelectedItem = item;
             }
 
@@ -96,10 +94,9 @@ namespace CsvActionControl
 
             if (csvAction.userStructures != null)
             {
-                // Reverse order: each new row lands at Controls index 0, so getInputData returns
-                // rows in the array's original order. In Read mode addNewRow returns null and no
-                // rows are made.
-                for(int i=csvAction.userStructures.Length-1; i >=0; i--)
+                // Rows are added in array order and each lands below the last, so saving and
+                // loading keep the same order. In Read mode addNewRow returns null and no rows are made.
+                for(int i=0; i < csvAction.userStructures.Length; i++)
                 {
                     var control = addNewRow();
 

@@ -104,7 +104,7 @@ namespace ExcelActionControl
                     return false; ;
                 }
             }
-            else if (loc2.Length > 3)
+            else if (loc2.Length > 2)
             {
                 return false;
             }

@@ -20,10 +20,10 @@ namespace InitializePAM
             {
                 // Deletions run in order, so if one throws, the later services, including the one
                 // named in shared settings, are not attempted.
-                svcMgr.DeleteService("ArgosRPAUxRobotManagerService");
-                svcMgr.DeleteService("ArgosRPAUxRobotWatcherService");
-                svcMgr.DeleteService("ARGOS RPA PAM+ Manager");
-                svcMgr.DeleteService("ARGOS RPA+ PAM Watcher");
+                svcMgr.DeleteService("MirelorRPAUxRobotManagerService");
+                svcMgr.DeleteService("MirelorRPAUxRobotWatcherService");
+                svcMgr.DeleteService("MIRELOR RPA PAM+ Manager");
+                svcMgr.DeleteService("MIRELOR RPA+ PAM Watcher");
 
                 // The cast assumes the resource holds a string; a different type throws and is
                 // logged as a failure.

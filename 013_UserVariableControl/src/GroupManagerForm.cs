@@ -1,5 +1,4 @@
 using net.beltero.pc.scenarioeditorUtils;
-using net.beltero.pc.scenarioeditorUtils.CoordinateLib;
 using System.Collections.Generic;
 
 namespace UserVariableControl

@@ -11,7 +11,7 @@ namespace UserVariableControl
         /// The file sits directly in the user profile folder and is shared by every caller of this
         /// class.
         /// </summary>
-        private static string initVariableFilePath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile)+ @"\InitialVariable.yaml";
+        private static string initVariableFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "InitialVariable.yaml");
         /// <summary>
         /// Entries that lack one of the four keys, or whose IsArray is not "True"/"False", are
         /// skipped silently. A YAML syntax error is not caught here and reaches the caller.

@@ -1,4 +1,3 @@
-using CommonComponent.Controls.VariableComboBoxControl;
 
 namespace UserVariableControl
 {

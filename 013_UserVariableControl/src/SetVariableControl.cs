@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using CommonComponent;
-using CommonComponent.Controls.VariableComboBoxControl;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using net.beltero.bsl.utils;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
-using net.beltero.pc.scenarioeditor;
 using CommonComponent;
 using net.beltero.pc.scenarioeditorUtils;
 using net.beltero.bsl.utils;
@@ -200,10 +199,10 @@ namespace UserVariableControl
             {
                 SetVariable gsv = new SetVariable();
                 //textvalue txt
-                if (isEncryptText)
+                if (isEncryptText && !AESUtil.IsEncryptedPhrase(this.txt_TextValue.Text))
                 {
-                    // Needs a handler on encryptText whenever the encryption box is checked. The
-                    // handler's return value is stored, not the typed text.
+                    // Needs a handler on encryptText whenever the encryption box is checked and the
+                    // text is not yet encrypted. The handler's return value is stored, not the typed text.
                     gsv.textValue = encryptText(this.txt_TextValue.Text);
                 }
                 else

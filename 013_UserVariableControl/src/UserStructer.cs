@@ -125,8 +125,8 @@ namespace UserVariableControl
         /// </summary>
         public override bool Equals(object obj)
         {
-            var o = (UserStructer)obj;
-            return this.GroupName == o.GroupName &&
+            var o = obj as UserStructer;
+            return o != null && this.GroupName == o.GroupName &&
                 this.VariableName == o.VariableName;
         }
     }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Telerik.WinControls.Themes;
 using net.beltero.pc.scenarioeditorUtils;
 using Telerik.WinControls.UI;
-using net.beltero.pc.scenarioeditor;
 using System.Linq;
 
 namespace UserVariableControl
@@ -202,13 +201,16 @@ namespace UserVariableControl
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     this.combo_groupName.Items.Clear();
-                    form.GroupAddList.ForEach(s =>
-                    {
-                        // Dictionary.Add throws if a returned group name is already a key.
-                        groupMap.Add(s, new Dictionary<string, object>());
-                    });
-                    form.GroupRemoveList.ForEach(s => {
+                    // Renames are replayed in order and take their variables along; groupMap then keeps
+                    // exactly the groups the dialog left in groupNameList.
+                    for (int i = 0; i < form.GroupEditOldList.Count; i++)
+                        RenameGroup(form.GroupEditOldList[i], form.GroupEditNewList[i]);
+                    groupMap.Keys.Where(s => !groupNameList.Contains(s)).ToList().ForEach(s => {
                         groupMap.Remove(s);
+                    });
+                    groupNameList.Where(s => !groupMap.ContainsKey(s)).ToList().ForEach(s =>
+                    {
+                        groupMap.Add(s, new Dictionary<string, object>());
                     });
                     groupNameList.ForEach(s =>
                     {
@@ -229,6 +231,18 @@ namespace UserVariableControl
                     }
                 }
             }
+        }
+
+        private void RenameGroup(string oldName, string newName)
+        {
+            if (!groupMap.ContainsKey(oldName))
+                return;
+            groupMap[newName] = groupMap[oldName];
+            groupMap.Remove(oldName);
+            variableList.FindAll(x => x.GroupName == oldName).ForEach(x => x.GroupName = newName);
+            foreach (GridViewRowInfo row in gridview_VariableList.Rows)
+                if ((string)row.Cells[0].Value == oldName)
+                    row.Cells[0].Value = newName;
         }
 
         private void InitGroupComboBox(string[] groups)

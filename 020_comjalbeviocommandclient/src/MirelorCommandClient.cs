@@ -9,6 +9,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
+using SocketIOClilent.MessageStructure;
 
 namespace com.jalbevio.command_client
 {
@@ -425,9 +426,7 @@ namespace com.jalbevio.command_client
 
                                 responseData.status = startCommand(5000, argumentsString);
 
-                                responseData.status = 500;
-
-                                responseData.data = new KeyValuePair<string, string>("result", "failure");
+                                responseData.data = new KeyValuePair<string, string>("result", responseData.status == 200 ? "success" : "failure");
                             }
                         }
 
@@ -475,7 +474,7 @@ namespace com.jalbevio.command_client
             procInfo.CreateNoWindow = true;
             procInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-            procInfo.WorkingDirectory = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + "Win\\";
+            procInfo.WorkingDirectory = (UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + "Win\\").Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
             //there is no Pam Agent file
             if (!IsExistFile(procInfo.WorkingDirectory + pamAgentFileName + ".exe"))
@@ -531,7 +530,7 @@ namespace com.jalbevio.command_client
             procInfo.CreateNoWindow = true;
             procInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-            procInfo.WorkingDirectory = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + "Win\\";
+            procInfo.WorkingDirectory = (UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + "Win\\").Replace('\\', System.IO.Path.DirectorySeparatorChar);
             
 
             //there is no Pam Agent file

@@ -23,6 +23,7 @@ using net.beltero.bsl.collector.webclient;
 using com.jalbevio.command_client;
 using net.beltero.bsl.collector.webclient.Argos;
 using Mirelor = net.beltero.bsl.collector.webclient.Argos;
+using bundle_info = AppScenarioInfoClientService.ScenarioEditorService.bundle_info;
 using com.jalbevio.rpa.utils.reporting;
 using PamStatusReporting;
 using net.jalbevio.common;
@@ -293,6 +294,7 @@ namespace WebSiteMonitorTray
 		{
             PamKeyManager.CheckOldKeyUsed();
             this.Text = "PAMTray";
+            WinApi.ListenForMessages();
 			Initialize();
 
 			Logger.Info("====== Start UxRobotTray! =====\n");
@@ -852,7 +854,7 @@ namespace WebSiteMonitorTray
 
 			string rootFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string processName = "MirelorRPAUxRobotAgent.V3";
-			string agentLogPath = string.Format(@"{0}\ARGOS Pam\{1}\Logs\", rootFolder, processName);
+			string agentLogPath = string.Format(@"{0}\MIRELOR Pam\{1}\Logs\", rootFolder, processName);
 
 			if (!Directory.Exists(agentLogPath)) 
 			{
@@ -940,7 +942,7 @@ namespace WebSiteMonitorTray
 			String folderPath = (String)MirelorRegistry.ReadMirelorReg("LogFolderPath", "");
 
 			string rootFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string mirelorRootFolder = string.Format(@"{0}\ARGOS Pam\", rootFolder);
+			string mirelorRootFolder = string.Format(@"{0}\MIRELOR Pam\", rootFolder);
 
 			if(!string.IsNullOrWhiteSpace(folderPath))
 			{
@@ -1382,7 +1384,7 @@ namespace WebSiteMonitorTray
         public bool CheckBhoAvailableStatus()
         {
             String browserType = (String)MirelorRegistry.ReadMirelorReg("BrowserType", "chrome");
-            if (!browserType.ToLower().Equals("ie"))
+            if (!browserType.ToLower().Equals("iemode"))
             {
                 return true;
             }
@@ -1688,7 +1690,7 @@ namespace WebSiteMonitorTray
 				try
 				{
 					Stopwatch watch = Stopwatch.StartNew();
-					AlabsPpm2 alabsPpm2 = new AlabsPpm2();
+					DorrirexPpm alabsPpm2 = new DorrirexPpm();
 					string[] result = alabsPpm2.prepare(UserEnvironment.GetServerInfo.alabsPpmHost);
 					if (result != null && result.Length == 2) 
 					{

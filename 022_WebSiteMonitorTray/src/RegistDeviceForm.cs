@@ -963,7 +963,7 @@ namespace WebSiteMonitorTray
             // SendMessage returns only after the receiving window has processed WM_COPYDATA, so
             // the buffer can be freed right after. The command type travels in wParam, while the
             // embedded cmdType stays 0.
-            NativeMethods.SendMessage(senderHandle, WindowMessage.WM_COPYDATA, cmdType, ref copyData);
+            net.beltero.WinApis.WinApi.SendMessage(senderHandle, WindowMessage.WM_COPYDATA, (IntPtr)cmdType, ref copyData);
             Marshal.FreeHGlobal(parameterpointer);
         }
 

@@ -59,7 +59,7 @@ namespace com.jalbevio.rpa.utils.reporting
                 { "env_user", Environment.GetEnvironmentVariables(EnvironmentVariableTarget.User) },
                 { "Base dir", AppDomain.CurrentDomain.BaseDirectory },
                 { "screen", Screen.AllScreens },
-                { "os", Environment.OSVersion },
+                { "os", Environment.OSVersion.ToString() }, // as text: Mono cannot serialise OperatingSystem
                 { "ie_setting", getIEEnv() },
                 { "charom_setting", getChromeSetting() },
                 { "registrys",  getRegistryDictList(registryPath) },

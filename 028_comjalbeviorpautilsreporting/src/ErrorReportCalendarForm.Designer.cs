@@ -34,6 +34,7 @@ namespace com.jalbevio.rpa.utils.reporting
             this.label1 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.btn_Send = new System.Windows.Forms.Button();
+            this.btn_Cancel = new System.Windows.Forms.Button();
             this.radCalendar1 = new com.jalbevio.rpa.utils.reporting.RadCalendarExtends();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -65,27 +66,40 @@ namespace com.jalbevio.rpa.utils.reporting
             // panel2
             // 
             this.panel2.Controls.Add(this.btn_Send);
+            this.panel2.Controls.Add(this.btn_Cancel);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.Location = new System.Drawing.Point(10, 344);
             this.panel2.Name = "panel2";
-            this.panel2.Padding = new System.Windows.Forms.Padding(70, 5, 70, 5);
+            this.panel2.Padding = new System.Windows.Forms.Padding(10, 5, 10, 5);
             this.panel2.Size = new System.Drawing.Size(260, 46);
             this.panel2.TabIndex = 5;
             // 
             // btn_Send
             // 
             this.btn_Send.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(105)))), ((int)(((byte)(118)))), ((int)(((byte)(246)))));
-            this.btn_Send.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btn_Send.Dock = System.Windows.Forms.DockStyle.Left;
             this.btn_Send.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btn_Send.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btn_Send.ForeColor = System.Drawing.Color.White;
-            this.btn_Send.Location = new System.Drawing.Point(70, 5);
+            this.btn_Send.Location = new System.Drawing.Point(10, 5);
             this.btn_Send.Name = "btn_Send";
             this.btn_Send.Size = new System.Drawing.Size(120, 36);
             this.btn_Send.TabIndex = 1;
             this.btn_Send.Text = "Send Logs";
             this.btn_Send.UseVisualStyleBackColor = false;
             this.btn_Send.Click += new System.EventHandler(this.btn_Send_Click);
+            // 
+            // btn_Cancel
+            // 
+            this.btn_Cancel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btn_Cancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_Cancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_Cancel.Location = new System.Drawing.Point(130, 5);
+            this.btn_Cancel.Name = "btn_Cancel";
+            this.btn_Cancel.Size = new System.Drawing.Size(120, 36);
+            this.btn_Cancel.TabIndex = 2;
+            this.btn_Cancel.Text = "Cancel";
+            this.btn_Cancel.Click += new System.EventHandler(this.btn_Cancel_Click);
             // 
             // radCalendar1
             // 
@@ -104,6 +118,7 @@ namespace com.jalbevio.rpa.utils.reporting
             // ErrorReportCalendarForm
             // 
             this.AcceptButton = this.btn_Send;
+            this.CancelButton = this.btn_Cancel;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoSize = true;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -130,6 +145,7 @@ namespace com.jalbevio.rpa.utils.reporting
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btn_Send;
+        private System.Windows.Forms.Button btn_Cancel;
         private System.Windows.Forms.Panel panel2;
         private RadCalendarExtends radCalendar1;
     }

@@ -79,7 +79,7 @@ namespace com.jalbevio.rpa.utils.reporting
             {
                 // With no owner there is nothing to centre on, so no hook is installed and the box
                 // opens at the system default position.
-                if (_owner != null)
+                if (_owner != null && Environment.OSVersion.Platform == PlatformID.Win32NT) // Mono's MessageBox is a managed form: no user32 hook
                     //Initialize the MessageBox analizer
                     hHook = SetWindowsHookEx(MessageBoxEx.WH_CALLWNDPROCRET, MessageBoxEx.hookProc, IntPtr.Zero, AppDomain.GetCurrentThreadId());
             }
@@ -285,7 +285,7 @@ namespace com.jalbevio.rpa.utils.reporting
                     {
                         FileInfo finfo = new FileInfo(item.Text);
 
-                        if (finfo.Attributes == FileAttributes.Directory)
+                        if (finfo.Attributes.HasFlag(FileAttributes.Directory))
                         {
                             // If the item is a directory, first compress it and add it to the attachment list.
                             string zipFilePath = CompressionDirectory(item.Text);
@@ -311,7 +311,7 @@ namespace com.jalbevio.rpa.utils.reporting
                     {
                         FileInfo finfo = new FileInfo(item.Text);
 
-                        if (finfo.Attributes == FileAttributes.Directory)
+                        if (finfo.Attributes.HasFlag(FileAttributes.Directory))
                         {
                             // maxDays 0 zips every file, while the default-attachment loop above
                             // keeps only recent files.
@@ -407,7 +407,7 @@ namespace com.jalbevio.rpa.utils.reporting
 
                 if (fileCount > 0)
                 {
-                    acb_OtherAttachment.Text += (acb_OtherAttachment.Text.Length > 0 && !acb_OtherAttachment.Text.EndsWith(";") ? ";" : String.Join(";", files) + ";");
+                    acb_OtherAttachment.Text += (acb_OtherAttachment.Text.Length > 0 && !acb_OtherAttachment.Text.EndsWith(";") ? ";" : "") + String.Join(";", files) + ";";
                 }
             }
         }
@@ -444,7 +444,7 @@ namespace com.jalbevio.rpa.utils.reporting
                     tempFileList.Add(filename);
 
                     // Connect the file to the TextBox, separated by ';'
-                    acb_OtherAttachment.Text += (acb_OtherAttachment.Text.Length > 0 && !acb_OtherAttachment.Text.EndsWith(";") ? ";" : filename + ";");
+                    acb_OtherAttachment.Text += (acb_OtherAttachment.Text.Length > 0 && !acb_OtherAttachment.Text.EndsWith(";") ? ";" : "") + filename + ";";
 
                     // Return false if you don't need to process this keyboard
                     return false;

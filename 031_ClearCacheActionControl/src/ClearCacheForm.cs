@@ -101,7 +101,7 @@ namespace ClearCacheActionControl
                     else
                     {
                         ((Control)control2).BackColor = SsSkin.panelBackColor;
-                        initStyleControl(control2);
+                        initStyleControl((Control)control2);
                     }
 
                 }
@@ -110,7 +110,7 @@ namespace ClearCacheActionControl
                     ((Control)control2).Font = new Font(FontFamily.GenericSansSerif, 9f);
                     // The checkboxes sit inside group_ClearCache, so this recursion is what styles
                     // them.
-                    initStyleControl(control2);
+                    initStyleControl((Control)control2);
                 }
                 else if (control2 is RadButton)
                 {

@@ -212,7 +212,7 @@ namespace net.beltero.bsl.utils
                         exeStartProcess.StartInfo.Arguments = "/c " + procName + " --startup_mode";
                         exeStartProcess.StartInfo.UseShellExecute = false;
                         exeStartProcess.StartInfo.CreateNoWindow = true;
-                        exeStartProcess.StartInfo.WorkingDirectory = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + "Win\\";
+                        exeStartProcess.StartInfo.WorkingDirectory = (UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + "Win\\").Replace('\\', System.IO.Path.DirectorySeparatorChar);
                         exeStartProcess.Start();
                     }
                     Logger.Info("PAM Manager Service Start!");

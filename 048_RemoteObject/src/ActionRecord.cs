@@ -32,6 +32,12 @@ namespace RemoteObject
 
         public int imageIndex = 1;
 
+        /// <summary>The recording lives as long as the recorder: no lease, so idle minutes do not drop it.</summary>
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+
         public class ActionStack
         {
             public ActionValue item;
@@ -532,6 +538,9 @@ namespace RemoteObject
                 actionValueList.Clear();
             }
             mainBrowserHandle = 0;
+            beforeValue = null;
+            otherBrowserActionQue.Clear();
+            isPopup = false;
         }
 
         #endregion Member Variable

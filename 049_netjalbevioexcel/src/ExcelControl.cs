@@ -41,8 +41,9 @@ namespace net.jalbevio.excel
         public ExcelControl()
         {
             // Excel is created by its COM class id; on a machine without it the result is null and
-            // the constructor returns early, leaving the application unset.
-            application = Activator.CreateInstance(
+            // the constructor returns early, leaving the application unset. Off Windows (no COM) the
+            // interop stand-in's Application is made directly.
+            application = Environment.OSVersion.Platform != PlatformID.Win32NT ? new Application() : Activator.CreateInstance(
             Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"))) as Application;
             //Excel 이 설치되지 않는 PC 에서 봇 execute 시 오류가 나는 현상 대응
             if (application == null)
@@ -288,8 +289,7 @@ namespace net.jalbevio.excel
 
         private object GetValue(int row_index, int col_index)
         {
-            // This returns the Range object itself, not its value.
-            return worksheet.Cells[row_index, col_index];
+            return GetValueDisplayValue(worksheet.Cells[row_index, col_index]);
         }
 
         private string RemoveBlankString(string value)
@@ -446,9 +446,8 @@ namespace net.jalbevio.excel
             string ret = "";
             if (string.IsNullOrWhiteSpace(path))
                 return "";
-            // A path containing ":\" is taken as absolute; anything else is placed under the
-            // user's Documents folder.
-            if (path.Contains(":\\"))
+            // A rooted path is taken as is; anything else is placed under the user's Documents folder.
+            if (Path.IsPathRooted(path))
                 ret = path;
             else
                 ret = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + path;

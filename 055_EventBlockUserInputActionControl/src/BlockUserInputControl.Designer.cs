@@ -40,6 +40,7 @@ namespace EventBlockUserInputActionControl
             this.radToggleSwitch1.Name = "radToggleSwitch1";
             this.radToggleSwitch1.Size = new System.Drawing.Size(85, 20);
             this.radToggleSwitch1.TabIndex = 1;
+            this.radToggleSwitch1.ValueChanged += new System.EventHandler(this.radToggleSwitch1_ValueChanged);
             // 
             // panel1
             // 

@@ -45,6 +45,11 @@ namespace EventBlockUserInputActionControl
             this.radToggleSwitch1.Value = bOn;
         }
 
+        private void radToggleSwitch1_ValueChanged(object sender, System.EventArgs e)
+        {
+            valueChange?.Invoke(this.radToggleSwitch1.Value ? "On" : "Off");
+        }
+
         public void SetWarningText(string text)
         {
             lbl_WarningBlockUserInput.Text = text;

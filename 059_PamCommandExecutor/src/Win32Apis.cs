@@ -49,7 +49,7 @@ namespace PamCommandExecutor
         #region Methods
         public static IntPtr FindWindow(string lpClassName, string lpWindowName)
         {
-            return NativeMethods.FindWindow(lpClassName, lpWindowName);
+            return net.beltero.WinApis.WinApi.FindWindow(lpClassName, lpWindowName);
         }
         /// <summary>
         /// Check if PAM Tray is running.
@@ -108,7 +108,7 @@ namespace PamCommandExecutor
         /// <param name="hWnd">Handle of PAM Tray</param>
         public static  IntPtr SendMessage(IntPtr hWnd, int Msg, Win32Apis.K_PamCommandType wParam, ref COPYDATASTRUCT lParam)
         {
-            return NativeMethods.SendMessage(hWnd, Msg, wParam, ref lParam);
+            return net.beltero.WinApis.WinApi.SendMessage(hWnd, Msg, (IntPtr)wParam, ref lParam);
         }
 
         /// <summary>

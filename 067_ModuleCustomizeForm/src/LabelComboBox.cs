@@ -45,13 +45,13 @@ namespace ModuleCustomizeForm
             // An empty or null selectedText keeps the prompt.
             if (selectedText != null && selectedText != "")
             {
-                this.radDropDownList1.SelectedText = selectedText;
+                this.radDropDownList1.Text = selectedText;
             }
         }
 
         public object getValue()
         {
-            return this.radDropDownList1.SelectedText;
+            return this.radDropDownList1.Text;
         }
     }
 }

@@ -34,8 +34,7 @@ namespace ModuleCustomizeForm
             // Strips the assembly file name to get its folder, e.g. "C:\app\Editor.dll" becomes
             // "C:\app\module.data".
             var info = new System.IO.DirectoryInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            var idx = info.FullName.LastIndexOf("\\");
-            var fileName = info.FullName.Substring(0, idx) + "\\module.data";
+            var fileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(info.FullName), "module.data");
             Console.WriteLine("devuser debug ::fileName  {0}", fileName);
             var fileInfo = new System.IO.FileInfo(fileName);
             // A missing file leaves the form with no module data and raises no error.
@@ -113,23 +112,23 @@ namespace ModuleCustomizeForm
         public void addProperty(ModuleProperty property)
         {
             // The type string must equal the enum member name exactly; any other type adds no row.
-            if (property.type == ModuleInfo.PropertyDataType.Text.ToString())
+            if (property.type == global::ModuleInfo.PropertyDataType.String.ToString())
             {
                 addLabelTextbox(property.name, property.title, (String)property.value);
             }
-            else if (property.type == ModuleInfo.PropertyDataType.SelectBox.ToString())
+            else if (property.type == global::ModuleInfo.PropertyDataType.Select.ToString())
             {
                 addLabelComboBox(property.name, property.title, property.selectableItems, property.placeHolder, (String)property.value);
             }
-            else if (property.type == ModuleInfo.PropertyDataType.MultiSelectbox.ToString())
+            else if (property.type == global::ModuleInfo.PropertyDataType.MultiSelect.ToString())
             {
                 addLabelCheckedComboBox(property.name, property.title, property.selectableItems, property.placeHolder, (String)property.value);
             }
-            else if (property.type == ModuleInfo.PropertyDataType.FileSelectBox.ToString())
+            else if (property.type == global::ModuleInfo.PropertyDataType.FilePath.ToString())
             {
                 addLabelFileSelectBox(property.name, property.title, (String)property.value);
             }
-            else if (property.type == ModuleInfo.PropertyDataType.DateTime.ToString())
+            else if (property.type == global::ModuleInfo.PropertyDataType.DateTime.ToString())
             {
                 // The picker takes a long timestamp, so a missing value defaults to the current
                 // UTC time and a DateTime value is converted before the cast below.

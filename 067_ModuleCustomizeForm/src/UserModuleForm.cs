@@ -95,11 +95,9 @@ namespace ModuleCustomizeForm
 
         private void LoadModuleDataFile()
         {
-            // Cutting at the last backslash leaves the assembly's folder, so module.data must sit
-            // beside the assembly.
+            // module.data must sit beside the assembly.
             DirectoryInfo binDir = new DirectoryInfo(Assembly.GetExecutingAssembly().Location);
-            int idxFM = binDir.FullName.LastIndexOf(@"\");
-            string fileName = binDir.FullName.Substring(0, idxFM) + @"\module.data";
+            string fileName = Path.Combine(Path.GetDirectoryName(binDir.FullName), "module.data");
 
             System.Console.WriteLine("devuser debug ::fileName  {0}", fileName);
 
@@ -142,7 +140,7 @@ namespace ModuleCustomizeForm
 
             if (moduleList.ContainsKey(key))
             {
-                this.SetUserModuleData(moduleList[key]);
+                this.SetUserModuleData((ModuleInfo)moduleList[key].Clone());
             }
         }
 

@@ -61,7 +61,7 @@ namespace PopupInteractionActionControl
                 cbo_ThirdButtonAction.SelectedIndex = 0;
             }
 
-            txt_Timeout.Text = "600";
+            txt_Timeout.Text = "3600";
             // Index 3 is "AbortAsError" only in the four-item list built by the designer.
             if (cbo_TimeoutAction.Items.Count == 4)
             {
@@ -91,7 +91,7 @@ namespace PopupInteractionActionControl
             this.txt_SecondButtonTitle.Text = TextLib.Button2;
             this.txt_ThirdButtonTitle.Text = TextLib.Button3;            
 
-            this.txt_Timeout.Text = "600";
+            this.txt_Timeout.Text = "3600";
             if (cbo_TimeoutAction.Items.Count == 4)
             {
                 cbo_TimeoutAction.SelectedIndex = 3; //default is AbortAsError
@@ -258,8 +258,7 @@ namespace PopupInteractionActionControl
 
             cbo_TimeoutAction.SelectedItem = pauseWithPopup.timeoutAction;
             // A missing timeout action replaces the loaded timeout with 3600 sec and AbortAsError
-            // (index 3). The timeout text set above is overwritten here, and this default differs
-            // from the 600 used elsewhere.
+            // (index 3). The timeout text set above is overwritten here.
             if (string.IsNullOrWhiteSpace(pauseWithPopup.timeoutAction))
             {
                 txt_Timeout.Text = "3600"; //default 3600 sec

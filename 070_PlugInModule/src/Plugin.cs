@@ -100,8 +100,9 @@ namespace PlugInModule
             // on the clone leaves the source unchanged.
             Plugin plugin = (Plugin)this.MemberwiseClone();
             // The round trip through a JSON string is the deep copy; the icon text was blanked on
-            // the first assignment, so it is not carried over.
+            // the first assignment, so the decoded icon is handed over afterwards.
             plugin.dumpspec = (JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(Newtonsoft.Json.JsonConvert.SerializeObject(this.dumpspec));
+            plugin._icon = this._icon;
             return plugin;
         }
         #endregion
@@ -180,6 +181,7 @@ namespace PlugInModule
                     // dumpspec.
                     this.options = (this.dumpspec["options"] == null) ? new JArray() : (JArray)this.dumpspec["options"];
                     this.parameters = (this.dumpspec["parameters"] == null) ? new JArray() : (JArray)this.dumpspec["parameters"];
+                    this.setExclusiveGroup(this.mutually_exclusive_group ?? new JArray());
 
                     if (!String.IsNullOrEmpty((string)this.dumpspec[ICON]))
                     {

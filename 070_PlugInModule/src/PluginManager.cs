@@ -205,7 +205,7 @@ namespace PlugInModule
             // The cache file name uses orgName. Lookups through getCacheFileFullPathWithPpmCache
             // use the plugin name, so both must agree for a cache hit.
             string withVersion = pluginJsonParser.getPlugin().orgName;
-            path = pluginSpecPath + "\\" + string.Format(PluginManager.PLUGIN_CACHE_FILE_FORMAT_NAME_VERSION, (object) withVersion, (object) pluginJsonParser.getPlugin().plugin_version);
+            path = Path.Combine(pluginSpecPath, string.Format(PluginManager.PLUGIN_CACHE_FILE_FORMAT_NAME_VERSION, (object) withVersion, (object) pluginJsonParser.getPlugin().plugin_version));
             if (!Directory.Exists(pluginSpecPath))
               Directory.CreateDirectory(pluginSpecPath);
             // Existing cache files are never overwritten. A spec for a given name and version is
@@ -295,9 +295,10 @@ namespace PlugInModule
               bool flag2 = jtoken[(object) "is_purchased"] != null && (int) jtoken[(object) "is_purchased"] == 0;
               string version = string.Empty;
               List<string> stringList = new List<string>();
-              // With no "detail" array, version stays empty. The cache lookup and the dumpspec
-              // fetch below then run with an empty version.
+              // An entry without versions in "detail" names no spec to load, so it is skipped.
               JArray jarray = (JArray) jtoken[(object) "detail"];
+              if (jarray == null || jarray.Count == 0)
+                continue;
               if (jarray != null)
               {
                 foreach (JObject jobject in jarray)
@@ -398,10 +399,10 @@ namespace PlugInModule
     {
       string pluginSpecPath = Options.getPluginSpecPath();
       string withVersion = plugin_name;
-      string path = pluginSpecPath + "\\" + string.Format(PluginManager.PLUGIN_CACHE_FILE_FORMAT_NAME_VERSION, (object) withVersion, (object) version);
+      string path = Path.Combine(pluginSpecPath, string.Format(PluginManager.PLUGIN_CACHE_FILE_FORMAT_NAME_VERSION, (object) withVersion, (object) version));
       if (!File.Exists(path))
       {
-        string tempDumpspecFile = string.Format("{0}\\dumpspec-{1}-{2}.json", (object) Path.GetTempPath(), (object) plugin_name, (object) version);
+        string tempDumpspecFile = Path.Combine(Path.GetTempPath(), string.Format("dumpspec-{0}-{1}.json", (object) plugin_name, (object) version));
         if (File.Exists(tempDumpspecFile))
         {
           try
@@ -421,7 +422,7 @@ namespace PlugInModule
     /// </summary>
     public bool deletePluginDumpspecCacheFile(string plugin_name, string version)
     {
-      string str = Options.getPluginSpecPath() + "\\" + string.Format(PluginManager.PLUGIN_CACHE_FILE_FORMAT_NAME_VERSION, (object) plugin_name, (object) version);
+      string str = Path.Combine(Options.getPluginSpecPath(), string.Format(PluginManager.PLUGIN_CACHE_FILE_FORMAT_NAME_VERSION, (object) plugin_name, (object) version));
       if (File.Exists(str))
       {
         try
@@ -633,8 +634,8 @@ namespace PlugInModule
     public void createPluginListUsingFile()
     {
       this.allPluginList = new List<Plugin>();
-      string path1 = AppDomain.CurrentDomain.BaseDirectory + "\\official.json";
-      string path2 = AppDomain.CurrentDomain.BaseDirectory + "\\private.json";
+      string path1 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "official.json");
+      string path2 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "private.json");
       if (File.Exists(path1))
         this.dumpSpecJsonToPluginList(File.ReadAllText(path1), this.allPluginList);
       if (!File.Exists(path2))

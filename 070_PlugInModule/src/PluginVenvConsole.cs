@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using net.beltero.pc.scenarioeditor;
 using net.beltero.pc.scenarioeditorUtils;
 using net.beltero.bsl.utils;
 using System;
@@ -7,8 +6,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Http;
-using net.beltero.bsl.model;
-using net.beltero.bsl.databind;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
@@ -41,9 +38,9 @@ namespace PlugInModule
         static StringBuilder sb = new StringBuilder();
         static StringBuilder errorSb = new StringBuilder();
         static string _matchText = string.Empty;
-        public static AlabsPpm alabsPpm = null;
+        public static DorrirexPpm alabsPpm = null;
 
-        public static Boolean isExistAlabsPpm { get => AlabsPpm.abailablePpm(); }
+        public static Boolean isExistAlabsPpm { get => DorrirexPpm.abailablePpm(); }
         public static StatusCallback statusCallback = null;
         /// <summary>
         /// 결과를 수신하기 위한 콜백
@@ -58,7 +55,7 @@ namespace PlugInModule
             // exists, so repeated init calls reuse it.
             if (alabsPpm == null)
             {
-                alabsPpm = new AlabsPpm();
+                alabsPpm = new DorrirexPpm();
                 alabsPpm.prepare(Options.alabsPpmHost);
             } 
         }
@@ -78,7 +75,7 @@ namespace PlugInModule
 
             if (alabsPpm == null)
             {
-                alabsPpm = new AlabsPpm();
+                alabsPpm = new DorrirexPpm();
                 alabsPpm.prepare(Options.alabsPpmHost);
             } 
         }
@@ -256,7 +253,7 @@ namespace PlugInModule
             String resultMsg = "";
             try
             {
-                string alabsPpmCredConfigPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\.alabs-ppm.yaml";
+                string alabsPpmCredConfigPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".alabs-ppm.yaml");
                 // The settings file is written only when it is missing, so a user's existing file
                 // is never overwritten. Write failures are ignored and the command still runs.
                 if (!File.Exists(alabsPpmCredConfigPath))
@@ -272,7 +269,7 @@ namespace PlugInModule
              
 
                 // The helper is prepared again before each run if it is not currently available.
-                if (!AlabsPpm.abailablePpm())
+                if (!DorrirexPpm.abailablePpm())
                 {
                     alabsPpm.prepare(Options.alabsPpmHost);
                 }

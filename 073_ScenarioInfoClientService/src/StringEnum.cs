@@ -7,7 +7,7 @@ namespace ScenarioInfoClientService
     /// </summary>
     public static class StringEnum
     {
-        public static string GetStringValue(Enum value)
+        public static string GetStringValue(this Enum value)
         {
             if (value == null)
                 return null;

@@ -13,7 +13,7 @@ namespace Mirelor.Tests
             using (var box = new Sandbox())
             {
                 string table = Path.Combine(box.Home, ".sc-services");
-                File.WriteAllText(table, "ArgosRPAUxRobotManagerService\t4\t/x\t\nMIRELOR RPA PAM Manager\t1\t/y\t\nOther\t1\t/z\t\n");
+                File.WriteAllText(table, "MirelorRPAUxRobotManagerService\t4\t/x\t\nMIRELOR RPA PAM Manager\t1\t/y\t\nOther\t1\t/z\t\n");
 
                 var (code, _) = box.Run(Path.Combine(Sandbox.Out, "Win", "InitializePAM.exe"));
 

@@ -17,6 +17,8 @@ using Xunit;
 namespace Mirelor.Tests
 {
     /// <summary>The service clients 002+021 (launcher SOAP), 041 and 072 (perf, REST), 033 against the stand-in center.</summary>
+    // Options (the editor settings) are one per process: the classes that set them run one after another.
+    [Collection("Options")]
     public sealed class ServiceClientTests : IDisposable
     {
         private readonly string data = Path.Combine(Path.GetTempPath(), "center-" + Guid.NewGuid().ToString("N"));

@@ -19,12 +19,43 @@ namespace net.beltero.WinApis
                 if (WinForms.On(f.Handle, c => c.Text, null) == windowName)
                     return f.Handle;
             }
-            return IntPtr.Zero;
+            ListenForMessages();
+            return global::WindowMessages.MessageSystem.FindWindow(className, windowName);
         }
 
         public static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
         {
+            if (Control.FromHandle(hWnd) == null)
+            {
+                ListenForMessages();
+                return global::WindowMessages.MessageSystem.SendMessage(hWnd, msg, wParam, lParam);
+            }
             return WinForms.On(hWnd, c => WinForms.Deliver(c, msg, wParam, lParam), IntPtr.Zero);
+        }
+
+        /// <summary>
+        /// SendMessage with a structure as lParam (e.g. COPYDATASTRUCT for WM_COPYDATA).
+        /// </summary>
+        public static IntPtr SendMessage<T>(IntPtr hWnd, int msg, IntPtr wParam, ref T lParam) where T : struct
+        {
+            IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(typeof(T)));
+            try
+            {
+                System.Runtime.InteropServices.Marshal.StructureToPtr(lParam, block, false);
+                return SendMessage(hWnd, msg, wParam, block);
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(block);
+            }
+        }
+
+        /// <summary>
+        /// Lets other processes find this process's windows and send messages to them, as windows are on Windows.
+        /// </summary>
+        public static void ListenForMessages()
+        {
+            global::WindowMessages.MessageSystem.Open();
         }
 
         public static bool SetForegroundWindow(IntPtr hWnd)

@@ -91,7 +91,7 @@ namespace ScenarioInfoClientService.FileService {
 
         public FileServerService(string serverUri)
         {
-
+            this.Url = serverUri;
         }
 
         public FileServerService(string fileServiceServerUri, string localScreenshotPath, string screenShotServerHost) : this(fileServiceServerUri)

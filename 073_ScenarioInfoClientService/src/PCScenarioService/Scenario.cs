@@ -193,8 +193,8 @@ namespace ScenarioInfoClientService.PCScenarioService {
                                 } else {
                                     step.childIndexList.Add(item.callFunction.functionIndex);
                                     function.parentIndexList.Add(step.indexDS);
-                                    step.childIndexList.Distinct();
-                                    function.parentIndexList.Distinct();
+                                    step.childIndexList = step.childIndexList.Distinct().ToList();
+                                    function.parentIndexList = function.parentIndexList.Distinct().ToList();
                                 }
                             }
                         }
@@ -216,8 +216,8 @@ namespace ScenarioInfoClientService.PCScenarioService {
                                 } else {
                                     step.childIndexList.Add(item.callFunction.functionIndex);
                                     function.parentIndexList.Add(step.indexDS);
-                                    step.childIndexList.Distinct();
-                                    function.parentIndexList.Distinct();
+                                    step.childIndexList = step.childIndexList.Distinct().ToList();
+                                    function.parentIndexList = function.parentIndexList.Distinct().ToList();
                                 }
                             }
                         }

@@ -117,6 +117,8 @@ namespace CenterServer
             AddAppScenarioEditorService();
             AddReports();
             AddQmsServices();
+            AddPlugins();
+            AddScenarios();
             Directory.CreateDirectory(DataDir);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
@@ -189,9 +191,9 @@ namespace CenterServer
                     FailedLogins.Remove(user);
                     Logins.Add(user + "\n" + pamId);
                     break;
-                case "pam":
+                case "pam": // the account signed in from this PC (whose new key is being chosen) or registered to the PAM
                     var pam = Load<PamRecord>("pams", pamId + ".json");
-                    if (user == null || !accounts.ContainsKey(user) || !(Logins.Contains(user + "\n" + pamId) || (pam != null && pam.users.Contains(user))))
+                    if (user == null || !accounts.ContainsKey(user) || !(Logins.Any(l => l.StartsWith(user + "\n")) || (pam != null && pam.users.Contains(user))))
                         throw new ApiError(400, "invalid_grant", "The account is neither signed in from nor registered to this PAM");
                     break;
                 case "refresh_token":

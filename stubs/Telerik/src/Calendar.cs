@@ -87,6 +87,7 @@ namespace Telerik.WinControls.UI
             Table.cells.Clear();
             for (int i = 0; i < 42; i++)
                 Table.cells.Add(new CalendarCellElement { Date = first.AddDays(i - shift), Font = Font, bounds = new Rectangle(i % 7 * w, HeaderHeight + NamesHeight + i / 7 * h, w, h) });
+            Table.Children.Clear(); Table.Children.AddRange(Table.cells);
         }
         protected override void OnResize(EventArgs e) { base.OnResize(e); Arrange(); Invalidate(); }
         protected override void OnPaint(PaintEventArgs e)

@@ -173,7 +173,8 @@ namespace Telerik.WinControls.UI
     {
         public RadToggleSwitch() { Appearance = Appearance.Button; }
         public bool Value { get { return Checked; } set { Checked = value; } }
-        protected override void OnCheckedChanged(EventArgs e) { Text = Checked ? "ON" : "OFF"; base.OnCheckedChanged(e); }
+        public event EventHandler ValueChanged;
+        protected override void OnCheckedChanged(EventArgs e) { Text = Checked ? "ON" : "OFF"; base.OnCheckedChanged(e); ValueChanged?.Invoke(this, e); }
         public string ThemeName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
