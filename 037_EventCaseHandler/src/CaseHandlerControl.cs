@@ -409,30 +409,26 @@ namespace EventCaseHandler
       try
       {
         string text = cbo_NoCase.SelectedItem.ToString();
-        // These action types need neither an item number nor a step, so both input rows are
-        // hidden.
-        if (text == StringEnum.GetStringValue(VerifyActionType.SUCCESS).ToString()
-        || text == StringEnum.GetStringValue(VerifyActionType.FAIL).ToString()
-        || text == StringEnum.GetStringValue(VerifyActionType.END).ToString()
-        || text == StringEnum.GetStringValue(VerifyActionType.M_CONNECTION_END).ToString()
-        || text == StringEnum.GetStringValue(VerifyActionType.S_CONNECTION_END).ToString()
-        || text == StringEnum.GetStringValue(VerifyActionType.SOUNDSOURCEPLAY).ToString())
+        // Only Goto (item number) and StepJump (step) take a value, so both input rows are hidden
+        // for every other action type.
+        if (text != StringEnum.GetStringValue(VerifyActionType.Goto).ToString()
+        && text != StringEnum.GetStringValue(VerifyActionType.StepJump).ToString())
         {
           pnl_ActionValue.Visible = false;
           pnl_ActionStep.Visible = false;
         }
-        else if (text == StringEnum.GetStringValue(VerifyActionType.MOVE).ToString())
+        else if (text == StringEnum.GetStringValue(VerifyActionType.Goto).ToString())
         {
           pnl_ActionStep.Visible = false;
           pnl_ActionValue.Visible = true;
           lbl_NoCaseActionValue.Text = TextLib.ItemNumber;
           lbl_NoCaseActionStep.Text = TextLib.Step;
         }
-        else if (text == StringEnum.GetStringValue(VerifyActionType.FIXMOVE).ToString())
+        else if (text == StringEnum.GetStringValue(VerifyActionType.StepJump).ToString())
         {
           pnl_ActionValue.Visible = false;
           pnl_ActionStep.Visible = true;
-          // The step list is rebuilt each time FIXMOVE is chosen, and the selection is cleared, so
+          // The step list is rebuilt each time StepJump is chosen, and the selection is cleared, so
           // the user must pick a step again.
           cbo_NoCaseActionStep.Items.Clear();
           if (stepList != null)
@@ -461,15 +457,15 @@ namespace EventCaseHandler
         caseAction.InvalidVariable = true;
       }
 
-      // FIXMOVE without a chosen step is invalid, and so is MOVE with an empty item number. Each
+      // StepJump without a chosen step is invalid, and so is Goto with an empty item number. Each
       // case sets its own flag on noCase.
-      if (cbo_NoCase.SelectedItem != null && cbo_NoCase.SelectedItem.ToString() == StringEnum.GetStringValue(VerifyActionType.FIXMOVE) && cbo_NoCaseActionStep.SelectedItem == null)
+      if (cbo_NoCase.SelectedItem != null && cbo_NoCase.SelectedItem.ToString() == StringEnum.GetStringValue(VerifyActionType.StepJump) && cbo_NoCaseActionStep.SelectedItem == null)
       {
         invalid = true;
         caseAction.noCase.InvalidstepNum = true;
       }
 
-      if (cbo_NoCase.SelectedItem != null && cbo_NoCase.SelectedItem.ToString() == StringEnum.GetStringValue(VerifyActionType.MOVE) && string.IsNullOrEmpty(txt_NoCaseActionValue.Text))
+      if (cbo_NoCase.SelectedItem != null && cbo_NoCase.SelectedItem.ToString() == StringEnum.GetStringValue(VerifyActionType.Goto) && string.IsNullOrEmpty(txt_NoCaseActionValue.Text))
       {
         invalid = true;
         caseAction.noCase.InvaliditemIndex = true;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ScenarioInfoClientService;
+using PCScenarioService = ScenarioInfoClientService.PCScenarioService;
 using net.beltero.pc.scenarioeditorUtils;
 using CommonComponent;
 
@@ -23,7 +24,7 @@ namespace EventCaseHandler
 			this.InitializeComponent();
 			this.stepList = stepList;
 			// stepList is stored first because selecting index 0 here fires SelectedIndexChanged,
-			// and a jump action needs the steps already in place.
+			// and a StepJump action needs the steps already in place.
 			this.setverifyActionTypeLIst(verifyActionTypes);
 			this.checkDuplicateCase = checkDuplicateCase;
 			SsSkin.setStyle(this, null);
@@ -64,7 +65,7 @@ namespace EventCaseHandler
 		}
 
 		/// <summary>
-		/// This only stores the list. The step combo is filled again the next time jump is
+		/// This only stores the list. The step combo is filled again the next time StepJump is
 		/// selected.
 		/// </summary>
 		public void setStepList(object[] o)
@@ -119,7 +120,7 @@ namespace EventCaseHandler
 
 
 		/// <summary>
-		/// Action types not listed here leave both panels as they were. Layout is suspended so the
+		/// Goto shows the item number, StepJump the step, anything else neither. Layout is suspended so the
 		/// visibility changes reflow once.
 		/// </summary>
 		private void cbo_CaseDecisionRow_SelectedIndexChanged(object sender, EventArgs e)
@@ -129,22 +130,18 @@ namespace EventCaseHandler
 			{
 				string actionType = this.cbo_CaseDecisionRow.SelectedItem.ToString();
 
-				if (actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.expectTrue).ToString() ||
-					actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.expectFalse).ToString() ||
-					actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.expectExist).ToString() ||
-					actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.expectNonExist).ToString() ||
-					actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.callexternal).ToString() ||
-					actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.callSub).ToString())
+				if (actionType != StringEnum.GetStringValue(PCScenarioService.VerifyActionType.Goto).ToString() &&
+					actionType != StringEnum.GetStringValue(PCScenarioService.VerifyActionType.StepJump).ToString())
 				{
 					this.pnl_ActionValue.Visible = false;
 					this.pnl_ActionStep.Visible = false;
 				}
-				else if (actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.gotoitem).ToString())
+				else if (actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.Goto).ToString())
 				{
 					this.pnl_ActionStep.Visible = false;
 					setGotoUI();
 				}
-				else if (actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.jump).ToString())
+				else if (actionType == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.StepJump).ToString())
 				{
 					this.pnl_ActionValue.Visible = false;
 					setJumpStepUI(stepList);
@@ -161,7 +158,7 @@ namespace EventCaseHandler
 		/// <summary>
 		/// Invalid marks are only ever set here, never cleared; InitializeControl clears them.
 		/// </summary>
-		public void setData(string caseString, ResultHandler resultHandler, bool showInvalidMark)
+		public void setData(string caseString, ResultHandler resultHandler, bool showInvalidMark = false)
 		{
 			if (showInvalidMark && string.IsNullOrEmpty(caseString))
 			{
@@ -171,7 +168,7 @@ namespace EventCaseHandler
 			this.resultHandler = resultHandler;
 			if (resultHandler.actionType != null)
 			{
-				// The action type must be set before the step, so the jump branch has filled the
+				// The action type must be set before the step, so the StepJump branch has filled the
 				// step combo before the step is selected.
 				this.cbo_CaseDecisionRow.SelectedItem = resultHandler.actionType;
 			}
@@ -240,8 +237,8 @@ namespace EventCaseHandler
 		}
 
 		/// <summary>
-		/// Both flags are reset first so marks from an earlier check do not remain. Only a jump
-		/// with no step, or a gotoitem with empty text, is invalid.
+		/// Both flags are reset first so marks from an earlier check do not remain. Only a StepJump
+		/// with no step, or a Goto with empty text, is invalid.
 		/// </summary>
 		public bool checkInvalidate(ResultHandler resultHandler)
 		{
@@ -251,13 +248,13 @@ namespace EventCaseHandler
 
 			if (this.cbo_CaseDecisionRow.SelectedItem != null)
 			{
-				if (this.cbo_CaseDecisionRow.SelectedItem.ToString() == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.jump) && this.cbo_ActionStep.SelectedItem == null)
+				if (this.cbo_CaseDecisionRow.SelectedItem.ToString() == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.StepJump) && this.cbo_ActionStep.SelectedItem == null)
 				{
 					invalid = true;
 					resultHandler.InvalidstepNum = true;
 				}
 
-				if (this.cbo_CaseDecisionRow.SelectedItem.ToString() == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.gotoitem) && string.IsNullOrEmpty(this.txt_ActionValue.Text))
+				if (this.cbo_CaseDecisionRow.SelectedItem.ToString() == StringEnum.GetStringValue(PCScenarioService.VerifyActionType.Goto) && string.IsNullOrEmpty(this.txt_ActionValue.Text))
 				{
 					invalid = true;
 					resultHandler.InvaliditemIndex = true;

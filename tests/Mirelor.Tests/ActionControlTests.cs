@@ -9,9 +9,12 @@ using ClearCacheActionControl;
 using CommonComponent;
 using CsvActionControl;
 using EventBlockUserInputActionControl;
+using EventCaseHandler;
 using ExcelActionControl;
 using net.jalbevio.excel;
 using PopupInteractionActionControl;
+using ScenarioInfoClientService;
+using ScenarioInfoClientService.PCScenarioService;
 using Telerik.WinControls.UI;
 using UserInputPopupActionControl;
 using UserVariableControl;
@@ -255,6 +258,56 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void CaseHandlerControl_ShowsValueOrStepPerActionAndReadsCases()
+        {
+            Ui.Show(form =>
+            {
+                var c = Ui.Add(form, new CaseHandlerControl { Dock = DockStyle.Fill });
+                form.Height = 600;
+                var steps = new List<ScenarioStep> { new ScenarioStep { index = 0, name = "Main" }, new ScenarioStep { index = 1, name = "Retry" } };
+                c.setVerifyActionTypes(new object[] { "Go", "Goto", "StepJump", "Error" });
+                c.setStepList(steps);
+                c.SetUserVariableList(Variables());
+                c.InitializeControl();
+                bool invalid;
+                Assert.True(c.getData(null, null, out invalid).InvalidVariable && invalid, "A1");
+
+                c.setData(new CaseAction
+                {
+                    variable = new UserStructer("G1", "name"),
+                    noCase = new ResultHandler { actionType = "StepJump", stepNum = 1 },
+                    cases = new Dictionary<string, ResultHandler> { { "a", new ResultHandler { actionType = "Goto", itemIndex = "4" } }, { "b", new ResultHandler() } },
+                }, i => i + 1);
+                Assert.True(F<Panel>(c, "pnl_ActionStep").Visible, "A2");
+                Assert.Same(steps[1], F<SSComboBox>(c, "cbo_NoCaseActionStep").SelectedItem);
+                Func<List<CaseHandlerRow>> rows = () => F<GroupBox>(c, "grp_Cases").Controls.OfType<CaseHandlerRow>().Where(r => r.Visible).ToList();
+                CaseHandlerRow a = rows().Single(r => r.getCase() == "a");
+                Assert.Equal((true, "5"), (F<Panel>(a, "pnl_ActionValue").Visible, F<SSTextBox>(a, "txt_ActionValue").Text));
+
+                F<SSButton>(rows().Single(r => r.getCase() == "b"), "btn_Close").PerformClick();
+                F<SSButton>(c, "btn_AddItem").PerformClick();
+                CaseHandlerRow added = rows().Single(r => r.getCase() == "");
+                F<SSTextBox>(added, "txt_CaseDecisionRowCase").Text = "a";
+                Assert.True(a.getCaseDecisionRowCaseTextBox().invalidate && added.getCaseDecisionRowCaseTextBox().invalidate, "A3");
+                F<SSTextBox>(added, "txt_CaseDecisionRowCase").Text = "c";
+                F<SSComboBox>(added, "cbo_CaseDecisionRow").SelectedItem = "StepJump";
+                Assert.True(F<Panel>(added, "pnl_ActionStep").Visible, "A4");
+                c.getData(null, s => s, out invalid);
+                Assert.True(invalid, "A5");
+                F<SSComboBox>(added, "cbo_ActionStep").SelectedIndex = 0;
+                F<SSComboBox>(c, "cbo_NoCase").SelectedItem = "Go";
+                Assert.False(F<Panel>(c, "pnl_ActionStep").Visible || F<Panel>(c, "pnl_ActionValue").Visible, "A6");
+
+                CaseAction data = c.getData(o => o - 1, s => s, out invalid);
+                Assert.False(invalid, "A7");
+                Assert.Equal(("{{G1.name}}", "Go"), (data.variable.VariableText, data.noCase.actionType));
+                Assert.Equal(new[] { "a", "c" }, data.cases.Keys.OrderBy(k => k));
+                Assert.Equal(("Goto", "4"), (data.cases["a"].actionType, data.cases["a"].itemIndex));
+                Assert.Equal(("StepJump", 0), (data.cases["c"].actionType, data.cases["c"].stepNum));
+            });
+        }
+
+        [Fact]
         public void ExcelControl_WritesAndReadsCellsOfAnXlsxFile()
         {
             string dir = Path.Combine(Path.GetTempPath(), "excel-" + Guid.NewGuid().ToString("N"));
@@ -262,7 +315,7 @@ namespace Mirelor.Tests
             string path = Path.Combine(dir, "book.xlsx");
 
             var writer = new ExcelControl();
-            Assert.False(writer.OpenExcelFile(path, true));
+            Assert.False(writer.OpenExcelFile(path, true), "A8");
             Assert.True(writer.OpenExcelFile(path));
             writer.SetValue("Data", "1,1", "a");
             writer.SetValue("Data", "B1", "b");

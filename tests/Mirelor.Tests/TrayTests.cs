@@ -56,7 +56,7 @@ namespace Mirelor.Tests
 
         private string Tray => Path.Combine(win, "MirelorRPAUxRobotTray.exe");
 
-        private string Registry => box.RegValues(false, @"software\mirelor labs\uxrobotforrpa");
+        private string Registry => box.RegValues(false, @"software\mirelor labs\uxrobotforrpa").Replace("\n", " ");
 
         [Fact]
         public void PamRegist_RegistersThePcAtTheCenter_AndRefusesAWrongPassword()
@@ -105,7 +105,7 @@ namespace Mirelor.Tests
                     Assert.Contains("--startup_mode", Sandbox.WaitForFile(managerArgs));
 
                     // An on-demand command from the server: with no manager queue the agent is started for the site.
-                    string key = Registry.Split(new[] { "name=\"PamKey\" type=\"string\">" }, StringSplitOptions.None)[1].Split('<')[0];
+                    string key = Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(data, "pams"))[0]);
                     web.Headers[HttpRequestHeader.ContentType] = "application/json";
                     web.UploadString(socket + "send", "{\"channel\":\"pam:" + key + "\",\"src_channel\":\"web:1\",\"message\":{\"type\":\"command\",\"src_channel\":\"web:1\"," +
                         "\"dst_channel\":\"pam:" + key + "\",\"command\":{\"name\":\"Add\",\"parameter\":{\"arguments\":[\"101\"]}}}}");
