@@ -267,10 +267,10 @@ namespace Mirelor.Tests
                 var steps = new List<ScenarioStep> { new ScenarioStep { index = 0, name = "Main" }, new ScenarioStep { index = 1, name = "Retry" } };
                 c.setVerifyActionTypes(new object[] { "Go", "Goto", "StepJump", "Error" });
                 c.setStepList(steps);
-                c.SetUserVariableList(Variables());
                 c.InitializeControl();
+                c.SetUserVariableList(Variables());
                 bool invalid;
-                Assert.True(c.getData(null, null, out invalid).InvalidVariable && invalid, "A1");
+                Assert.True(c.getData(null, null, out invalid).InvalidVariable && invalid);
 
                 c.setData(new CaseAction
                 {
@@ -278,7 +278,7 @@ namespace Mirelor.Tests
                     noCase = new ResultHandler { actionType = "StepJump", stepNum = 1 },
                     cases = new Dictionary<string, ResultHandler> { { "a", new ResultHandler { actionType = "Goto", itemIndex = "4" } }, { "b", new ResultHandler() } },
                 }, i => i + 1);
-                Assert.True(F<Panel>(c, "pnl_ActionStep").Visible, "A2");
+                Assert.True(F<Panel>(c, "pnl_ActionStep").Visible);
                 Assert.Same(steps[1], F<SSComboBox>(c, "cbo_NoCaseActionStep").SelectedItem);
                 Func<List<CaseHandlerRow>> rows = () => F<GroupBox>(c, "grp_Cases").Controls.OfType<CaseHandlerRow>().Where(r => r.Visible).ToList();
                 CaseHandlerRow a = rows().Single(r => r.getCase() == "a");
@@ -288,18 +288,19 @@ namespace Mirelor.Tests
                 F<SSButton>(c, "btn_AddItem").PerformClick();
                 CaseHandlerRow added = rows().Single(r => r.getCase() == "");
                 F<SSTextBox>(added, "txt_CaseDecisionRowCase").Text = "a";
-                Assert.True(a.getCaseDecisionRowCaseTextBox().invalidate && added.getCaseDecisionRowCaseTextBox().invalidate, "A3");
+                Ui.Raise(F<SSTextBox>(added, "txt_CaseDecisionRowCase"), "OnLeave", EventArgs.Empty);
+                Assert.True(a.getCaseDecisionRowCaseTextBox().invalidate && added.getCaseDecisionRowCaseTextBox().invalidate);
                 F<SSTextBox>(added, "txt_CaseDecisionRowCase").Text = "c";
                 F<SSComboBox>(added, "cbo_CaseDecisionRow").SelectedItem = "StepJump";
-                Assert.True(F<Panel>(added, "pnl_ActionStep").Visible, "A4");
+                Assert.True(F<Panel>(added, "pnl_ActionStep").Visible);
                 c.getData(null, s => s, out invalid);
-                Assert.True(invalid, "A5");
+                Assert.True(invalid);
                 F<SSComboBox>(added, "cbo_ActionStep").SelectedIndex = 0;
                 F<SSComboBox>(c, "cbo_NoCase").SelectedItem = "Go";
-                Assert.False(F<Panel>(c, "pnl_ActionStep").Visible || F<Panel>(c, "pnl_ActionValue").Visible, "A6");
+                Assert.False(F<Panel>(c, "pnl_ActionStep").Visible || F<Panel>(c, "pnl_ActionValue").Visible);
 
                 CaseAction data = c.getData(o => o - 1, s => s, out invalid);
-                Assert.False(invalid, "A7");
+                Assert.False(invalid);
                 Assert.Equal(("{{G1.name}}", "Go"), (data.variable.VariableText, data.noCase.actionType));
                 Assert.Equal(new[] { "a", "c" }, data.cases.Keys.OrderBy(k => k));
                 Assert.Equal(("Goto", "4"), (data.cases["a"].actionType, data.cases["a"].itemIndex));
@@ -315,7 +316,7 @@ namespace Mirelor.Tests
             string path = Path.Combine(dir, "book.xlsx");
 
             var writer = new ExcelControl();
-            Assert.False(writer.OpenExcelFile(path, true), "A8");
+            Assert.False(writer.OpenExcelFile(path, true));
             Assert.True(writer.OpenExcelFile(path));
             writer.SetValue("Data", "1,1", "a");
             writer.SetValue("Data", "B1", "b");
