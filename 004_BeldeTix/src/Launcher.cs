@@ -48,7 +48,7 @@ namespace BeldeTix
         private static readonly int WM_ACTIVATE_LAUNCHER = WinApis.RegisterWindowMessage("WM_ACTIVATE_LAUNCHER");
 
         private bool forLoginOnly, runByUser;
-        private ScenarioEditorService.LoginUserInfo loginUserInfo;
+        private AppScenarioInfoClientService.ScenarioEditorService.LoginUserInfo loginUserInfo;
         private Point mouseDownPoint;
 
         private Process AppEditorProcess; // 앱 에디터 프로세스
@@ -455,7 +455,7 @@ namespace BeldeTix
         private void Launcher_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = true;
-            exitScenarioEditor();
+            hideThisForm();
         }
 
         private void Launcher_VisibleChanged(object sender, EventArgs e)
@@ -777,6 +777,89 @@ namespace BeldeTix
 
         private void btn_Login_Click()
         {
+            if (!pbox_Login.Enabled)
+            {
+                return;
+            }
+
+            if (cbo_LoginServer.SelectedIndex == -1)
+            {
+                MessageBox.Show(Resource.TextLib.Please_Select_Sever);
+                return;
+            }
+
+            if (isPRIVILIXServer())
+            {
+                ru.setOptionValueToRegistry("Server", cbo_LoginServer.Text);
+                pnl_EditorLauncher.Visible = true;
+                return;
+            }
+
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+
+                string webServiceHost = su.getServerEntity(cbo_LoginServer.SelectedIndex).WebServiceHost;
+                string fileServiceHost = su.getServerEntity(cbo_LoginServer.SelectedIndex).FileServiceHost;
+
+                loginUserInfo = login(txt_LoginId.Text, getMd5Hash(txt_LoginPW.Text), webServiceHost, fileServiceHost);
+                if (loginUserInfo != null)
+                {
+                    loginUserInfo.userPassword = txt_LoginPW.Text;
+                    checkIdPassword();
+                    ru.setOptionValueToRegistry("Server", cbo_LoginServer.Text);
+
+                    changeLoginState(true);
+                    checkUpdate(true);
+                    if (forLoginOnly)
+                    {
+                        forLoginOnly = false;
+                        saveLoginUserInfoFile();
+                        hideThisForm();
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(Resource.TextLib.CheckIdPw);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString(), "Login error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        private AppScenarioEditorService client
+        {
+            get { return ScenarioInfoServiceClient.getClient(); }
+        }
+
+        private AppScenarioInfoClientService.ScenarioEditorService.LoginUserInfo login(string id, string pw, string webServiceHost, string fileServiceHost)
+        {
+            AppScenarioInfoClientService.ScenarioEditorService.LoginUserInfo loginUserInfo = null;
+            ScenarioInfoServiceClient.SetAppScenarioEditorService(webServiceHost);
+            try
+            {
+                loginUserInfo = client.login(id, pw);
+            }
+            catch (System.Web.Services.Protocols.SoapException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            catch (Exception ex)
+            {
+                Logger.Warning("Loggin Error : {0}", ex.ToString());
+            }
+
+            return loginUserInfo;
         }
 
         public string getMd5Hash(string key)
@@ -1063,7 +1146,7 @@ namespace BeldeTix
             }
         }
 
-        private String loginUserInfoToJson(ScenarioEditorService.LoginUserInfo s)
+        private String loginUserInfoToJson(AppScenarioInfoClientService.ScenarioEditorService.LoginUserInfo s)
         {
             if (s == null)
                 return "";
@@ -1142,6 +1225,86 @@ namespace BeldeTix
 
         private void btn_EditServerList_Click()
         {
+            ServerListForm serlist = new ServerListForm();
+            serlist.ShowDialog();
+            setServerComboBox();
+        }
+
+        private void checkUpdate(bool isStartingApp)
+        {
+            AppScenarioInfoClientService.ScenarioEditorService.bundle_info bundleInfo = null;
+
+            try
+            {
+                bundleInfo = client.getLastestBundleInfo(BUNDLE_NAME);
+                Logger.Info("getLastestBundleInfo({0}) / forced - {1}, update version - {2} ", BUNDLE_NAME, bundleInfo.forced_update, bundleInfo.update_version);
+            }
+            catch
+            {
+                return;
+            }
+
+            if (bundleInfo == null)
+            {
+                return;
+            }
+
+            string currentVersion = Assembly.GetEntryAssembly().GetName().Version.ToString();
+
+            if (bool.Parse(bundleInfo.forced_update))
+            {
+                if (bundleInfo.update_version != currentVersion && bundleInfo.update_version != null && bundleInfo.update_version != "1.0.0.0" && bundleInfo.update_version.Trim() != string.Empty)
+                {
+                    Application.UserAppDataRegistry.SetValue("NotifiedVersion", bundleInfo.update_version);
+                    DialogResult result = MessageBox.Show(string.Format(Resource.TextLib.Update_Force_Message_Param2, currentVersion, bundleInfo.update_version), Resource.TextLib.Update_Available, MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+                    if (result == DialogResult.Cancel)
+                    {
+                        exit();
+                        return;
+                    }
+                    else if (result == DialogResult.OK)
+                    {
+                        StartAutoUpdate(bundleInfo);
+                        exit();
+                        return;
+                    }
+                }
+                else
+                {
+                    if (!isStartingApp)
+                    {
+                        MessageBox.Show(Resource.TextLib.No_Update, "Update", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                }
+            }
+            else
+            {
+                string notifiedVersion = (string)Application.UserAppDataRegistry.GetValue("NotifiedVersion", "");
+
+                if (isStartingApp && bundleInfo.update_version == notifiedVersion)
+                {
+                    return;
+                }
+
+                if (bundleInfo.update_version != currentVersion && bundleInfo.update_version != null && bundleInfo.update_version != "1.0.0.0" && bundleInfo.update_version.Trim() != string.Empty)
+                {
+                    Application.UserAppDataRegistry.SetValue("NotifiedVersion", bundleInfo.update_version);
+                    DialogResult result = MessageBox.Show(string.Format(Resource.TextLib.Update_Message_Param2, currentVersion, bundleInfo.update_version), "Update", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (result == DialogResult.Yes)
+                    {
+                        StartAutoUpdate(bundleInfo);
+                        return;
+                    }
+                }
+                else
+                {
+                    if (!isStartingApp)
+                    {
+                        MessageBox.Show(Resource.TextLib.No_Update, "Update", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                }
+            }
         }
 
         public void StartAutoUpdate(AppScenarioInfoClientService.ScenarioEditorService.bundle_info bundleInfo)
@@ -1213,7 +1376,7 @@ namespace BeldeTix
 
         private void toolStripMenuUpdate_Click(object sender, EventArgs e)
         {
-
+            checkUpdate(false);
         }
 
         private void toolStripMenuVersion_Click(object sender, EventArgs e)
@@ -1602,9 +1765,9 @@ namespace BeldeTix
             }
         }
 
-        public ScenarioEditorService.LoginUserInfo ConstructureLoginUserInfo(Dictionary<string, object> values)
+        public AppScenarioInfoClientService.ScenarioEditorService.LoginUserInfo ConstructureLoginUserInfo(Dictionary<string, object> values)
         {
-            ScenarioEditorService.LoginUserInfo user = new ScenarioEditorService.LoginUserInfo();
+            AppScenarioInfoClientService.ScenarioEditorService.LoginUserInfo user = new AppScenarioInfoClientService.ScenarioEditorService.LoginUserInfo();
             
             Console.WriteLine("values => {0}", values);
             String tokenKey = (String)values["id"];
@@ -1810,7 +1973,7 @@ namespace BeldeTix
                         else
                         {
                             var logExtension = Path.GetExtension(file);
-                            if (logExtension != ".log")
+                            if (logExtension != ".log" && logExtension.Length >= 9)
                             {
                                 DateTime createDate;
                                 if (DateTime.TryParse(String.Format("{0}/{1}/{2}", logExtension.Substring(1, 4), logExtension.Substring(5, 2), logExtension.Substring(7, 2)), out createDate))

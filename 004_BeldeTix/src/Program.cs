@@ -162,7 +162,7 @@ namespace BeldeTix
                     Options.updateUrlPam = serverUtil.getServerList()[0].UpdateUrlPam;
                     Options.alabsPpmHost = serverUtil.getServerList()[0].alabsPpmHost;
                     if (!string.IsNullOrEmpty(Options.alabsPpmHost) && Options.alabsPpmHost.EndsWith("pypi"))
-                        Options.alabsPpmHost = Options.alabsPpmHost.Replace("pypi", "simple");
+                        Options.alabsPpmHost = Options.alabsPpmHost.Substring(0, Options.alabsPpmHost.Length - "pypi".Length) + "simple";
                     if (!string.IsNullOrEmpty(Options.updateUrlPam) && Options.updateUrlPam.Length > "ss.yaml".Length && Options.updateUrlPam.ToLower().EndsWith("ss.yaml"))
                         Options.updateUrlPam = Options.updateUrlPam.Substring(0, Options.updateUrlPam.Length - "ss.yaml".Length) + "rpa_uxrobot.yaml";
 

@@ -47,15 +47,11 @@ namespace BeldeTix {
         }
 
         /// <summary>
-        /// Needs an instance already made visible so that mInstance is set. Otherwise the error is
-        /// logged and no loop runs.
+        /// Runs the hidden receiver window's message loop on this thread; showing it sets mInstance.
         /// </summary>
         private static void runForm() {
             try {
-                if(mInstance == null) throw new InvalidOperationException("Notifier not started");
-                mInstance.Invoke(new MethodInvoker(() => {
-                    Application.Run(new WindowMessageReceiver());
-                }));
+                Application.Run(new WindowMessageReceiver());
                 
             } catch(Exception e) {
                 Logger.Error("WindowMessageReceiver , runForm => {0} ", new[] {

@@ -191,11 +191,11 @@ namespace SelsaLix
             }
         }
         /// <summary>
-        /// Filters the full in-memory array, which also holds rows added on this form. It throws if
-        /// variableValues is null.
+        /// Filters the full in-memory array, which also holds rows added on this form. It gives null
+        /// when no values were loaded.
         /// </summary>
         private SiteScenarioVariableValue[] getFilteringVariableValues(int variableCode) {
-            SiteScenarioVariableValue[] result = variableValues.Where(temp => temp.variableCode == variableCode).ToArray();
+            SiteScenarioVariableValue[] result = variableValues?.Where(temp => temp.variableCode == variableCode).ToArray();
             return result;
         }
 

@@ -272,6 +272,8 @@ namespace WebSiteMonitorTray
 
 		public ConfigureTray()
 		{
+			// Set before the window exists: changed in OnLoad it recreates the window, and Mono then raises Load a second time.
+			this.ShowInTaskbar = false;
 			this.bundleName = "WebSiteMonitorAgent";
 			UserEnvironment.MIRELOR_PROBE_TYPE = WebSiteMonitorTray.Properties.Settings.Default.MIRELOR_RPA_PROBE_TYPE;
 			UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = String.Format(@"{0}\", new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.FullName);
@@ -799,7 +801,6 @@ namespace WebSiteMonitorTray
 		protected override void OnLoad(System.EventArgs e)
 		{
 			this.Visible = false;
-			this.ShowInTaskbar = false;
 
 			base.OnLoad(e);
 		}

@@ -77,7 +77,7 @@ namespace WebSiteMonitorTray
 
             Process UpdateManager = new Process();
             UpdateManager.StartInfo = new ProcessStartInfo();
-            UpdateManager.StartInfo.FileName = updateFilePath;
+            UpdateManager.StartInfo.FileName = updateFilePath.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             UpdateManager.StartInfo.Arguments = baseFolder;
             UpdateManager.StartInfo.CreateNoWindow = true;
             UpdateManager.StartInfo.UseShellExecute = false;

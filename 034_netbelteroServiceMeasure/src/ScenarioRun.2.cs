@@ -17,8 +17,8 @@ using net.beltero.selenium.command;
 using net.beltero.selenium.query;
 using net.beltero.selenium.TransactionCommand;
 using net.beltero.Verification;
-using net.beltero.Verification.CheckDocument;
-using net.beltero.Verification.CheckPopupWIndow;
+using static net.beltero.Verification.CheckDocument;
+using static net.beltero.Verification.CheckPopupWIndow;
 using net.beltero.Verification.Comparison;
 using net.beltero.Verification.VerifyVIewer;
 using net.beltero.WinApis;
@@ -30,7 +30,7 @@ using net.beltero.CameraScenarioRunner.Zoom;
 using MirelorUxRobot.UtilsBSL;
 using MirelorUxRobot.WebserviceClientBSL;
 using net.beltero.debugReport;
-using UserVariableExtends;
+using static net.beltero.ServiceMeasure.UserVariableExtends;
 using PerfReporting;
 using PamStatusReporting;
 using net.beltero.CameraScenarioRunner.Camera;
@@ -981,9 +981,10 @@ namespace net.beltero.ServiceMeasure
                 }
             }
 
+            bFail = bFailOperation;
             if (bFail)
             {
-                PrepareStopProcess("SystemCall - " + strFailedItem, -1, -1, "F");
+                PrepareStopProcess("SystemCall - " + TestResult.Content, -1, -1, "F");
             }
             else
             {

@@ -9,7 +9,7 @@ using net.beltero.selenium.command;
 using net.beltero.selenium.TransactionCommand;
 using net.beltero.Verification;
 using OpenQA.Selenium;
-using UserVariableExtends;
+using static net.beltero.ServiceMeasure.UserVariableExtends;
 using ScenarioEditorInfo;
 using System.Diagnostics;
 using OpenQA.Selenium.Support.UI;
@@ -49,7 +49,7 @@ namespace net.beltero.ServiceMeasure
                 // step fails and the transaction stops.
                 if (string.IsNullOrWhiteSpace(item.pluginDumpspec))
                 {
-                    TestResult.Content = common.CommonResources.GetCommonResources.GetResources("NotInputValue");
+                    TestResult.Content = (string)common.CommonResources.GetCommonResources.GetResources("NotInputValue");
                     bFailOperation = true;
                     TestResult.Result = "failure";
                     runTran.TranStopProcess(TestResult.Content);

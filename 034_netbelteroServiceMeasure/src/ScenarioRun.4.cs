@@ -20,7 +20,6 @@ using net.beltero.selenium.utils;
 using net.beltero.selenium.websitechecker;
 using net.beltero.selenium.WindowsOSCommand;
 using net.beltero.excel;
-using net.beltero.File.csv;
 using WebserviceClient;
 using net.beltero.selenium.WebserviceCommand;
 using net.beltero.CollectorManager.NodeExplorer;
@@ -53,8 +52,8 @@ using net.beltero.selenium.MonitoringCommand.MirelorMonitoring;
 using net.beltero.selenium.NetworkTestCommand;
 using net.beltero.selenium.ApplicationCommand;
 using Json;
-using static ScenarioManager.Extends.UserVariableExtends;
-using static ScenarioManager.Extends.UserVariableExtends.ConvertUserVariableText;
+using static net.beltero.ServiceMeasure.UserVariableExtends;
+using static net.beltero.ServiceMeasure.UserVariableExtends.ConvertUserVariableText;
 using ScenarioPluginManager.Plugin;
 using CollectOptions;
 using net.jalbevio.common;
@@ -181,7 +180,7 @@ namespace net.beltero.ServiceMeasure
                     bool bUnlimitedTimeoutForPlugin = false;
                     bool bUsePluginTimeoutSetting = false;
 
-                    if (currItem.itemDivisionType == ItemDivisionType.P.ToString()) //플러그인 오퍼레이션일 경우의 타임아웃 설정 변경
+                    if (currItem.itemDivisionType == ItemDivisionType.Plugin.ToString()) //플러그인 오퍼레이션일 경우의 타임아웃 설정 변경
                     {
                         if (currItem.pluginTimeOut == 0)//플러그인 타임아웃 설정이 0으로 들어있으면
                         {
@@ -200,7 +199,7 @@ namespace net.beltero.ServiceMeasure
                     #endregion
 
                     //사이트 체크와 브랜치 체크는 조건 성공이냐 실패냐에 따라 서브 브랜치를 수행하여야 하므로 이에 대한 처리.
-                    if (currItem.itemDivisionType == ItemDivisionType.B.ToString())//operation이 branch 형식인지 체크.
+                    if (currItem.itemDivisionType == ItemDivisionType.Verification.ToString())//operation이 branch 형식인지 체크.
                     {
                         bUseTimeout = true;
                         //브랜치 조건이 없을 시 현재 노드의 리트라이 상태를 저장하는 값이 없을 수 있으니 재설정.
@@ -211,7 +210,7 @@ namespace net.beltero.ServiceMeasure
                         }
                     }
 
-                    if (currItem.itemDivisionType == ItemDivisionType.D.ToString())
+                    if (currItem.itemDivisionType == ItemDivisionType.DebugReport.ToString())
                     {
                         if (currItem.debugReportType == DebugReportType.SiteStatusCheck.ToString() || currItem.debugReportType == DebugReportType.SiteLoadSpeedCheck.ToString())
                             bSiteStatusCheckInOperation = true;
@@ -223,7 +222,7 @@ namespace net.beltero.ServiceMeasure
                         }
                     }
 
-                    if (currItem.itemDivisionType == ItemDivisionType.E.ToString())
+                    if (currItem.itemDivisionType == ItemDivisionType.Operation.ToString())
                     {
                         if (currItem.eventType == EventType.CollectContentValue.ToString() ||
                             currItem.eventType == EventType.CollectContentValueFail.ToString() ||
@@ -242,7 +241,7 @@ namespace net.beltero.ServiceMeasure
                         }
                     }
 
-                    if (currItem.itemDivisionType == ItemDivisionType.P.ToString())
+                    if (currItem.itemDivisionType == ItemDivisionType.Plugin.ToString())
                     {
                         bCalcFunctionOperation = true;
 
@@ -253,7 +252,7 @@ namespace net.beltero.ServiceMeasure
                         }
                     }
 
-                    if (currItem.itemDivisionType == ItemDivisionType.B.ToString())
+                    if (currItem.itemDivisionType == ItemDivisionType.Verification.ToString())
                     {
                         Logger.Info("Operation Timeout Check : {0}", timeout);
                     }
@@ -941,7 +940,7 @@ namespace net.beltero.ServiceMeasure
 
             string key = "<OPEN_API_KEY_BASE64>";
 
-            return AES256Util.AESEncrypt256($"{pamKey}:::{currTime}:::{siteCode}", Encoding.UTF8.GetString(Convert.FromBase64String(key)));
+            return RestApiClient.security.AES256Util.AESEncrypt256($"{pamKey}:::{currTime}:::{siteCode}", Encoding.UTF8.GetString(Convert.FromBase64String(key)));
         }
     }
 }

@@ -7,7 +7,7 @@ using ScenarioEditorInfo;
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using UserVariableExtends;
+using static net.beltero.ServiceMeasure.UserVariableExtends;
 
 namespace net.beltero.ServiceMeasure
 {

@@ -253,7 +253,7 @@ namespace net.beltero.ServiceMeasure
                   if (AESUtil.IsEncryptedPhrase(variableValue))
                   {
                      tempVariableValue = AESUtil.unmarkTheEncryptedPhrase(variableValue);
-                     tempVariableValue = AESUtil.DecryptStringFromEncryptString(tempVariableValue, AESUtil.getKey(hashKey), AESUtil.getIV);
+                     tempVariableValue = AESUtil.DecryptStringFromEncryptString(tempVariableValue, AESUtil.GetSHA256Hash(hashKey), AESUtil.getIV);
                      bIncludeID = true;
                      AESTempText.Add(tempVariableValue);
                   }

@@ -634,7 +634,7 @@ namespace net.beltero.ServiceMeasure
             }
         }
 
-        private String GetTypeTextInputValue(ScenarioItem item)
+        private String GetTypeTextInputValue(ScenarioEditorInfo.ScenarioItem item)
         {
             string value = "";
 

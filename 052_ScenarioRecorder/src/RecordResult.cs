@@ -1,4 +1,3 @@
-using net.beltero.pc.scenarioeditor;
 using net.beltero.pc.scenarioeditorUtils;
 using RemoteObject;
 using Resource;
@@ -87,7 +86,7 @@ namespace ScenarioRecorder
                 // selected.
                 for (int i = 0; i < this.actionValueList.Count; i++)
                 {
-                    if (this.actionValueList[i].actionType != ActionType.STEP_DIVIDE)
+                    if (this.actionValueList[i].actionType != ActionType.StepDivide)
                     {
                         this.list_ActionList.SetSelected(i, true);
                         break;
@@ -156,7 +155,7 @@ namespace ScenarioRecorder
                 MessageBox.Show(TextLib.SelectItem);
                 return;
             }
-            ActionValue actionValue = new ActionValue(ActionType.STEP_DIVIDE);
+            ActionValue actionValue = new ActionValue(ActionType.StepDivide);
             // SelectedIndex is unchanged by this line, so the divider lands at the same index in
             // both lists, directly above the selected entry.
             this.actionValueList.Insert(this.list_ActionList.SelectedIndex, actionValue);

@@ -43,17 +43,17 @@ namespace net.jalbevio.variable
 		}
 
 		/// <summary>
-		/// Recurses with no limit until the service answers a non-blank value, so a service that
-		/// never starts means unbounded recursion.
+		/// Tries up to ten times until the service answers a non-blank value; the service is started
+		/// again only when the one started before has ended.
 		/// </summary>
-		private bool CheckAndRetryRunVariableManager(bool bResult)
+		private bool CheckAndRetryRunVariableManager(bool bResult, int tryCount = 0)
 		{
-			if (!bResult)
+			if (!bResult && tryCount < 10)
 			{
 				Logger.Info("CheckAndRetryRunVariableManager RunVariableManager Start : {0}", bResult);
-				RunVariableManager();
-				// Gives the service time to bind its port before the probe request; each retry
-				// starts another process.
+				if (pid == -1 || IsEnded(pid))
+					RunVariableManager();
+				// Gives the service time to bind its port before the probe request.
 				Thread.Sleep(1000);
 				try
 				{
@@ -62,16 +62,22 @@ namespace net.jalbevio.variable
 					bResult = (!string.IsNullOrWhiteSpace(tempString));
 					if (!bResult)
 					{
-						bResult = CheckAndRetryRunVariableManager(false);
+						bResult = CheckAndRetryRunVariableManager(false, tryCount + 1);
 					}
 				}
 				catch (Exception ex)
 				{
 					Logger.Info("CheckAndRetryRunVariableManager Retry Run : {0}", ex.Message);
-					bResult = CheckAndRetryRunVariableManager(false);
+					bResult = CheckAndRetryRunVariableManager(false, tryCount + 1);
 				}
 			}
 			return bResult;
+		}
+
+		private static bool IsEnded(int processId)
+		{
+			try { return Process.GetProcessById(processId).HasExited; }
+			catch (ArgumentException) { return true; }
 		}
 
 		public void CloseVariableManager()
@@ -271,7 +277,7 @@ namespace net.jalbevio.variable
 			// Runs on every start, so each retry reinstalls these packages before launching the
 			// service.
 			PipInstall("flask hvac flask_restplus");
-			string pluginExecPath = string.Format("\"{0}{1}.exe\"", scriptsDirectory, pluginName);
+			string pluginExecPath = string.Format("{0}{1}.exe", scriptsDirectory, pluginName).Replace('\\', Path.DirectorySeparatorChar);
 			Logger.Info("Run Plugin pluginExecPath Check : {0}", pluginExecPath);
 			Logger.Info("Run Plugin parameters Check : {0}", parameters);
 			Logger.Info("Run Plugin variableManagerBasePath Check : {0} // {1}", variableManagerBasePath, workingDirectory);

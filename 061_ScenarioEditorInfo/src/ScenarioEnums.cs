@@ -1,14 +1,19 @@
 namespace ScenarioEditorInfo
 {
     // Kinds of an operation and of its parameters. The JSON holds the member names as text.
-    public enum ItemDivisionType { Operation, Verification, Function, GetScenario, Plugin, B, D, E, P }
-    public enum EventType { MouseDrag, MouseClickText, MouseDoubleClickText, MouseRightClickText, MouseHoverText, Delay, CollectContentValue, CollectContentValueFail, CollectContentValueError }
-    public enum VerifyType { ChangeImage, CompareVariable, ComponentDownload, DesktopScreenshot, Document, Frame, ImageMatch, TextMatch, WaitingHtml, WaitingPopup, WindowScreenshot }
+    // SystemCall and DebugReport: the editor's kinds for the items SystemcallRun and DebugReportRun execute.
+    public enum ItemDivisionType { Operation, Verification, Function, GetScenario, Plugin, B, D, E, P, SystemCall, DebugReport }
+    public enum EventType { MouseDrag, MouseClickText, MouseDoubleClickText, MouseRightClickText, MouseHoverText, Delay, CollectContentValue, CollectContentValueFail, CollectContentValueError,
+        // The operations the editor (073) writes under these names.
+        MouseClick, Navigate, InputKey, TypeKeys, HTMLAction, BrowserScript, Repeat, Goto, GotoStep, CallFunction, SetVariable, EndStep, EndScenario }
+    // The editor (073) writes CompareImage, Component and WaitingHTML for the same verifications.
+    public enum VerifyType { ChangeImage, CompareVariable, ComponentDownload, DesktopScreenshot, Document, Frame, ImageMatch, TextMatch, WaitingHtml, WaitingPopup, WindowScreenshot, CompareImage = ImageMatch, Component = ComponentDownload, WaitingHTML = WaitingHtml }
     public enum SystemCallType { ClosePopup, DeleteFile, ExecuteProcess, StopProcess }
     public enum DebugReportType { Beep, PopupInteraction, UserInputPopup, ViewVariables, SiteStatusCheck, SiteLoadSpeedCheck }
     public enum VerifyActionType { BackJump, Error, Filter, FinishScenario, FinishStep, Go, Goto, Jump, Restart, FunctionError, StepJump, None }
     public enum K_VerifyBranchKind { Continue, F }
-    public enum RepeatType { Count, Time }
+    // The editor writes Times for a repeat by count.
+    public enum RepeatType { Count, Time, Times = Count }
     public enum TypeTextType { Property, SavedText, UserVariable }
     // The editor (013) saves a typed value as "Text": the same as Value.
     public enum SetVariableType { Clipboard, GlobalVariable, Date, Value, Clear, Text = Value }

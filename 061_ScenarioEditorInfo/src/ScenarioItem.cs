@@ -13,7 +13,9 @@ namespace ScenarioEditorInfo
         public string itemName { get; set; }
         public string description { get; set; }
         public bool Disabled { get; set; }
-        public string itemDivisionType { get; set; }
+        // The editor (073) writes Event for what the runner calls Operation (the eventType kinds).
+        public string itemDivisionType { get => division; set => division = value == "Event" ? ItemDivisionType.Operation.ToString() : value; }
+        private string division;
         public string eventType { get; set; }
         public string verifyType { get; set; }
         public string systemCallType { get; set; }
@@ -49,6 +51,17 @@ namespace ScenarioEditorInfo
         public List<PluginResultAction> pluginResultCodeHandlerList { get; set; }
         public bool pluginNotificationYn { get; set; }
         public string pluginNotificationMessage { get; set; }
+        public MouseClick mouseClick { get; set; }
+        public Navigate navigate { get; set; }
+        public TypeKeys typeKeys { get; set; }
+        public BrowserScript browserScript { get; set; }
+        public Delay delay { get; set; }
+        public Repeat repeat { get; set; }
+        public GotoAction gotoAction { get; set; }
+        public CallFunction callFunction { get; set; }
+        public SetVariable setVariable { get; set; }
+        public EndStep endStep { get; set; }
+        public VerifyResultAction verifyResultAction { get; set; }
     }
 
     public class WaitingPopup
@@ -60,7 +73,9 @@ namespace ScenarioEditorInfo
     public class StopProcess
     {
         public string processName { get; set; }
-        public string processKillType { get; set; }
+        // The editor writes Forcibly for the forced kill the runner calls Kill.
+        public string processKillType { get => killType; set => killType = value == "Forcibly" ? ProcessKillType.Kill.ToString() : value; }
+        private string killType;
         public bool isTraceKill { get; set; }
         public bool useAltF4 { get; set; }
     }

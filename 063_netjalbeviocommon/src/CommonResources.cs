@@ -16,7 +16,7 @@ namespace net.jalbevio.common
         /// <summary>
         /// argos sub key
         /// </summary>
-        const string subKey = @"Software\JALBEVIO\UxRobotForRPA";
+        const string subKey = @"Software\MIRELOR LABS\UxRobotForRPA";
 
         /// <summary>
         /// get resources

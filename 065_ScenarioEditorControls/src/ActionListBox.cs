@@ -42,7 +42,7 @@ namespace ScenarioEditorControls
             if ((e != null) && (this.Items != null) && (this.Items.Count > 0))
             {
                 int index = e.Index;
-                if(((ActionListBoxItem)this.Items[index]).getActionValue.actionType == RemoteObject.ActionType.stepDivide)
+                if(((ActionListBoxItem)this.Items[index]).getActionValue.actionType == RemoteObject.ActionType.StepDivide)
                 {
                     e.ItemHeight = STEP_DIVIDE_HEIGHT;
                 }

@@ -133,7 +133,7 @@ namespace ScenarioEditorControls
         /// Builds the Action column text. For type 0 it looks up callStepNum in the steps, and for
         /// type 1 callFunctionNum in the functions. A step or function that is not found adds
         /// nothing, and so do other type values. Resume is appended with no newline. A found step
-        /// with a missing item renders as "Goto Function [Login, ]".
+        /// with a missing item renders as "Goto Step [Login, ]".
         /// </summary>
         private string makeActionSentence(FailureHandler failureHandler)
         {
@@ -171,7 +171,7 @@ namespace ScenarioEditorControls
                     }
 
                     if (step != null)
-                        sb.Append(string.Format("Goto Function [{0}, {1}]", step.displayName, item == null ? "" : item.displayName));
+                        sb.Append(string.Format("Goto Step [{0}, {1}]", step.displayName, item == null ? "" : item.displayName));
                 }
             }
 

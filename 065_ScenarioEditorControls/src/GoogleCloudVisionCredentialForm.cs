@@ -1,7 +1,6 @@
 namespace ScenarioEditorControls
 {
     using CommonComponent;
-    using net.beltero.pc.scenarioeditor;
     using net.beltero.pc.scenarioeditorUtils;
     using Resource;
     using ScenarioEditorControls;

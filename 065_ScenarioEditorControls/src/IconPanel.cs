@@ -9,7 +9,6 @@ using ScenarioInfoClientService;
 using ScenarioInfoClientService.PCScenarioService;
 using TextCommonLib = Resource.TextLib;
 
-using net.beltero.pc.ImageProcess;
 
 
 namespace ScenarioEditorControls
@@ -1186,6 +1185,7 @@ namespace ScenarioEditorControls
             this.clear(); // アイテムのリスト初期化
             Options.itemIconConfig = ""; // ファイルを初期化
             this.setIconsDefault(null); // アイコン初期化
+            this.resetIcons(false);
             // Edit mode is reapplied to the icons, since Restore is shown only while editing.
             this.modeChange(true); // 変更したモードに切り替える
 
@@ -1478,7 +1478,7 @@ namespace ScenarioEditorControls
                 if (control is IconControl && IsShown == false)   //表示中でないなら
                 {
                     string displayName = (control as IconControl).disabledCause;
-                    if(string.IsNullOrEmpty(displayName))
+                    if(!string.IsNullOrEmpty(displayName))
                     {
                         toolTip.Show(displayName, control, control.Width / 2, control.Height / 2);
                         this.IsShown = true;

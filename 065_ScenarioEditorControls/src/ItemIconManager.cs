@@ -485,7 +485,7 @@ namespace ScenarioEditorControls
                     ItemIconProperty newData = new ItemIconProperty();
                     newData.enumType = typeof(PluginType);
                     newData.typeName = item.name;
-                    debugReportItemList.Add(newData);
+                    pluginItemList.Add(newData);
                 }
             }
         }

@@ -6,6 +6,7 @@ using net.beltero.pc.scenarioeditorUtils;
 using CommonComponent;
 using ScenarioInfoClientService.PCScenarioService;
 using ScenarioInfoClientService;
+using PCScenarioService = ScenarioInfoClientService.PCScenarioService;
 
 namespace ScenarioEditorControls {
     public partial class PluginResultHandler : UserControl {

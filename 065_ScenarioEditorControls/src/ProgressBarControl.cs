@@ -20,6 +20,11 @@ namespace ScenarioEditorControls
         private Panel panel2;
         private RadProgressBar radProgressBar1;
 
+        public ProgressBarControl()
+        {
+            InitializeComponent();
+        }
+
         public ProgressBarType ProgressBarShowType
         {
             get { return _progressBarType; }

@@ -5,7 +5,6 @@ using CommonComponent;
 using ScenarioInfoClientService.PCScenarioService;
 using Resource;
 using net.beltero.pc.scenarioeditorUtils;
-using net.beltero.pc.scenarioeditor;
 using ScenarioEditorControls;
 
 namespace ScenarioEditorControls

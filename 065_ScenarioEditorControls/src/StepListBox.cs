@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using net.beltero.pc.scenarioeditor;
 using ScenarioInfoClientService.PCScenarioService;
 using Resource;
 

@@ -125,9 +125,9 @@ namespace ScenarioEditorControls
 
         private void Grid_VariableList_RowsChanging(object sender, GridViewCollectionChangingEventArgs e)
         {
-            // The check runs only when the sender is a data row; otherwise the change passes
+            // The check runs only when the changed item is a data row; otherwise the change passes
             // unchecked.
-            var row = sender as GridViewDataRowInfo;
+            var row = e.NewItems[0] as GridViewDataRowInfo;
 
             if (row == null)
             {

@@ -1,5 +1,5 @@
-// Stand-in for the Windows message system between processes (Mono has no user32): FindWindow and SendMessage
-// across programs of one user. Each process that opens itself (MessageSystem.Open) lists its loopback port in
+// Stand-in for the Windows message system between processes (Mono has no user32): FindWindow, SendMessage
+// and PostMessage(HWND_BROADCAST) across programs of one user. Each process that opens itself (MessageSystem.Open) lists its loopback port in
 // ~/.window-messages/<pid>; a window is found by its title among that process's open forms, and a message is
 // handed to the window's WndProc on its own thread, the sender waiting for the result as SendMessage does.
 // WM_COPYDATA carries its data block over, as Windows copies it. Reached through net.beltero.WinApis.WinApi.
@@ -64,6 +64,12 @@ namespace WindowMessages
             }, r => r.ReadInt64(), 0L);
         }
 
+        /// <summary>PostMessage to HWND_BROADCAST: every other open process queues the message to each of its open forms.</summary>
+        public static void Broadcast(int msg, IntPtr wParam, IntPtr lParam)
+        {
+            Ask(w => { w.Write('B'); w.Write(msg); w.Write(wParam.ToInt64()); w.Write(lParam.ToInt64()); }, r => 0L, 0L);
+        }
+
         /// <summary>Asks each other open process in turn; the first that answers (non-zero) gives the result.</summary>
         private static long Ask(Action<BinaryWriter> ask, Func<BinaryReader, long> answer, long none)
         {
@@ -115,7 +121,17 @@ namespace WindowMessages
                 NetworkStream stream = client.GetStream();
                 BinaryReader r = new BinaryReader(stream);
                 BinaryWriter w = new BinaryWriter(stream);
-                if (r.ReadChar() == 'F')
+                char kind = r.ReadChar();
+                if (kind == 'B')
+                {
+                    int message = r.ReadInt32();
+                    IntPtr w1 = (IntPtr)r.ReadInt64(), l1 = (IntPtr)r.ReadInt64();
+                    foreach (Form f in Application.OpenForms)
+                        if (f.IsHandleCreated) f.BeginInvoke((Action)(() => { object[] args = { Message.Create(f.Handle, message, w1, l1) }; wndProc.Invoke(f, args); }));
+                    w.Write(false); // the broadcast goes on to the next process
+                    return;
+                }
+                if (kind == 'F')
                 {
                     string title = r.ReadString();
                     foreach (Form f in Application.OpenForms)

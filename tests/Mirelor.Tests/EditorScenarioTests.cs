@@ -89,9 +89,10 @@ namespace Mirelor.Tests
             Assert.Equal(new object[] { 1, 1, "login", 5000, true, Run.ScenarioStep.TimeoutActionType.Stop },
                 new object[] { runStep.index, runStep.order, runStep.name, runStep.timeOut, runStep.useTimeOut, runStep.timeoutActionType });
             var items = runStep.items;
-            Assert.Equal(scenario.stepList[0].items.Select(i => i.itemDivisionType + "/" + i.itemNameEx), items.Select(i => i.itemDivisionType + "/" + (i.eventType ?? i.verifyType ?? i.systemCallType ?? i.debugReportType)));
-            Assert.Equal(new object[] { "bob", 300, "Done", "//a", "notepad", "ding", 2 },
-                new object[] { items[0].typeText.keyValue, items[0].timeOut, items[1].watingPopup.title, items[1].htmlAction.xPath, items[2].stopProcess.processName, items[3].beep.beepSound, items[3].beep.duration });
+            // The runner takes the editor's Event as its Operation and the default Forcibly as its Kill.
+            Assert.Equal(scenario.stepList[0].items.Select(i => i.itemDivisionType.Replace("Event", "Operation") + "/" + i.itemNameEx), items.Select(i => i.itemDivisionType + "/" + (i.eventType ?? i.verifyType ?? i.systemCallType ?? i.debugReportType)));
+            Assert.Equal(new object[] { "bob", 300, "Done", "//a", "notepad", "Kill", "ding", 2 },
+                new object[] { items[0].typeText.keyValue, items[0].timeOut, items[1].watingPopup.title, items[1].htmlAction.xPath, items[2].stopProcess.processName, items[2].stopProcess.processKillType, items[3].beep.beepSound, items[3].beep.duration });
             Run.ScenarioItem plugin = run.functionList.Single().items.Single();
             Assert.Equal(new object[] { "Plugin", "zip", 60 }, new object[] { plugin.itemDivisionType, plugin.pluginType, plugin.pluginTimeOut });
         }
@@ -148,6 +149,81 @@ namespace Mirelor.Tests
                 Assert.Equal(JsonConvert.SerializeObject(scenario.stepList), JsonConvert.SerializeObject(loaded.stepList));
                 Assert.True(RestRequestClient.ScenarioApi.checkScenarioHashKey(hashKey).isExist);
                 Assert.Throws<Exception>(() => RestRequestClient.ScenarioApi.loadScenario("nothing"));
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        /// <summary>Starts the stand-in center on a free port over the data folder; returns its base address.</summary>
+        private static string StartCenter(string data, out Process server)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var ready = new ManualResetEvent(false);
+            server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
+            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
+            server.Start();
+            server.BeginOutputReadLine();
+            Assert.True(ready.WaitOne(30000), "CenterServer did not start");
+            return "http://127.0.0.1:" + port;
+        }
+
+        [Fact]
+        public void ReferenceImage_UploadedByTheEditorIsDownloadedOnceAndReadFromTheLocalCopy()
+        {
+            string center = StartCenter(Path.Combine(dir, "center"), out Process server);
+            using (var box = new Sandbox())
+            try
+            {
+                var files = new Ed.FileService.FileServerService(center + "/services/FileServerService.FileServerServiceHttpSoap11Endpoint/");
+                using (var bmp = new System.Drawing.Bitmap(4, 3))
+                using (var png = new MemoryStream())
+                {
+                    bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                    Assert.Equal("Success", files.uploadArgosScenarioFileWithData("crop_1", png.ToArray()));
+                }
+                File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: {center}\n  ScenarioImageHost: /data/file\n");
+                // The runner's image reader (076 ImageServer over 061): the first read downloads the image, the second
+                // (after the center lost it) reads the local copy; a name the center never had gives null.
+                string script = Path.Combine(box.Root, "image.csx");
+                File.WriteAllText(script, "var images = new net.beltero.selenium.TransactionCommand.ImageServer();\n" +
+                    "using (var b = images.ReadCompareImage(\"crop_1\")) Console.WriteLine(\"FIRST=\" + b.Width + \"x\" + b.Height);\n" +
+                    "System.IO.File.Delete(\"" + Path.Combine(dir, "center", "file", "ScenarioImage", "crop_1.png") + "\");\n" +
+                    "using (var b = images.ReadCompareImage(\"crop_1\")) Console.WriteLine(\"AGAIN=\" + b.Width + \"x\" + b.Height);\n" +
+                    "Console.WriteLine(\"MISSING=\" + (images.ReadCompareImage(\"crop_2\") == null));\n");
+                var refs = new[] { "ScenarioEditorInfo.dll", "net.beltero.selenium.dll", "net.beltero.bsl.utils.dll" }
+                    .Select(a => "-r:" + Path.Combine(Sandbox.Out, a)).Concat(new[] { "-r:System.Drawing", script }).ToArray();
+                string output = box.Run("/usr/lib/mono/4.5/csharp.exe", refs).Output;
+                Assert.True(output.Contains("FIRST=4x3") && output.Contains("AGAIN=4x3") && output.Contains("MISSING=True"), output);
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void MeasurementSchedules_RegisteredThroughTheServiceAreGivenBackWithTheAccountState()
+        {
+            string data = Path.Combine(dir, "center");
+            Directory.CreateDirectory(Path.Combine(data, "schedule", "C1"));
+            File.WriteAllText(Path.Combine(data, "schedule", "C1", "account.json"), "{\"companyCode\":\"C1\",\"contract\":10,\"contractSpecified\":true,\"measured\":4,\"measuredSpecified\":true}");
+            string center = StartCenter(data, out Process server);
+            try
+            {
+                Ed.ScheduleService.MeasurementScheduleServiceClient.SetMeasurementScheduleService(center);
+                var client = Ed.ScheduleService.MeasurementScheduleServiceClient.getClient();
+                Assert.Null(client.getMeasurementSchedule("C1"));
+                Assert.Equal("success", client.registerMeasurementSchedule("C1", new[] { new Ed.ScheduleService.MeasurementSchedule(), new Ed.ScheduleService.MeasurementSchedule() }));
+                Assert.Equal(2, client.getMeasurementSchedule("C1").Length);
+                var state = client.getCompanyAccountState("C1");
+                Assert.Equal(new object[] { "C1", 10, 4 }, new object[] { state.companyCode, state.contract, state.measured });
             }
             finally
             {

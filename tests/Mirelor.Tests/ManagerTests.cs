@@ -93,6 +93,16 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void TimeSyncSetsTheClockToTheCentersTimeWhenItIsOffByMoreThanFiveSeconds()
+        {
+            // The center's clock runs an hour ahead; the minute pass sets the clock through the clock-setter stand-in.
+            File.WriteAllText(Path.Combine(data, "time_offset"), "3600");
+            Pass();
+            DateTime set = DateTime.Parse(File.ReadAllText(Path.Combine(box.Home, "clock-set.log")).Trim(), null, System.Globalization.DateTimeStyles.AdjustToUniversal);
+            Assert.InRange((set - DateTime.UtcNow.AddHours(1)).TotalSeconds, -60, 5);
+        }
+
+        [Fact]
         public void ManagerServesTheQueueReportsStatusUploadsAndCleansAtStart()
         {
             string capture = Path.Combine(box.AppData, "MIRELOR Pam", "WebSiteMonitorManager", "SubResult");

@@ -191,6 +191,7 @@ namespace net.beltero.bsl.win32.classes
         /// </summary>
         public static int RegisterWindowMessage(string name)
         {
+            global::WindowMessages.MessageSystem.Open(); // a process registering a message receives it from others
             uint hash = 2166136261;
             foreach (char ch in name)
                 hash = (hash ^ ch) * 16777619;
@@ -198,7 +199,7 @@ namespace net.beltero.bsl.win32.classes
         }
 
         /// <summary>
-        /// Queues the message to the window (0xFFFF: to every open window of this process).
+        /// Queues the message to the window (0xFFFF: to every open window of this process and of the other open processes).
         /// </summary>
         public static bool PostMessage(IntPtr hWnd, int msg, int wParam, int lParam)
         {
@@ -207,6 +208,7 @@ namespace net.beltero.bsl.win32.classes
             {
                 foreach (Form f in Application.OpenForms)
                     targets.Add(f);
+                global::WindowMessages.MessageSystem.Broadcast(msg, (IntPtr)wParam, (IntPtr)lParam);
             }
             else if (Control.FromHandle(hWnd) != null)
             {

@@ -1,6 +1,7 @@
 // The editor's step and operation of a scenario and the kinds they are made of. Saved as JSON (.bot and the
 // STU service); the runner (061 ScenarioEditorInfo) reads the same names, so the JSON members and the enum
-// member names written as text are the ones the runner reads.
+// member names written as text are the ones the runner reads (where the runner has its own name for the same
+// kind, 061 takes the editor's: Event, Forcibly, Times, CompareImage, Component, WaitingHTML).
 using System;
 using System.Collections.Generic;
 using BeepActionControl;
@@ -28,19 +29,19 @@ namespace ScenarioInfoClientService.PCScenarioService
         PLAY, PROCESS_RESTART, REPLAY, SOUNDSOURCEPLAY, SUCCESS, S_CONNECTION_END, ui_OBJECT_CLICK, ui_OBJECT_SELECTED_ITEM_NUMBER_SAVE,
         ui_SLEEP
     }
-    public enum OcrLibType { GoogleVisionAPI }
+    public enum OcrLibType { GoogleVisionAPI, Uix_Robot }
     public enum CompareImageOperator { High }
     public enum ClickType { Left }
     public enum ClickMotionType { DownAndUP }
     public enum BaseAreaType { FullScreen }
-    public enum RepeatType { Times }
+    public enum RepeatType { Times, Time }
     public enum ProcessKillType { Forcibly }
     public enum TypeTextType { Text }
     public enum OcrActionType { ReadText }
     public enum FindElementAttributeNameType { @class }
     public enum FindElementActionType { check }
-    public enum FindElementFindType { Tag }
-    public enum FindElementXPathType { XPath }
+    public enum FindElementFindType { Tag, XPath }
+    public enum FindElementXPathType { XPath, XPath2 }
 
     /// <summary>
     /// A step, or a function when it sits in the scenario's functionList. childIndexList / parentIndexList hold the
@@ -116,7 +117,14 @@ namespace ScenarioInfoClientService.PCScenarioService
         public string beforeDelayTimeString { get; set; }
         public int failureHandlerIndex { get; set; } = -1;
         public bool isValidated { get; set; } = true;
-        public bool isNotUsedEvent { get; set; }
+        /// <summary>
+        /// Event kinds only older scenarios hold (they have no operation icon); the operation list
+        /// does not offer them.
+        /// </summary>
+        public static bool isNotUsedEvent(string eventType)
+        {
+            return eventType == EventType.Goto.ToString() || eventType == EventType.CallFunction.ToString() || eventType == EventType.ReadImageText.ToString();
+        }
         [JsonIgnore]
         public bool isChecked { get; set; }
         public string stepName { get; set; }

@@ -464,7 +464,7 @@ namespace ScenarioInfoClientService.PCScenarioService {
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     [XmlTypeAttribute(Namespace="http://scenario.argos.beltero.net/xsd")]
-    public class SiteScenarioVariable {
+    public partial class SiteScenarioVariable {
         
         private string defaultValueField;
         

@@ -258,6 +258,44 @@ namespace net.beltero.selenium.TransactionCommand
             failText = string.Format("WaitingHtml : {0} {1}='{2}' {3} timeout", tag, attName, attValue, waitElementBool ? "not found" : "still found");
             return false;
         }
+
+        /// <summary>
+        /// Acts on the element found as in TranWaitingElement (waiting up to timeoutMs for it): "click" clicks it,
+        /// "type" types text into it, "get" reads attribute attNameToGet (or its text) into value.
+        /// </summary>
+        public bool TranElementAction(string frame, string tag, string attName, string attValue, string action, ref string value, ref string failText, int timeoutMs, string attNameToGet = "")
+        {
+            string waitFail = "";
+            if (!TranWaitingElement(frame, tag, attName, attValue, "visible", ref waitFail, true, "", timeoutMs))
+            {
+                failText = waitFail;
+                return false;
+            }
+            By by = string.Equals(attName, "xpath", StringComparison.OrdinalIgnoreCase) ? By.XPath(attValue)
+                : string.Equals(attName, "css", StringComparison.OrdinalIgnoreCase) ? By.CssSelector(attValue)
+                : By.CssSelector(string.Format("{0}[{1}='{2}']", string.IsNullOrEmpty(tag) ? "*" : tag, attName, attValue));
+            IWebElement element = driver.FindElement(by);
+            switch (action)
+            {
+                case "click": element.Click(); break;
+                case "type": element.SendKeys(value ?? ""); break;
+                default: value = string.IsNullOrEmpty(attNameToGet) ? element.Text : element.GetAttribute(attNameToGet); break;
+            }
+            return true;
+        }
+
+        /// <summary>Types text into the focused element of the page.</summary>
+        public void TranTypeText(string text)
+        {
+            driver.SwitchTo().ActiveElement().SendKeys(text ?? "");
+        }
+
+        /// <summary>Runs a script in the page; its result as text (null when it gives none).</summary>
+        public string TranExecuteScript(string script)
+        {
+            object result = ((IJavaScriptExecutor)driver).ExecuteScript(script);
+            return result == null ? null : result.ToString();
+        }
         #endregion
 
         #region devices

@@ -119,6 +119,10 @@ namespace CenterServer
             AddQmsServices();
             AddPlugins();
             AddScenarios();
+            AddPluginPurchases();
+            AddLoginPage();
+            AddEditorServices();
+            AddSiteVariables();
             Directory.CreateDirectory(DataDir);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");

@@ -1,6 +1,6 @@
 // Stand-in for the center's SOAP 1.1 services (document/literal, Axis2 style). A request is dispatched on its SOAPAction
 // "urn:<method>" to the method of the same name on the service's implementation, and (de)serialised with the client
-// proxy's own types through XmlSerializer member mappings, as SoapHttpClientProtocol does on the client side.
+// proxy's own types through XmlSerializer member mappings, as SoapHttpClientProtocol does on the client side (ref parameters are answered as out ones).
 // AppScenarioEditorService (the launcher's login and update check) answers from the data folder:
 //   accounts.json                 {"user":"password", ...}   getLoginUserInfo checks the MD5 of the password against it
 //   bundles/<bundle_name>.json    bundle_info                getLastestBundleInfo
@@ -65,8 +65,8 @@ namespace CenterServer
                 var parameters = method.GetParameters();
                 var importer = new XmlReflectionImporter();
                 var inMap = importer.ImportMembersMapping(string.IsNullOrEmpty(soap.RequestElementName) ? method.Name : soap.RequestElementName, soap.RequestNamespace,
-                    parameters.Where(p => !p.IsOut).Select(Member).ToArray(), true);
-                var outMembers = parameters.Where(p => p.IsOut).Select(Member).ToList();
+                    parameters.Where(p => !p.ParameterType.IsByRef).Select(Member).ToArray(), true);
+                var outMembers = parameters.Where(p => p.ParameterType.IsByRef).Select(Member).ToList();
                 if (method.ReturnType != typeof(void))
                     outMembers.Insert(0, new XmlReflectionMember { MemberName = "return", MemberType = method.ReturnType, XmlAttributes = new XmlAttributes(method.ReturnTypeCustomAttributes) });
                 var outMap = importer.ImportMembersMapping(string.IsNullOrEmpty(soap.ResponseElementName) ? method.Name + "Response" : soap.ResponseElementName, soap.ResponseNamespace, outMembers.ToArray(), true);
@@ -79,10 +79,10 @@ namespace CenterServer
                 var inValues = (object[])serializers[0].Deserialize(reader);
                 var args = new object[parameters.Length];
                 for (int i = 0, k = 0; i < parameters.Length; i++)
-                    if (!parameters[i].IsOut) args[i] = inValues[k++];
+                    if (!parameters[i].ParameterType.IsByRef) args[i] = inValues[k++];
                 object result = target.Invoke(null, args);
                 var outValues = (method.ReturnType != typeof(void) ? new[] { result } : new object[0])
-                    .Concat(parameters.Select((p, i) => p.IsOut ? args[i] : null).Where((v, i) => parameters[i].IsOut)).ToArray();
+                    .Concat(parameters.Select((p, i) => p.ParameterType.IsByRef ? args[i] : null).Where((v, i) => parameters[i].ParameterType.IsByRef)).ToArray();
                 answer.Body = Envelope(w => serializers[1].Serialize(w, outValues));
             }
             catch (Exception e)

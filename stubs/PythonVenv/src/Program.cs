@@ -5,6 +5,7 @@
 //                                    (that is where the zip carries the dorrirex.ppm stand-in module).
 //   Python39\Scripts\dorrirex.ppm.exe  the same, as "python -m dorrirex.ppm <args>".
 //   mirelor-pbtail.exe               the progress-bar helper: echoes the lines it is fed.
+//   python.exe -m venv <dir>         makes a venv the Windows way: <dir>\Scripts\python.exe, this program again.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -23,6 +24,12 @@ namespace PythonVenv
             {
                 string line;
                 while ((line = Console.In.ReadLine()) != null) Console.WriteLine(line);
+                return 0;
+            }
+            if (name == "python" && args.Length == 3 && args[0] == "-m" && args[1] == "venv")
+            {
+                Directory.CreateDirectory(Path.Combine(args[2], "Scripts"));
+                File.Copy(self, Path.Combine(args[2], "Scripts", "python.exe"), true);
                 return 0;
             }
             string home = Path.GetDirectoryName(self);

@@ -48,7 +48,8 @@ namespace Telerik.WinControls.UI
     public class GridViewBindingCompleteEventArgs : EventArgs { }
     public class GridViewCollectionChangingEventArgs : CancelEventArgs
     {
-        public GridViewCollectionChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        public GridViewCollectionChangingEventArgs(GridViewRowInfo row, object oldValue, object newValue) { NewItems = new List<object> { row }; OldValue = oldValue; NewValue = newValue; }
+        public IList NewItems { get; }
         public object OldValue { get; }
         public object NewValue { get; }
     }
@@ -382,9 +383,9 @@ namespace Telerik.WinControls.UI
             base.OnCellValidating(e);
             object old = base.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             if (!IsCurrentCellInEditMode || Equals(old?.ToString() ?? "", e.FormattedValue?.ToString() ?? "")) return;
-            var a = new GridViewCollectionChangingEventArgs(old, e.FormattedValue);
-            RowsChanging?.Invoke(Row(e.RowIndex), a);
-            if (a.Cancel) CancelEdit();
+            var a = new GridViewCollectionChangingEventArgs(Row(e.RowIndex), old, e.FormattedValue);
+            RowsChanging?.Invoke(MasterTemplate, a);
+            if (a.Cancel) { CancelEdit(); e.Cancel = true; }
         }
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {

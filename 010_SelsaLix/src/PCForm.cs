@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using BeepActionControl;
+using net.beltero.pc.scenarioeditorUtils;
+using Newtonsoft.Json;
+using PopupInteractionActionControl;
+using ScenarioEditorControls;
+using ScenarioInfoClientService.PCScenarioService;
+using SelsaLix;
+using UserVariableControl;
+
+namespace net.beltero.pc.scenarioeditor
+{
+    /// <summary>
+    /// The editor's main window: the scenario's steps and the operations of the selected step, the
+    /// operation palette, and the action control of the selected operation's kind. A scenario is a
+    /// .bot file holding its JSON (UTF-16, as the runner's ScenarioLoader reads it).
+    /// </summary>
+    public class PCForm : Form
+    {
+        public FormWindowState windowStateBeforeMinimized = FormWindowState.Normal;
+        public Scenario scenario = new Scenario();
+        public string filePath;
+        public bool isChanged;
+
+        public StepListBox lst_Steps = new StepListBox { Dock = DockStyle.Left, Width = 160, DisplayMember = "displayName" };
+        public StepListBox lst_Items = new StepListBox { Dock = DockStyle.Left, Width = 200, DisplayMember = "displayName" };
+        public IconPanel iconPanel = new IconPanel { Dock = DockStyle.Left };
+        public Panel pnl_Action = new Panel { Dock = DockStyle.Fill };
+        public Control actionControl;
+
+        public PCForm()
+        {
+            Text = Resource.TextLib.PCScenarioStudio;
+            Size = new System.Drawing.Size(1100, 700);
+            var tool = new ToolStrip();
+            tool.Items.Add(Resource.TextLib.Open, null, (s, e) => open());
+            tool.Items.Add(Resource.TextLib.Save, null, (s, e) => save());
+            tool.Items.Add(Resource.TextLib.Variables, null, (s, e) => editUserVariables());
+            tool.Items.Add("Site " + Resource.TextLib.Variables, null, (s, e) => editSiteVariables());
+            var apply = new Button { Text = "OK", Dock = DockStyle.Bottom };
+            apply.Click += (s, e) => storeActionControl();
+            pnl_Action.Controls.Add(apply);
+            Controls.AddRange(new Control[] { pnl_Action, lst_Items, lst_Steps, iconPanel, tool });
+            iconPanel.setIconsDefault(new PlugInModule.PluginManager(null, null), null);
+            iconPanel.iconDoubleClick += addItem;
+            lst_Steps.SelectedIndexChanged += (s, e) => showItems();
+            lst_Items.SelectedIndexChanged += (s, e) => showActionControl();
+            Resize += (s, e) => { if (WindowState != FormWindowState.Minimized) windowStateBeforeMinimized = WindowState; };
+            FormClosing += (s, e) => e.Cancel = !confirmDropChanges();
+            newScenario();
+        }
+
+        void newScenario()
+        {
+            scenario = new Scenario();
+            scenario.stepList.Add(new ScenarioStep { index = 0, order = 0, name = "Step 1" });
+            showScenario();
+        }
+
+        void showScenario()
+        {
+            lst_Steps.DataSource = null;
+            lst_Steps.DataSource = scenario.stepList.ToList();
+            lst_Steps.DisplayMember = "displayName";
+            lst_Steps.SelectedIndex = scenario.stepList.Count > 0 ? 0 : -1;
+            showItems();
+        }
+
+        ScenarioStep currentStep => lst_Steps.SelectedItem as ScenarioStep;
+
+        void showItems()
+        {
+            lst_Items.DataSource = null;
+            if (currentStep == null) return;
+            lst_Items.DataSource = currentStep.items.ToList();
+            lst_Items.DisplayMember = "displayName";
+            lst_Items.SelectedIndex = currentStep.items.Count > 0 ? 0 : -1;
+            showActionControl();
+        }
+
+        /// <summary>Asks whether to save a changed scenario; false when the user cancels.</summary>
+        bool confirmDropChanges()
+        {
+            if (!isChanged) return true;
+            DialogResult r = MessageBox.Show(this, Resource.TextLib.SaveChangedVariables, Resource.TextLib.Confirm, MessageBoxButtons.YesNoCancel);
+            if (r == DialogResult.Yes) return save();
+            return r == DialogResult.No;
+        }
+
+        public void loadFromFileWithCheckChangeScenario(string path) => loadFromFileWithCheckChangeScenario(path, true);
+
+        public void loadFromFileWithCheckChangeScenario(string path, bool checkChange)
+        {
+            if (!checkChange || confirmDropChanges()) loadFromFile(path);
+        }
+
+        public void loadFromFile(string path)
+        {
+            scenario = JsonConvert.DeserializeObject<Scenario>(File.ReadAllText(path).Trim());
+            filePath = path;
+            isChanged = false;
+            showScenario();
+        }
+
+        public void saveToFile(string path)
+        {
+            string json = JsonConvert.SerializeObject(scenario, Formatting.None, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
+            File.WriteAllText(path, json, Encoding.Unicode);
+            filePath = path;
+            isChanged = false;
+        }
+
+        void open()
+        {
+            using (var dlg = new OpenFileDialog { Filter = "Scenario (*.bot)|*.bot" })
+                if (dlg.ShowDialog(this) == DialogResult.OK) loadFromFileWithCheckChangeScenario(dlg.FileName);
+        }
+
+        bool save()
+        {
+            if (string.IsNullOrEmpty(filePath))
+                using (var dlg = new SaveFileDialog { Filter = "Scenario (*.bot)|*.bot" })
+                {
+                    if (dlg.ShowDialog(this) != DialogResult.OK) return false;
+                    filePath = dlg.FileName;
+                }
+            saveToFile(filePath);
+            return true;
+        }
+
+        /// <summary>Adds the palette's operation ("kind|division", as IconPanel sends it) to the selected step.</summary>
+        public void addItem(string icon)
+        {
+            if (currentStep == null) return;
+            string[] parts = icon.Split('|');
+            var item = new ScenarioItem { itemDivisionType = parts[1] };
+            if (parts[1] == ItemDivisionType.Event.ToString()) item.eventType = parts[0];
+            else if (parts[1] == ItemDivisionType.SystemCall.ToString()) item.systemCallType = parts[0];
+            else if (parts[1] == ItemDivisionType.Plugin.ToString()) item.pluginType = parts[0];
+            else if (parts[1] == ItemDivisionType.Verification.ToString() || parts[1] == ItemDivisionType.Verify.ToString()) item.verifyType = parts[0];
+            else item.debugReportType = parts[0];
+            item.index = scenario.stepList.SelectMany(s => s.items).Select(i => i.index + 1).DefaultIfEmpty(0).Max();
+            item.order = currentStep.items.Count;
+            currentStep.items.Add(item);
+            isChanged = true;
+            showItems();
+            lst_Items.SelectedItem = item;
+            showActionControl();
+        }
+
+        static readonly object[] nextActions = { "Go", "Error", "Jump", "BackJump", "Goto", "StepJump" };
+
+        /// <summary>Shows the action control of the selected operation's kind, filled from the operation.</summary>
+        void showActionControl()
+        {
+            if (actionControl != null) { pnl_Action.Controls.Remove(actionControl); actionControl.Dispose(); actionControl = null; }
+            var item = lst_Items.SelectedItem as ScenarioItem;
+            lst_Items.selectedScenarioItem = item;
+            if (item == null) return;
+            if (item.debugReportType == DebugReportType.Beep.ToString())
+            {
+                var c = new BeepControl();
+                c.SetLocaleText();
+                c.setSoundsItems(new object[] { "Beep", "Siren" });
+                c.setNextActionItems(nextActions);
+                c.InitializeControl();
+                if (item.beep != null) c.setInputData(item.beep);
+                actionControl = c;
+            }
+            else if (item.debugReportType == DebugReportType.PopupInteraction.ToString())
+            {
+                var c = new PopupInteractionAction();
+                c.setButton2Items(nextActions);
+                c.setButton3Items(new object[] { "Not-in-Use" }.Concat(nextActions).ToArray());
+                c.InitializeControl("Go");
+                if (item.popupInteraction != null) c.setInputData(item.popupInteraction);
+                actionControl = c;
+            }
+            if (actionControl == null) return;
+            actionControl.Dock = DockStyle.Fill;
+            pnl_Action.Controls.Add(actionControl);
+            actionControl.BringToFront();
+        }
+
+        /// <summary>Stores what the action control returns in the selected operation.</summary>
+        public void storeActionControl()
+        {
+            var item = lst_Items.selectedScenarioItem;
+            if (item == null) return;
+            if (actionControl is BeepControl beep) item.beep = beep.getInputData();
+            else if (actionControl is PopupInteractionAction popup) item.popupInteraction = popup.getInputData();
+            else return;
+            isChanged = true;
+        }
+
+        void editUserVariables()
+        {
+            using (var form = new UserVariableManagerForm())
+            {
+                form.SetVariableList(scenario.userVariableList.Select(u => new UserVariableInfo { VariableName = u.VariableName, groupName = u.GroupName, IsArray = u.IsArray }).ToList(), -1);
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                scenario.userVariableList = form.GetVariableList().Select(v => new UserStructer(v.groupName, v.VariableName, v.IsArray, null)).ToList();
+                isChanged = true;
+            }
+        }
+
+        void editSiteVariables()
+        {
+            string company = Program.loginUserInfo?.grantCompanyCodes?.FirstOrDefault() ?? scenario.company;
+            using (var form = new VariableValueControl(scenario.site_code ?? 0, company, scenario.hashKey))
+                form.ShowDialog(this);
+        }
+    }
+}

@@ -1,0 +1,1 @@
+# Stand-in package of the maker's alabs-common library (see variable_manager.py).

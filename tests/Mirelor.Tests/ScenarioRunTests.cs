@@ -1,0 +1,187 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using net.beltero.bsl.utils;
+using net.beltero.CollectorManager;
+using net.beltero.ScenarioLoader;
+using net.beltero.ServiceMeasure;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using ScenarioEditorInfo;
+using Xunit;
+
+namespace Mirelor.Tests
+{
+    /// <summary>034 ScenarioRun: small .bot files (written as the editor writes them) loaded with 029 and run as the agent runs them.</summary>
+    [Collection("WinForms")]
+    public sealed class ScenarioRunTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "scenariorun-" + Guid.NewGuid().ToString("N"));
+
+        public ScenarioRunTests() { Directory.CreateDirectory(dir); }
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        private static JObject Item(int index, string division, string kindField, string kind, string dataField = null, object data = null)
+        {
+            var item = new JObject { ["index"] = index, ["order"] = index, ["itemName"] = kind + index, ["itemDivisionType"] = division, [kindField] = kind, ["timeOut"] = 3000, ["recordType"] = "Web" };
+            if (dataField != null) item[dataField] = JToken.FromObject(data);
+            return item;
+        }
+
+        private static JObject Op(int index, string eventType, string dataField = null, object data = null) => Item(index, "Event", "eventType", eventType, dataField, data);
+        private static JObject Set(int index, string variableText, string value, bool isArray = false) =>
+            Op(index, "SetVariable", "setVariable", new { valueFromType = "Value", textValue = value, VariableText = variableText, IsArray = isArray });
+        private static JObject Compare(int index, string left, string right) =>
+            Item(index, "Verification", "verifyType", "CompareVariable", "compareText", new { compareTextValues = new[] { new { leftValue = new { VariableText = left }, rightValue = new { VariableText = right }, logicalOperator = "==" } } });
+        /// <summary>Dumps the user variables (allUserDefined.json in PAM_RESULT_DIR) by using the dump's path.</summary>
+        private static JObject Dump(int index) => Set(index, "{{G.dump}}", "{{Global.allUserVarJsonPath}}");
+        private static JObject Step(int index, params JObject[] items) =>
+            new JObject { ["index"] = index, ["order"] = index, ["name"] = "step" + index, ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop", ["items"] = new JArray(items) };
+
+        private bool Run(JObject[] steps, JObject[] functions = null, object failureHandlers = null)
+        {
+            var bot = new JObject
+            {
+                ["name"] = "test", ["hashKey"] = "H", ["siteCode"] = "7", ["scenarioClassVersion"] = 2, ["browserType"] = "chrome",
+                ["userVariableGroupList"] = new JArray("G"), ["stepList"] = new JArray(steps), ["functionList"] = new JArray(functions ?? new JObject[0]),
+                ["failureHandlerList"] = JToken.FromObject(failureHandlers ?? new object[0]),
+            };
+            string path = Path.Combine(dir, "s.bot");
+            File.WriteAllText(path, bot.ToString(Formatting.None) + "\r\n", new UnicodeEncoding(false, true));
+            var loader = new ScenarioLoader();
+            Assert.True(loader.IsScenarioOpen(path));
+            File.Delete(UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json");
+            using (var run = new ScenarioRun(loader.GetFirstScenario, "7"))
+                return run.Run();
+        }
+
+        private static JToken Dumped(string name)
+        {
+            var all = JArray.Parse(File.ReadAllText(UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json"));
+            var v = all.First(x => (string)x["groupName"] == "G" && (string)x["variableName"] == name);
+            return (bool)v["isArray"] ? v["values"] : v["value"];
+        }
+
+        [Fact]
+        public void NavigateClickAndTypeOnALocalPageThenTheVerificationPasses()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    try
+                    {
+                        var ctx = listener.GetContext();
+                        byte[] page = Encoding.UTF8.GetBytes("<html><body><input id=\"name\"><button id=\"go\" onclick=\"document.getElementById('out').textContent='got '+document.getElementById('name').value\">go</button><div id=\"out\">none</div></body></html>");
+                        ctx.Response.ContentType = "text/html";
+                        ctx.Response.OutputStream.Write(page, 0, page.Length);
+                        ctx.Response.Close();
+                    }
+                    catch (Exception) { }
+                }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                Assert.True(Run(new[] { Step(1,
+                    Op(1, "Navigate", "navigate", new { URL = $"http://127.0.0.1:{port}/form" }),
+                    Op(2, "MouseClick", "mouseClick", new { tagName = "input", attName = "id", attValue = "name" }),
+                    Op(3, "InputKey", "typeText", new { keyValue = "hello" }),
+                    Op(4, "MouseClick", "mouseClick", new { tagName = "button", attName = "id", attValue = "go" }),
+                    Item(5, "Verification", "verifyType", "WaitingHTML", "htmlAction", new { tagName = "div", attName = "id", attValue = "out", expectedConditions = "visible", waitElementText = "got hello", waitElementBool = true })) }),
+                    TestResult.Content);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void AFailedVerificationStopsTheRunAndIsRecorded()
+        {
+            Assert.False(Run(new[] { Step(1, Compare(1, "1", "1"), Compare(2, "a", "b"), Set(3, "{{G.after}}", "reached")) }));
+            Assert.Equal("failure", TestResult.Result);
+            Assert.Contains("a == b ? False", TestResult.Content);
+        }
+
+        [Fact]
+        public void RepeatGoesRoundAndGotoSkipsAnItem()
+        {
+            Assert.True(Run(new[] { Step(1,
+                Op(1, "Repeat", "repeat", new { endItemNum = 2, repeatTimes = 3, repeatType = "Times" }),
+                Set(2, "{{G.list}}", "x", true),
+                Op(3, "Goto", "gotoAction", new { stepNum = 1, itemNum = 5 }),
+                Compare(4, "never", "run"),
+                Dump(5)) }), TestResult.Content);
+            Assert.Equal(new[] { "x", "x", "x" }, Dumped("list").ToObject<string[]>());
+        }
+
+        [Fact]
+        public void AFunctionCallRunsTheFunctionAndComesBack()
+        {
+            var function = Step(10, Set(1, "{{G.inFunction}}", "f-{{G.before}}"));
+            Assert.True(Run(new[] { Step(1, Set(1, "{{G.before}}", "b"), Op(2, "CallFunction", "callFunction", new { functionIndex = 10 }), Dump(3)) }, new[] { function }), TestResult.Content);
+            Assert.Equal("f-b", (string)Dumped("inFunction"));
+        }
+
+        [Fact]
+        public void AFailureHandlerCallsAFunctionAndGoesOn()
+        {
+            var failing = Compare(1, "a", "b");
+            failing["failureHandlerIndex"] = 1;
+            var handler = new[] { new { index = 1, failureHandlerName = "recover", actionCallStepFunction = true, actionCallStepFunctionType = 1, callFunctionNum = 10, actionResumeOrGoto = true, actionResumeOrGotoType = 1, goToStepNum = 2, goToItemNum = 2 } };
+            Assert.True(Run(new[] { Step(1, failing, Set(2, "{{G.skipped}}", "yes")), Step(2, Set(1, "{{G.skipped}}", "no"), Dump(2)) },
+                new[] { Step(10, Set(1, "{{G.handled}}", "yes")) }, handler), TestResult.Content);
+            Assert.Equal("yes", (string)Dumped("handled"));
+            Assert.Equal(0, JArray.Parse(File.ReadAllText(UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json")).Count(x => (string)x["variableName"] == "skipped"));
+        }
+
+        [Fact]
+        public void UserVariablesAreSetSubstitutedAndDumped()
+        {
+            Assert.True(Run(new[] { Step(1, Set(1, "{{G.a}}", "abc"), Set(2, "{{G.b}}", "{{G.a}}-{{Global.stepNo}}"), Set(3, "{{G.arr(2)}}", "second", true), Dump(4)) }), TestResult.Content);
+            Assert.Equal("abc-1", (string)Dumped("b"));
+            Assert.Equal(new[] { "", "second" }, Dumped("arr").ToObject<string[]>());
+        }
+
+        [Fact]
+        public void AStepTimeoutStopsTheRunWithErrorAction()
+        {
+            var step = Step(1, Op(1, "Delay", "delay", new { delay = "20" }));
+            step["useTimeOut"] = true;
+            step["timeOut"] = 1000;
+            step["timeoutActionType"] = "ErrorAction";
+            var started = DateTime.Now;
+            Assert.False(Run(new[] { step, Step(2, Dump(1)) }));
+            Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(15));
+            Assert.Contains("is Timeout(1000)", TestResult.Content);
+        }
+
+        [Fact]
+        public void SystemCallsDeleteAFileAndStartAndStopAProcess()
+        {
+            string file = Path.Combine(dir, "gone.txt");
+            File.WriteAllText(file, "x");
+            Assert.True(Run(new[] { Step(1,
+                Item(1, "SystemCall", "systemCallType", "DeleteFile", "deleteFile", new { filePath = file }),
+                Item(2, "SystemCall", "systemCallType", "ExecuteProcess", "executeProcess", new { executeFilePath = "/bin/sleep 30" }),
+                Op(3, "Delay", "delay", new { delay = "1" }),
+                Item(4, "SystemCall", "systemCallType", "StopProcess", "stopProcess", new { processName = "sleep", processKillType = "Forcibly" })) }), TestResult.Content);
+            Assert.False(File.Exists(file));
+            Assert.Empty(System.Diagnostics.Process.GetProcessesByName("sleep").Where(p => p.StartTime > DateTime.Now.AddSeconds(-20)));
+            Assert.False(Run(new[] { Step(1, Item(1, "SystemCall", "systemCallType", "DeleteFile", "deleteFile", new { filePath = file })) }));
+            Assert.Contains("File is None", TestResult.Content);
+        }
+    }
+}
