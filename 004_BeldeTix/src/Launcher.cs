@@ -1351,7 +1351,7 @@ namespace BeldeTix
                         if (update_url.IndexOf(file.Name) >= 0)
                         {
                             Process p = new Process();
-                            ProcessStartInfo psi = new ProcessStartInfo(fileInfo.FullName);
+                            ProcessStartInfo psi = new ProcessStartInfo((fileInfo.FullName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                             p.StartInfo = psi;
                             p.Start();
                             p.Dispose();

@@ -155,12 +155,14 @@ namespace BeldeTix
                 if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "license.lic"))
                 {
                     ServerUtil serverUtil = new ServerUtil();
-                    Options.errorReportHost = serverUtil.getServerList()[0].ErrorReportHost;
-                    Options.apiHost = serverUtil.getServerList()[0].ApiHost;
-                    Options.STUServiceHost = serverUtil.getServerList()[0].STUServiceHost;
-                    Options.updateUrl = serverUtil.getServerList()[0].UpdateUrlStu;
-                    Options.updateUrlPam = serverUtil.getServerList()[0].UpdateUrlPam;
-                    Options.alabsPpmHost = serverUtil.getServerList()[0].alabsPpmHost;
+                    // The hosts are those of the server the user last chose in the launcher (registry "Server").
+                    int serverIndex = Math.Max(0, Array.IndexOf(serverUtil.getServerNames(), Options.getOptionValueFromRegistry("Server", "") as string));
+                    Options.errorReportHost = serverUtil.getServerList()[serverIndex].ErrorReportHost;
+                    Options.apiHost = serverUtil.getServerList()[serverIndex].ApiHost;
+                    Options.STUServiceHost = serverUtil.getServerList()[serverIndex].STUServiceHost;
+                    Options.updateUrl = serverUtil.getServerList()[serverIndex].UpdateUrlStu;
+                    Options.updateUrlPam = serverUtil.getServerList()[serverIndex].UpdateUrlPam;
+                    Options.alabsPpmHost = serverUtil.getServerList()[serverIndex].alabsPpmHost;
                     if (!string.IsNullOrEmpty(Options.alabsPpmHost) && Options.alabsPpmHost.EndsWith("pypi"))
                         Options.alabsPpmHost = Options.alabsPpmHost.Substring(0, Options.alabsPpmHost.Length - "pypi".Length) + "simple";
                     if (!string.IsNullOrEmpty(Options.updateUrlPam) && Options.updateUrlPam.Length > "ss.yaml".Length && Options.updateUrlPam.ToLower().EndsWith("ss.yaml"))
@@ -178,19 +180,19 @@ namespace BeldeTix
                     }
 
                     var checkDlg = new ServerConnectionCheckDialog();
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].LoginPageHost)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].UpdateUrlStu)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].UpdateUrlPam)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].alabsPpmHost)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].TessdataUrl)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].ErrorReportHost)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].ApiHost)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].RpaSupervisorPage)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].oauthHost)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].SocketIoHost)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].ScenarioImageHost)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].STUServiceHost)));
-                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[0].PAMServiceHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].LoginPageHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].UpdateUrlStu)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].UpdateUrlPam)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].alabsPpmHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].TessdataUrl)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].ErrorReportHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].ApiHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].RpaSupervisorPage)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].oauthHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].SocketIoHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].ScenarioImageHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].STUServiceHost)));
+                    checkDlg.AddIpPortConnect(new HostPortConnect(new Uri(serverUtil.getServerList()[serverIndex].PAMServiceHost)));
                     checkDlg.AddRunCheckPpm(new RunCheckPpm());
 
                     // A failed connection check ends the launcher before any update check or

@@ -11,6 +11,7 @@ using PopupInteractionActionControl;
 using ScenarioEditorControls;
 using ScenarioInfoClientService.PCScenarioService;
 using SelsaLix;
+using UserInputPopupActionControl;
 using UserVariableControl;
 
 namespace net.beltero.pc.scenarioeditor
@@ -42,6 +43,7 @@ namespace net.beltero.pc.scenarioeditor
             tool.Items.Add(Resource.TextLib.Save, null, (s, e) => save());
             tool.Items.Add(Resource.TextLib.Variables, null, (s, e) => editUserVariables());
             tool.Items.Add("Site " + Resource.TextLib.Variables, null, (s, e) => editSiteVariables());
+            tool.Items.Add(Resource.TextLib.FailureHandler, null, (s, e) => editFailureHandlers());
             var apply = new Button { Text = "OK", Dock = DockStyle.Bottom };
             apply.Click += (s, e) => storeActionControl();
             pnl_Action.Controls.Add(apply);
@@ -181,6 +183,15 @@ namespace net.beltero.pc.scenarioeditor
                 if (item.popupInteraction != null) c.setInputData(item.popupInteraction);
                 actionControl = c;
             }
+            else if (item.debugReportType == DebugReportType.UserInputPopup.ToString())
+            {
+                var c = new UserInputPopupControl();
+                c.SetLocaleText();
+                c.InitializeControl();
+                c.SetUserVariableList(scenario.userVariableList);
+                if (item.userInputs != null) c.setInputData(item.userInputs);
+                actionControl = c;
+            }
             if (actionControl == null) return;
             actionControl.Dock = DockStyle.Fill;
             pnl_Action.Controls.Add(actionControl);
@@ -194,6 +205,7 @@ namespace net.beltero.pc.scenarioeditor
             if (item == null) return;
             if (actionControl is BeepControl beep) item.beep = beep.getInputData();
             else if (actionControl is PopupInteractionAction popup) item.popupInteraction = popup.getInputData();
+            else if (actionControl is UserInputPopupControl input) item.userInputs = input.getInputData();
             else return;
             isChanged = true;
         }
@@ -205,6 +217,16 @@ namespace net.beltero.pc.scenarioeditor
                 form.SetVariableList(scenario.userVariableList.Select(u => new UserVariableInfo { VariableName = u.VariableName, groupName = u.GroupName, IsArray = u.IsArray }).ToList(), -1);
                 if (form.ShowDialog(this) != DialogResult.OK) return;
                 scenario.userVariableList = form.GetVariableList().Select(v => new UserStructer(v.groupName, v.VariableName, v.IsArray, null)).ToList();
+                isChanged = true;
+            }
+        }
+
+        void editFailureHandlers()
+        {
+            using (var form = new FailureHandlerForm(scenario.failureHandlerList, scenario.stepList, scenario.functionList))
+            {
+                form.ShowDialog(this);
+                scenario.failureHandlerList = form.getFailureHandlerList();
                 isChanged = true;
             }
         }

@@ -81,7 +81,9 @@ namespace WebSiteMonitorTray
             UpdateManager.StartInfo.Arguments = baseFolder;
             UpdateManager.StartInfo.CreateNoWindow = true;
             UpdateManager.StartInfo.UseShellExecute = false;
-            UpdateManager.StartInfo.RedirectStandardOutput = true;
+            // Not redirected: the pipe is closed at once by Dispose below, and on Mono the update manager's first console
+            // write then fails and ends it (.NET Framework drops writes to a closed pipe).
+            UpdateManager.StartInfo.RedirectStandardOutput = false;
             UpdateManager.Start();
             // Dispose does not wait or stop the process. The update manager keeps running on its
             // own.

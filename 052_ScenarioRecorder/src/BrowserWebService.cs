@@ -40,7 +40,6 @@ namespace ScenarioRecorder
     {
         private static int ID = 0;
 
-        [WebGet]
         public string HelloWorld()
         {            
             return "Hello World12312321";

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -21,7 +22,7 @@ namespace Mirelor.Tests
         private readonly int socketPort;
         private readonly string win;
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -30,7 +31,7 @@ namespace Mirelor.Tests
             return port;
         }
 
-        private static Process Server(string file, string args, string workDir, string readyText)
+        internal static Process Server(string file, string args, string workDir, string readyText)
         {
             var ready = new ManualResetEvent(false);
             var p = new Process { StartInfo = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = workDir } };
@@ -129,6 +130,116 @@ namespace Mirelor.Tests
                     tray.WaitForExit();
                 }
             }
+        }
+
+        [Fact]
+        public void Menu_ConfigureAndRegisterAskTheSettingsPassword_AndRefuseAWrongOne()
+        {
+            box.Run(Tray, "PamRegist", "robot@example.com", "pw1", "robot1");
+            box.StandIn(Path.Combine(win, "MirelorRPAUxRobotManager.exe"));
+            string output = RunTray(true, "MirelorRegistry.WriteMirelorReg(\"SettingPassword\", AESUtil.GetSHA256HashString(\"secret\"), RegistryValueKind.String);",
+                "() => { S.Menu(\"menuItemConfigure\"); return true; }",
+                "() => S.Password(\"wrong\", \"btn_ok\")",
+                "() => S.Box(\"REFUSED\", DialogResult.OK)",
+                "() => S.Password(\"secret\", \"btn_ok\")",
+                "() => { var f = S.Open(\"ConfigureForm\"); if (f == null) return false; object o = S.C<PropertyGrid>(f, \"propertyGrid\").SelectedObject;\n" +
+                "  var p = TypeDescriptor.GetProperties(o)[\"V3Option_TypeTextDelay\"]; Console.WriteLine(\"GRID=\" + p.DisplayName + \"|\" + p.GetValue(o)); p.SetValue(o, 50);\n" +
+                "  Console.WriteLine(\"DELAY=\" + MirelorRegistry.ReadMirelorReg(\"TypeTextDelay\", 0)); f.Close(); return true; }",
+                "() => { S.Menu(\"menuItemRegist\"); return true; }",
+                "() => S.Password(\"secret\", \"btn_ok\")",
+                "() => { var f = S.Open(\"RegistDeviceForm\"); if (f == null) return false; S.C<TextBox>(f, \"textBox_account\").Text = \"robot@example.com\";\n" +
+                "  S.C<TextBox>(f, \"textBox_password\").Text = \"pw1\"; S.C<TextBox>(f, \"textBox_uxRobotName\").Text = \"robot2\"; S.Later(() => S.C<Button>(f, \"btn_register\").PerformClick()); return true; }",
+                "() => S.Box(\"REGISTERED\", DialogResult.OK)",
+                "() => S.Open(\"RegistDeviceForm\") == null");
+            Assert.Contains("REFUSED=The password is incorrect.", output);
+            Assert.Contains("GRID=Type text delay|100", output);
+            Assert.Contains("DELAY=50", output);
+            Assert.Contains("REGISTERED=The PAM has been registered.", output);
+            Assert.Contains("<value name=\"deviceName\" type=\"string\">robot2</value>", Registry);
+        }
+
+        [Fact]
+        public void Menu_LanguageReachesCommonResources_InfoSendLogsAndSupport()
+        {
+            box.Run(Tray, "PamRegist", "robot@example.com", "pw1", "robot1");
+            box.StandIn(Path.Combine(win, "MirelorRPAUxRobotManager.exe"));
+            string logs = Path.Combine(box.AppData, "MIRELOR Pam", "MirelorRPAUxRobotAgent.V3", "Logs");
+            Directory.CreateDirectory(logs);
+            File.WriteAllText(Path.Combine(logs, "agent.log"), "agent log");
+            string output = RunTray(true, "",
+                "() => { S.Menu(\"menuItemLanguageKorean\"); return true; }",
+                "() => { Console.WriteLine(\"CULTURE=\" + CommonResources.GetCommonResources.ReadArgosReg(\"ResourceCulture\", \"\")); S.Menu(\"menuItemInfo\"); return true; }",
+                "() => { var f = S.Open(\"InfoPopup\"); if (f == null) return false; Console.WriteLine(\"INFO=\" + S.C<Label>(f, \"label_info\").Text); f.Close(); return true; }",
+                "() => { S.Menu(\"menuItemSendLogs\"); return true; }",
+                "() => { var f = S.Open(\"ErrorReportCalendarForm\"); if (f == null) return false; S.Later(() => S.C<Button>(f, \"btn_Send\").PerformClick()); return true; }",
+                "() => S.Open(\"ErrorReportCalendarForm\") == null",
+                "() => { S.Menu(\"menuItemRequestSupport\"); return true; }",
+                "() => { var f = S.Open(\"SupportRequest\"); if (f == null) return false; Console.WriteLine(\"SUPPORT=\" + S.C<Control>(f, \"acb_DefaultAttachment\").Text); f.Close(); return true; }");
+            Assert.True(output.Contains("CULTURE=ko-KR"), output);
+            Assert.Contains("INFO=Version : 1.0.0.0", output);
+            string zip = Directory.GetFiles(Path.Combine(data, "reports", "error", "files", "robot@example.com"), "PamLogs_*.zip").Single();
+            Assert.Contains("agent.log", File.ReadAllText(zip));
+            Assert.Contains(Path.Combine(box.AppData, "MIRELOR Pam") + @"\MirelorRPAUxRobotAgent.V3\Logs;", output);
+        }
+
+        [Fact]
+        public void Menu_UpdateRunsTheEmbeddedUpdateManager_WhenTheLauncherFindsAnUpdate()
+        {
+            box.Run(Tray, "PamRegist", "robot@example.com", "pw1", "robot1");
+            box.StandIn(Path.Combine(win, "MirelorRPAUxRobotManager.exe"));
+            string templates = Path.Combine(box.Home, "Templates"), launcher = Path.Combine(win, "MirelorLauncherNew.exe");
+            Directory.CreateDirectory(templates);
+            // The launcher answers the check with exit code 1: an update exists.
+            File.WriteAllText(launcher, "#!/bin/sh\nprintf '%s|' \"$@\" >> \"$0.args\"; echo >> \"$0.args\"; exit 1\n");
+            Process.Start("chmod", $"+x \"{launcher}\"").WaitForExit();
+            // Once the tray is loaded its file is swapped for the stand-in, which records the restart by the update manager.
+            string restarted = Tray + ".args", standIn = Path.Combine(Sandbox.Out, "stubs", "HostStandIn.exe");
+            string output = RunTray(false, $"AppDomain.CurrentDomain.ProcessExit += (s, e) => {{ for (int i = 0; i < 100 && !File.Exists(@\"{restarted}\"); i++) System.Threading.Thread.Sleep(100); }};",
+                $"() => {{ File.Delete(@\"{Tray}\"); File.Copy(@\"{standIn}\", @\"{Tray}\"); S.Menu(\"menuItemUpdate\"); return true; }}",
+                "() => S.Box(\"UPDATE\", DialogResult.OK)");
+            Assert.Contains("UPDATE=A new version is available. Update now?", output);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Sandbox.Out, "PAM_UpdateManager.exe")), File.ReadAllBytes(Path.Combine(templates, "PAM_UpdateManager.exe")));
+            const string url = "https://patch-rpa.rpa-vendor.example/patch/pam/rpa_uxrobot.yaml"; // ServerConfig's default UpdateUrlPam
+            Assert.Equal(url, File.ReadAllText(Path.Combine(templates, "PAM_UpdateUrl.config")));
+            Assert.True(Sandbox.WaitForFile(restarted) != null, output);
+            Assert.Equal($"{url}|--title|Updating PAM.|-c|\n{url}|--title|Updating PAM.|\n", File.ReadAllText(launcher + ".args"));
+        }
+
+        /// <summary>
+        /// Runs the tray in a C# script as Program.Main does (config, then Application.Run of ConfigureTray) from csharp.exe
+        /// copied into the install's Win folder (so the tray's base folder and binding redirects are the program's own).
+        /// Each step runs on the UI thread every 300 ms until it returns true; actions that open dialogs go through S.Later. The last step is
+        /// the Exit menu.
+        /// </summary>
+        private string RunTray(bool exitMenu, string before, params string[] steps)
+        {
+            string csharp = Path.Combine(win, "csharp.exe"), script = Path.Combine(box.Root, "tray.csx");
+            if (!File.Exists(csharp))
+            {
+                File.Copy("/usr/lib/mono/4.5/csharp.exe", csharp);
+                File.Copy(Tray + ".config", csharp + ".config");
+            }
+            File.WriteAllText(script, "using System; using System.IO; using System.Reflection; using System.ComponentModel; using System.Windows.Forms; using Microsoft.Win32;\n" +
+                "using net.beltero.bsl.utils; using net.jalbevio.common; using WebSiteMonitorTray;\n" +
+                "static class S { public static ConfigureTray Tray; public static void Later(Action a) { Tray.BeginInvoke(a); }\n" +
+                "  public static Form Open(string n) { foreach (Form f in Application.OpenForms) if (!f.IsDisposed && f.Visible && (f.Name == n || f.GetType().Name == n)) return f; return null; }\n" +
+                "  public static T Get<T>(object o, string n) { return (T)o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }\n" +
+                "  public static void Menu(string n) { Later(() => Get<ToolStripMenuItem>(Tray, n).PerformClick()); }\n" +
+                "  public static T C<T>(Control f, string n) where T : Control { return (T)f.Controls.Find(n, true)[0]; }\n" +
+                "  public static bool Box(string label, DialogResult answer) { var b = Open(\"MessageBoxForm\"); if (b == null) return false; Console.WriteLine(label + \"=\" + Get<string>(b, \"msgbox_text\")); b.DialogResult = answer; return true; }\n" +
+                "  public static bool Password(string text, string button) { var f = Open(\"ConfigurePasswordForm\"); if (f == null || Open(\"MessageBoxForm\") != null) return false;\n" +
+                "    C<TextBox>(f, \"textBox_password\").Text = text; Later(() => C<Button>(f, button).PerformClick()); return true; } }\n" +
+                "Environment.SetEnvironmentVariable(\"userprofile\", Environment.GetEnvironmentVariable(\"HOME\"));\nMirelorConfig.LoadConfig(\"\");\n" + before + "\n" +
+                "S.Tray = new ConfigureTray();\nvar steps = new Func<bool>[] {\n() => S.Get<bool>(S.Tray, \"IsEndInitProcess\"),\n" + string.Join(",\n", steps) + (exitMenu ? ",\n() => { S.Menu(\"menuItemExit\"); return true; }" : "") + " };\n" +
+                "int step = 0; var end = DateTime.Now.AddSeconds(90);\n" +
+                "new System.Threading.Thread(() => { while (true) { System.Threading.Thread.Sleep(300); if (!S.Tray.IsHandleCreated) continue;\n" +
+                "  if (DateTime.Now > end) S.Tray.Invoke(new Action(Application.Exit)); else if (step == steps.Length) S.Tray.Invoke(new Action(() => { })); else if ((bool)S.Tray.Invoke(steps[step])) step++; } }) { IsBackground = true }.Start();\n" +
+                "Application.Run(S.Tray); Console.WriteLine(\"STEPS=\" + step + \"|manager off: \" + S.Get<bool>(S.Tray, \"bOffManager\")); Environment.Exit(0);\n");
+            string[] refs = { "net.beltero.bsl.utils.dll", "net.jalbevio.common.dll", "MirelorRPAUxRobotTray.exe" };
+            var (_, output) = box.Run(csharp, Array.ConvertAll(refs, r => "-r:" + Path.Combine(win, r)).Concat(new[] { "-r:System.Windows.Forms", script }).ToArray());
+            // Every run leaves by the Exit menu: the manager is switched off and Application.Run returns, as Main does.
+            Assert.True((!exitMenu || output.Contains("STEPS=" + (steps.Length + 2) + "|manager off: True")) && !output.Contains("error CS"), output);
+            return output;
         }
 
         public void Dispose()

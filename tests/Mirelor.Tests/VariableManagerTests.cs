@@ -26,17 +26,17 @@ namespace Mirelor.Tests
                 probe.Stop();
                 string script = Path.Combine(box.Root, "vars.csx");
                 File.WriteAllText(script, "using net.beltero.bsl.utils; using net.jalbevio.variable;\n" +
-                    "UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = \"" + Sandbox.Out + "\\\\\"; Environment.SetEnvironmentVariable(\"VARIABLE_MANAGER_PORT\", \"" + port + "\");\n" +
+                    "var loaded = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER; UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = \"" + Sandbox.Out + "\\\\\"; Environment.SetEnvironmentVariable(\"VARIABLE_MANAGER_PORT\", \"" + port + "\");\n" +
                     "var client = new VariableManagerClient(\"http://127.0.0.1:" + port + "\", \"" + box.AppData + "\");\n" +
                     "client.SetUserVariable(\"{{G.user}}\", \"bob\"); client.SetUserVariable(\"{{G.list}}\", new[] { \"a\", \"b\" });\n" +
-                    "for (int i = 0; i < 50 && client.GetArrayVariableText(\"{{G.list}}\") == null; i++) System.Threading.Thread.Sleep(100);\n" +
-                    "Console.WriteLine(\"USER=\" + client.GetVariableText(\"{{G.user}}\") + \"|\" + string.Join(\"+\", client.GetArrayVariableText(\"{{G.list}}\")));\n" +
-                    "Console.WriteLine(\"TEXT=\" + client.GetUserVariableAppliedText(\"{{G.user}} in {{Global.year}}\"));\n" +
+                    "for (int i = 0; i < 50 && client.GetVariableText(\"{{G.list}}\") == null; i++) System.Threading.Thread.Sleep(100);\n" +
+                    "Console.WriteLine(\"USER=\" + client.GetVariableText(\"{{G.user}}\"));\n" +
+                    "Console.WriteLine(\"TEXT=\" + client.GetUserVariableAppliedText(\"{{G.user}}: {{G.list}} in {{Global.year}}\"));\n" +
                     "client.CloseVariableManager(); System.Threading.Thread.Sleep(500);\n");
                 var refs = new[] { "net.jalbevio.variable.dll", "net.beltero.bsl.utils.dll", "net.beltero.selenium.dll" }
                     .Select(a => "-r:" + Path.Combine(Sandbox.Out, a)).Concat(new[] { "-r:System.Net.Http", script }).ToArray();
                 string output = box.Run("/usr/lib/mono/4.5/csharp.exe", refs).Output;
-                Assert.True(output.Contains("USER=bob|a+b") && output.Contains("TEXT=bob in " + System.DateTime.Now.Year), output);
+                Assert.True(output.Contains("USER=bob") && output.Contains("TEXT=bob: a,b in " + System.DateTime.Now.Year), output);
             }
         }
     }

@@ -160,6 +160,7 @@ namespace ScenarioInfoClientService.PCScenarioService
         public ResultHandler resultHandler { get; set; }
         public Beep beep { get; set; }
         public PopupInteraction popupInteraction { get; set; }
+        public UserInputPopupActionControl.UserInputPopup[] userInputs { get; set; }
 
         public string pluginType { get; set; }
         public string pluginDumpspec { get; set; }

@@ -1,0 +1,205 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace Mirelor.Tests
+{
+    /// <summary>
+    /// The launcher BeldeTix (004) in a sandbox against the stand-in center. The window's jobs run in a C# script (csharp.exe
+    /// copied into an install folder of links to out/, so the base folder is the program's own) that builds the Launcher
+    /// as Main does and drives it step by step, answering its message boxes.
+    /// </summary>
+    public sealed class LauncherTests : IDisposable
+    {
+        private readonly string data = Path.Combine(Path.GetTempPath(), "center-" + Guid.NewGuid().ToString("N"));
+        private readonly Sandbox box = new Sandbox();
+        private readonly Process center;
+        private readonly int port = TrayTests.FreePort();
+        private readonly string app;
+
+        public LauncherTests()
+        {
+            Directory.CreateDirectory(Path.Combine(data, "bundles"));
+            File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"dev@example.com\":\"pw1\"}");
+            Directory.CreateDirectory(Path.Combine(data, "tessdata")); // files the center serves (/data/file/tessdata/...)
+            File.Copy(Path.Combine(Sandbox.Out, "stubs", "HostStandIn.exe"), Path.Combine(data, "tessdata", "stu_setup.exe"));
+            center = TrayTests.Server("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"", data, "listening");
+            app = Path.Combine(box.Root, "app");
+            Directory.CreateDirectory(app);
+            foreach (string f in Directory.GetFiles(Sandbox.Out))
+                if (Path.GetFileName(f) != "BeldeTix.exe") Process.Start("ln", $"-s \"{f}\" \"{Path.Combine(app, Path.GetFileName(f))}\"").WaitForExit();
+            File.Copy(Path.Combine(Sandbox.Out, "BeldeTix.exe"), Path.Combine(app, "BeldeTix.exe"));
+            File.Copy("/usr/lib/mono/4.5/csharp.exe", Path.Combine(app, "csharp.exe"));
+            Servers("");
+        }
+
+        private void Servers(string loginPage) => File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"),
+            $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  WebServiceHost: http://127.0.0.1:{port}\n  FileServiceHost: http://127.0.0.1:{port}\n" +
+            $"  ErrorReportHost: http://127.0.0.1:{port}\n  TessdataUrl: /data\n  LoginPageHost: {loginPage}\n");
+
+        /// <summary>Runs the Launcher in a script; each step runs on a 300 ms timer until it returns true.</summary>
+        private string RunLauncher(string env, params string[] steps) => RunLauncher(false, env, steps);
+
+        private string RunLauncher(bool asBeldeTix, string env, params string[] steps)
+        {
+            string script = Path.Combine(box.Root, "launcher.csx");
+            File.WriteAllText(script, "using System; using System.IO; using System.Reflection; using System.Windows.Forms; using BeldeTix;\n" +
+                "static class S { public static Launcher L; public static void Later(Action a) { L.BeginInvoke(a); }\n" +
+                "  public static Form Open(string n) { foreach (Form f in Application.OpenForms) if (!f.IsDisposed && f.Visible && (f.Name == n || f.GetType().Name == n)) return f; return null; }\n" +
+                "  public static T Get<T>(object o, string n) { return (T)o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }\n" +
+                "  public static void Call(string n) { Later(() => typeof(Launcher).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(L, null)); }\n" +
+                "  public static bool Box(string label, DialogResult answer) { var b = Open(\"MessageBoxForm\"); if (b == null) return false; Console.WriteLine(label + \"=\" + Get<string>(b, \"msgbox_text\")); b.DialogResult = answer; return true; } }\n" +
+                "Environment.SetEnvironmentVariable(\"userprofile\", Environment.GetEnvironmentVariable(\"HOME\"));\n" + env + "\n" +
+                "S.L = new Launcher(\"\");\nvar steps = new Func<bool>[] {\n" + string.Join(",\n", steps) + " };\n" +
+                "int step = 0; var timer = new Timer { Interval = 300 }; var end = DateTime.Now.AddSeconds(60);\n" +
+                "timer.Tick += (s, e) => { if (DateTime.Now > end || step == steps.Length) { Console.WriteLine(\"STEPS=\" + step); Environment.Exit(0); } else if (steps[step]()) step++; };\n" +
+                "timer.Start(); Application.Run(S.L);\n");
+            string[] refs = { "BeldeTix.exe", "net.beltero.bsl.utils.dll", "System.Windows.Forms" };
+            string[] args = refs.Select(r => "-r:" + (r.StartsWith("System") ? r : Path.Combine(app, r))).Concat(new[] { script }).ToArray();
+            string output;
+            if (!asBeldeTix)
+                output = box.Run(Path.Combine(app, "csharp.exe"), args).Output;
+            else
+            {
+                // Mono under the program's name, so that the second copy finds this one by process name as on Windows.
+                string mono = Path.Combine(box.Root, "bin", "BeldeTix");
+                Directory.CreateDirectory(Path.GetDirectoryName(mono));
+                File.Copy("/usr/bin/mono-sgen", mono);
+                var psi = new ProcessStartInfo(mono, string.Join(" ", new[] { Path.Combine(app, "csharp.exe") }.Concat(args).Select(a => "\"" + a + "\"")))
+                    { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = box.Root };
+                psi.EnvironmentVariables["HOME"] = box.Home;
+                psi.EnvironmentVariables["XDG_CONFIG_HOME"] = box.AppData;
+                psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(box.Root, "registry");
+                psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+                using (var p = Process.Start(psi)) { output = p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
+            }
+            Assert.True(output.Contains("STEPS=" + steps.Length) && !output.Contains("error CS"), output);
+            return output;
+        }
+
+        private const string Login = "() => { S.Get<TextBox>(S.L, \"txt_LoginId\").Text = \"dev@example.com\"; S.Get<TextBox>(S.L, \"txt_LoginPW\").Text = \"{0}\"; S.Call(\"btn_Login_Click\"); return true; }";
+
+        [Fact]
+        public void Set_RewritesTheUninstallEntry()
+        {
+            string key = Path.Combine(box.Root, "registry", "LocalMachine", "software", "microsoft", "windows", "currentversion", "uninstall", "beldetix");
+            Directory.CreateDirectory(key);
+            File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"DisplayName\" type=\"string\">BeldeTix (old build)</value><value name=\"DisplayVersion\" type=\"string\">0.9</value></values>");
+            Assert.Equal(0, box.Run(Path.Combine(app, "BeldeTix.exe"), "set").Code);
+            string values = box.RegValues(true, @"software\microsoft\windows\currentversion\uninstall\beldetix");
+            Assert.Contains(">BeldeTix<", values);
+            Assert.Contains(">1.0.0.0<", values);
+        }
+
+        [Fact]
+        public void IdPwLogin_RefusesAWrongPassword_ThenLogsIn_AndOffersTheUpdate()
+        {
+            File.WriteAllText(Path.Combine(data, "bundles", "net.beltero.scenario.editor.json"),
+                "{\"forced_update\":\"false\",\"update_version\":\"2.0.0.0\",\"update_url\":\"http://127.0.0.1:1/stu.exe\"}");
+            string output = RunLauncher("", Login.Replace("{0}", "wrong"), "() => S.Box(\"WRONG\", DialogResult.OK)",
+                Login.Replace("{0}", "pw1"), "() => S.Box(\"UPDATE\", DialogResult.No)");
+            Assert.Contains("WRONG=Check your ID and password.", output.Replace("\n", " "));
+            Assert.Contains("UPDATE=", output);
+            Assert.Contains("2.0.0.0", output);
+        }
+
+        [Fact]
+        public void UpdateCheck_DownloadsTheNewBundle_AndStartsIt()
+        {
+            File.WriteAllText(Path.Combine(data, "bundles", "net.beltero.scenario.editor.json"),
+                $"{{\"forced_update\":\"false\",\"update_version\":\"2.0.0.0\",\"update_url\":\"http://127.0.0.1:{port}/data/file/tessdata/stu_setup.exe\"}}");
+            RunLauncher("", Login.Replace("{0}", "pw1"), "() => S.Box(\"UPDATE\", DialogResult.Yes)");
+            string setup = Path.Combine(box.AppData, "Mono", "bundle", "stu_setup.exe"); // the script host's product name
+            Assert.Equal(File.ReadAllBytes(Path.Combine(data, "tessdata", "stu_setup.exe")), File.ReadAllBytes(setup));
+            Assert.NotNull(Sandbox.WaitForFile(setup + ".args"));
+        }
+
+        [Fact]
+        public void ServerListEditor_SavesTheList_AndTheComboShowsIt()
+        {
+            string output = RunLauncher("", "() => { S.Call(\"btn_EditServerList_Click\"); return true; }",
+                "() => { var f = S.Open(\"ServerListForm\"); if (f == null) return false; var g = (DataGridView)f.Controls.Find(\"grid_Servers\", true)[0]; g.Rows[0].Cells[\"HostAlias\"].Value = \"Edited\";" +
+                " ((Button)f.Controls.Find(\"btn_Save\", true)[0]).PerformClick(); return true; }",
+                "() => { Console.WriteLine(\"COMBO=\" + string.Join(\",\", S.Get<ComboBox>(S.L, \"cbo_LoginServer\").Items.Cast<object>())); return true; }");
+            Assert.Contains("COMBO=Edited", output);
+            Assert.Contains("HostAlias: Edited", File.ReadAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml")));
+        }
+
+        [Fact]
+        public void ClosingTheWindow_HidesItToTheTray()
+        {
+            string output = RunLauncher("", "() => { S.L.Close(); return true; }",
+                "() => { Console.WriteLine(\"HIDDEN=\" + !S.L.Visible + \",\" + S.L.IsDisposed + \",\" + S.Get<NotifyIcon>(S.L, \"notifyIcon1\").Visible); return true; }");
+            Assert.Contains("HIDDEN=True,False,True", output);
+        }
+
+        [Fact]
+        public void LicenceFile_IsRefused()
+        {
+            File.WriteAllText(Path.Combine(app, "license.lic"), "bm90IGEgbGljZW5jZQ==");
+            var (_, output) = box.Run(Path.Combine(app, "csharp.exe"), "-r:" + Path.Combine(app, "BeldeTix.exe"), "-r:System.Windows.Forms", WriteScript(AnswerBoxes +
+                "new BeldeTix.Launcher(\"\"); Console.WriteLine(\"OPENED\");\n"));
+            Assert.Contains("BOX=Please check the license file", output);
+            Assert.DoesNotContain("OPENED", output);
+        }
+
+        [Fact]
+        public void StartUp_RefusesToRunWithFipsOn()
+        {
+            string key = Path.Combine(box.Root, "registry", "LocalMachine", "system", "currentcontrolset", "control", "lsa", "fipsalgorithmpolicy");
+            Directory.CreateDirectory(key);
+            File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"Enabled\" type=\"int\">1</value></values>");
+            var (_, output) = box.Run(Path.Combine(app, "csharp.exe"), "-r:" + Path.Combine(app, "BeldeTix.exe"), "-r:System.Windows.Forms", WriteScript(AnswerBoxes +
+                "typeof(BeldeTix.Launcher).Assembly.GetType(\"BeldeTix.Program\").GetMethod(\"Main\", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });\n" +
+                "Console.WriteLine(\"RETURNED\");\n"));
+            Assert.Contains("BOX=FIPS-compliant algorithms are enabled", output);
+            Assert.Contains("RETURNED", output);
+        }
+
+        private const string AnswerBoxes = "var t = new Timer { Interval = 300 }; t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.GetType().Name == \"MessageBoxForm\") { Console.WriteLine(\"BOX=\" + f.GetType().GetField(\"msgbox_text\", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)); f.DialogResult = DialogResult.OK; } }; t.Start();\n";
+
+        private string WriteScript(string body)
+        {
+            string script = Path.Combine(box.Root, "s.csx");
+            File.WriteAllText(script, "using System; using System.Windows.Forms;\n" + body);
+            return script;
+        }
+
+        [Fact]
+        public void WebLogin_WritesTheLoginFile_AndStartsTheEditor()
+        {
+            Servers($"http://127.0.0.1:{port}/login");
+            string lui = Path.Combine(box.AppData, "lui", "lui.json");
+            string output = RunLauncher("Environment.SetEnvironmentVariable(\"CEFSHARP_LOGIN\", \"dev@example.com:pw1\");",
+                "() => S.Open(\"PCForm\") != null");
+            Assert.True(File.Exists(lui), output);
+            Assert.DoesNotContain("dev@example.com", File.ReadAllText(lui));
+        }
+
+        [Fact]
+        public void SecondStart_HandsTheBotFileToTheRunningCopy()
+        {
+            string bot = Path.Combine(box.Root, "my.bot");
+            File.WriteAllText(bot, "{}");
+            // The running copy's folder (its logs on Windows); the script host (csharp.exe, product "Mono") names it by its own product name.
+            Directory.CreateDirectory(Path.Combine(box.AppData, "BeldeTix"));
+            Process.Start("ln", $"-s BeldeTix \"{Path.Combine(box.AppData, "Mono")}\"").WaitForExit();
+            string second = $"System.Diagnostics.Process.Start(\"mono\", \"\\\"{Path.Combine(app, "BeldeTix.exe")}\\\" \\\"{bot}\\\"\").WaitForExit()";
+            string output = RunLauncher(true, "", "() => { " + second + "; return true; }",
+                "() => { string b = S.Get<string>(S.L, \"botFilePath\"); if (string.IsNullOrEmpty(b)) return false; Console.WriteLine(\"BOT=\" + b); return true; }");
+            Assert.Contains("BOT=" + bot, output);
+            Assert.False(File.Exists(Path.Combine(box.AppData, "BeldeTix", "botFilePath.txt")));
+        }
+
+        public void Dispose()
+        {
+            center.Kill();
+            center.WaitForExit();
+            box.Dispose();
+            Directory.Delete(data, true);
+        }
+    }
+}
