@@ -175,11 +175,11 @@ namespace Mirelor.Tests
                 "() => S.Open(\"ErrorReportCalendarForm\") == null",
                 "() => { S.Menu(\"menuItemRequestSupport\"); return true; }",
                 "() => { var f = S.Open(\"SupportRequest\"); if (f == null) return false; Console.WriteLine(\"SUPPORT=\" + S.C<Control>(f, \"acb_DefaultAttachment\").Text); f.Close(); return true; }");
-            Assert.True(output.Contains("CULTURE=ko-KR"), output);
+            Assert.Contains("CULTURE=ko-KR", output);
             Assert.Contains("INFO=Version : 1.0.0.0", output);
             string zip = Directory.GetFiles(Path.Combine(data, "reports", "error", "files", "robot@example.com"), "PamLogs_*.zip").Single();
             Assert.Contains("agent.log", File.ReadAllText(zip));
-            Assert.Contains(Path.Combine(box.AppData, "MIRELOR Pam") + @"\MirelorRPAUxRobotAgent.V3\Logs;", output);
+            Assert.Contains(box.AppData + @"\MIRELOR Pam\MirelorRPAUxRobotAgent.V3\Logs;", output);
         }
 
         [Fact]
@@ -233,12 +233,14 @@ namespace Mirelor.Tests
                 "S.Tray = new ConfigureTray();\nvar steps = new Func<bool>[] {\n() => S.Get<bool>(S.Tray, \"IsEndInitProcess\"),\n" + string.Join(",\n", steps) + (exitMenu ? ",\n() => { S.Menu(\"menuItemExit\"); return true; }" : "") + " };\n" +
                 "int step = 0; var end = DateTime.Now.AddSeconds(90);\n" +
                 "new System.Threading.Thread(() => { while (true) { System.Threading.Thread.Sleep(300); if (!S.Tray.IsHandleCreated) continue;\n" +
-                "  if (DateTime.Now > end) S.Tray.Invoke(new Action(Application.Exit)); else if (step == steps.Length) S.Tray.Invoke(new Action(() => { })); else if ((bool)S.Tray.Invoke(steps[step])) step++; } }) { IsBackground = true }.Start();\n" +
+                "  if (DateTime.Now > end) { Console.WriteLine(\"STUCK AT STEP \" + step); Environment.Exit(1); } else if (step == steps.Length) S.Tray.Invoke(new Action(() => { })); else if ((bool)S.Tray.Invoke(steps[step])) step++; } }) { IsBackground = true }.Start();\n" +
                 "Application.Run(S.Tray); Console.WriteLine(\"STEPS=\" + step + \"|manager off: \" + S.Get<bool>(S.Tray, \"bOffManager\")); Environment.Exit(0);\n");
             string[] refs = { "net.beltero.bsl.utils.dll", "net.jalbevio.common.dll", "MirelorRPAUxRobotTray.exe" };
             var (_, output) = box.Run(csharp, Array.ConvertAll(refs, r => "-r:" + Path.Combine(win, r)).Concat(new[] { "-r:System.Windows.Forms", script }).ToArray());
             // Every run leaves by the Exit menu: the manager is switched off and Application.Run returns, as Main does.
             Assert.True((!exitMenu || output.Contains("STEPS=" + (steps.Length + 2) + "|manager off: True")) && !output.Contains("error CS"), output);
+            // The form's Load runs once (Mono raised it twice while ShowInTaskbar was set in OnLoad).
+            Assert.Equal(2, output.Split(new[] { "Start UxRobotTray!" }, StringSplitOptions.None).Length);
             return output;
         }
 
