@@ -1,1 +1,0 @@
-# Stand-in package of the maker's alabs-common library (see variable_manager.py).
