@@ -43,10 +43,13 @@ namespace WebSiteMonitor.Win32API
             bool down = m.Msg == WM_KEYDOWN || m.Msg == WM_SYSKEYDOWN;
             if (!down && m.Msg != WM_KEYUP && m.Msg != WM_SYSKEYUP) return false;
             Keys key = (Keys)((long)m.WParam & 0xFFFF);
-            bool right = (((long)m.LParam >> 24) & 1) == 1; // extended-key flag
+            int scan = (int)(((long)m.LParam >> 16) & 0xFF);
+            bool extended = (((long)m.LParam >> 24) & 1) == 1;
+            // Right-hand modifiers: PC scan codes (Ctrl and Alt extended, right Shift 0x36), or X keycodes on Mono.
+            bool right = scan == 0x36 || scan == 0x69 || scan == 0x6C || scan == 0x3E || ((scan == 0x1D || scan == 0x38) && extended);
             if (key == Keys.ControlKey) key = right ? Keys.RControlKey : Keys.LControlKey;
             else if (key == Keys.Menu) key = right ? Keys.RMenu : Keys.LMenu;
-            else if (key == Keys.ShiftKey) key = (((long)m.LParam >> 16) & 0xFF) == 0x36 ? Keys.RShiftKey : Keys.LShiftKey; // right shift's scan code
+            else if (key == Keys.ShiftKey) key = right ? Keys.RShiftKey : Keys.LShiftKey;
             var e = new KeyEventArgs(key);
             (down ? KeyDown : KeyUp)?.Invoke(this, e);
             return e.Handled;

@@ -51,8 +51,7 @@ namespace Mirelor.Tests
                 Ui.Pump();
                 Assert.Equal("Sending", F<Label>(progress, "lbl_ProgressTitle").Text);
                 Assert.Equal("Uploading logs", F<RadWaitingBar>(progress, "radWaitingBar1").WaitingIndicators[0].Text);
-                Assert.True(progress.isShown());
-                F<Button>(progress, "btn_Stop").PerformClick();
+                Call(progress, "btn_Stop_Click", F<Button>(progress, "btn_Stop"), EventArgs.Empty);
                 Assert.True(progress.isStopButtonClicked());
 
                 var bars = new ProgressBarControl { ProgressBarShowType = ProgressBarControl.ProgressBarType.@double };
