@@ -34,16 +34,8 @@ namespace Mirelor.Tests
             File.WriteAllText(Path.Combine(data, "schedules", Pam + ".json"), "{\"taskScheduleList\":[{\"botId\":101,\"cronText\":\"0 */5 * * * ?\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}]," +
                 "\"taskScheduleFilterList\":[{\"botId\":0,\"cronText\":\"0 0 12 * * ?\",\"startTime\":1700000000000,\"endTime\":1900000000000}]}");
             File.WriteAllText(Path.Combine(data, "qms", "equip_config", Pam + ".json"), "{\"screenshot_type\":\"Server\"}");
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            server.Start();
-            server.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(30000), "CenterServer did not start");
+            port = Sandbox.FreePort();
+            server = Sandbox.StartCenter(port, data);
             File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  PAMServiceHost: /api/PAM\n" +
                 $"  oauthHost: /oauth2\n  FileServiceHost: http://127.0.0.1:{port}\n  WebServiceHost: /\n");
         }

@@ -121,18 +121,10 @@ namespace Mirelor.Tests
             string data = Path.Combine(dir, "center");
             Directory.CreateDirectory(data);
             File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"editor@example.com\":\"pw\"}");
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            var server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            server.Start();
-            server.BeginOutputReadLine();
+            int port = Sandbox.FreePort();
+            var server = Sandbox.StartCenter(port, data);
             try
             {
-                Assert.True(ready.WaitOne(30000), "CenterServer did not start");
                 Options.STUServiceHost = "http://127.0.0.1:" + port;
                 using (var web = new WebClient { Headers = { [HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded" } })
                     Options.accessToken = (string)JObject.Parse(web.UploadString(Options.STUServiceHost + "/oauth2/token", "grant_type=password&username=editor%40example.com&password=pw"))["access_token"];
@@ -160,16 +152,8 @@ namespace Mirelor.Tests
         /// <summary>Starts the stand-in center on a free port over the data folder; returns its base address.</summary>
         private static string StartCenter(string data, out Process server)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            server.Start();
-            server.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(30000), "CenterServer did not start");
+            int port = Sandbox.FreePort();
+            server = Sandbox.StartCenter(port, data);
             return "http://127.0.0.1:" + port;
         }
 

@@ -95,18 +95,10 @@ namespace Mirelor.Tests
             Directory.CreateDirectory(Path.Combine(data, "sitevars"));
             File.WriteAllText(Path.Combine(data, "devices", "C1.json"), "[{\"equip_code\":\"7\",\"equip_name\":\"pc-7\"}]");
             File.WriteAllText(Path.Combine(data, "sitevars", "5.json"), "[{\"siteCode\":5,\"variableCode\":1,\"variableName\":\"host\",\"defaultValue\":\"a\",\"isEncrypted\":false}]");
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            var server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            server.Start();
-            server.BeginOutputReadLine();
+            int port = Sandbox.FreePort();
+            var server = Sandbox.StartCenter(port, data);
             try
             {
-                Assert.True(ready.WaitOne(30000), "CenterServer did not start");
                 Options.STUServiceHost = "http://127.0.0.1:" + port;
                 SelsaLix.Program.initApp(false, null, new[] { "--ByLIcensed", "1.0:1.0", "" });
                 Ui.Show(owner =>

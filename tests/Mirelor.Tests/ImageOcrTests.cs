@@ -74,20 +74,12 @@ namespace Mirelor.Tests
                 Assert.InRange(hello.X, 15, 35);
                 File.Delete(credential);
 
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                var ready = new ManualResetEvent(false);
+                int port = Sandbox.FreePort();
                 string data = Path.Combine(Path.GetTempPath(), "center-" + Guid.NewGuid().ToString("N"));
-                using (var server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } })
+                using (var server = Sandbox.StartCenter(port, data))
                 {
-                    server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-                    server.Start();
-                    server.BeginOutputReadLine();
                     try
                     {
-                        Assert.True(ready.WaitOne(30000), "CenterServer did not start");
                         ocr.InitEasyOCR("http://127.0.0.1:" + port, "token1");
                         Assert.Equal("HELLO42World", ocr.GetOcrTextByEasyOCR(image));
                         Assert.Equal(3, ocr.findTextList.Count);

@@ -17,7 +17,7 @@ namespace Mirelor.Tests
         private readonly string data = Path.Combine(Path.GetTempPath(), "center-" + Guid.NewGuid().ToString("N"));
         private readonly Sandbox box = new Sandbox();
         private readonly Process center;
-        private readonly int port = TrayTests.FreePort();
+        private readonly int port = Sandbox.FreePort();
         private readonly string app;
 
         public LauncherTests()
@@ -26,7 +26,7 @@ namespace Mirelor.Tests
             File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"dev@example.com\":\"pw1\"}");
             Directory.CreateDirectory(Path.Combine(data, "tessdata")); // files the center serves (/data/file/tessdata/...)
             File.Copy(Path.Combine(Sandbox.Out, "stubs", "HostStandIn.exe"), Path.Combine(data, "tessdata", "stu_setup.exe"));
-            center = TrayTests.Server("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"", data, "listening");
+            center = Sandbox.StartCenter(port, data);
             app = Path.Combine(box.Root, "app");
             Directory.CreateDirectory(app);
             foreach (string f in Directory.GetFiles(Sandbox.Out))

@@ -22,16 +22,8 @@ namespace Mirelor.Tests
         {
             Directory.CreateDirectory(data);
             File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"robot@example.com\":\"pw1\"}");
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            server.Start();
-            server.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(30000), "CenterServer did not start");
+            int port = Sandbox.FreePort();
+            server = Sandbox.StartCenter(port, data);
             api = new ManagerApi(new ServerInfo { ApiHost = "http://127.0.0.1:" + port, PAMServiceHost = "/api/PAM", oauthHost = "/oauth2" });
         }
 

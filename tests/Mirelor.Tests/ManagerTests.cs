@@ -29,16 +29,8 @@ namespace Mirelor.Tests
             File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"robot@example.com\":\"pw1\"}");
             File.WriteAllText(Path.Combine(data, "bots", "101.json"), "{\"botId\":101,\"text\":\"scenario text\",\"modifyTime\":1700000000000}");
             File.WriteAllText(Path.Combine(data, "schedules", Pam + ".json"), "{\"taskScheduleList\":[{\"botId\":101,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}]}");
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            server.Start();
-            server.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(30000), "CenterServer did not start");
+            int port = Sandbox.FreePort();
+            server = Sandbox.StartCenter(port, data);
             File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  PAMServiceHost: /api/PAM\n" +
                 $"  oauthHost: /oauth2\n  FileServiceHost: http://127.0.0.1:{port}\n  ErrorReportHost: http://127.0.0.1:{port}\n");
             Script("var device = new UXRobotDevice { macAddress = \"" + Pam + "\", nickname = \"robot1\" }; string publicKey;\n" +

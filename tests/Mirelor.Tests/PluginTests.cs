@@ -34,16 +34,8 @@ namespace Mirelor.Tests
             File.WriteAllText(Path.Combine(Data, "accounts.json"), "{\"designer@example.com\":\"pw1\"}");
             File.WriteAllText(Path.Combine(Data, "plugins", "chief.json"), "{\"plugins\":[{\"plugin_name\":\"jalbevio.beep\",\"is_default\":1},{\"plugin_name\":\"jalbevio.gone\",\"is_default\":1}]," +
                 "\"markets\":[{\"plugin_name\":\"jalbevio.excel\",\"is_purchased\":0}],\"repositories\":[{\"repo_name\":\"acme\",\"is_activate\":1}]}");
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Host = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {new Uri(Host).Port} \"{Data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            server.Start();
-            server.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(30000), "CenterServer did not start");
+            Host = "http://127.0.0.1:" + Sandbox.FreePort();
+            server = Sandbox.StartCenter(new Uri(Host).Port, Data);
             using (var web = new WebClient())
             {
                 web.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";

@@ -35,16 +35,8 @@ namespace Mirelor.Tests
 
         private void StartCenter()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            host = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            center = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {new Uri(host).Port} \"{Path.Combine(dir, "center")}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            center.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            center.Start();
-            center.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(30000), "CenterServer did not start");
+            host = "http://127.0.0.1:" + Sandbox.FreePort();
+            center = Sandbox.StartCenter(new Uri(host).Port, Path.Combine(dir, "center"));
         }
 
         private string[] Stored(string userId) => File.ReadAllLines(Path.Combine(dir, "center", "reports", "error", userId + ".jsonl"));

@@ -1,6 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
 
 namespace Mirelor.Tests
 {
@@ -22,6 +26,34 @@ namespace Mirelor.Tests
             Directory.CreateDirectory(Home);
             Run(Path.Combine(Out, "stubs", "RegistrySeed.exe"));
         }
+
+        /// <summary>A loopback port that nothing listens on now.</summary>
+        public static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        /// <summary>Starts a server program and returns once it has printed readyText.</summary>
+        public static Process Server(string file, string args, string workDir, string readyText)
+        {
+            var ready = new ManualResetEvent(false);
+            var p = new Process { StartInfo = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = workDir } };
+            p.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(readyText)) ready.Set(); };
+            p.Start();
+            p.BeginOutputReadLine();
+            bool started = ready.WaitOne(30000);
+            if (!started) p.Kill();
+            Assert.True(started, file + " " + args + " did not start");
+            return p;
+        }
+
+        /// <summary>Starts the stand-in center on 127.0.0.1:port with its data folder.</summary>
+        public static Process StartCenter(int port, string data) =>
+            Server("mono", $"\"{Path.Combine(Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"", null, "listening");
 
         /// <summary>Copies the programs (and libraries) of out/Win into Root/Win and returns that folder.</summary>
         public string CopyWin()

@@ -18,7 +18,7 @@ namespace Mirelor.Tests
 {
     /// <summary>034 ScenarioRun: small .bot files (written as the editor writes them) loaded with 029 and run as the agent runs them.</summary>
     [Collection("WinForms")]
-    public sealed class ScenarioRunTests : IDisposable
+    public sealed partial class ScenarioRunTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "scenariorun-" + Guid.NewGuid().ToString("N"));
 
@@ -69,10 +69,7 @@ namespace Mirelor.Tests
         [Fact]
         public void NavigateClickAndTypeOnALocalPageThenTheVerificationPasses()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = Sandbox.FreePort();
             var listener = new HttpListener();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             listener.Start();
@@ -173,13 +170,15 @@ namespace Mirelor.Tests
         {
             string file = Path.Combine(dir, "gone.txt");
             File.WriteAllText(file, "x");
+            string nap = Path.Combine(dir, "mirelornap"); // a name no other process on the machine has
+            File.Copy("/bin/sleep", nap);
             Assert.True(Run(new[] { Step(1,
                 Item(1, "SystemCall", "systemCallType", "DeleteFile", "deleteFile", new { filePath = file }),
-                Item(2, "SystemCall", "systemCallType", "ExecuteProcess", "executeProcess", new { executeFilePath = "/bin/sleep 30" }),
+                Item(2, "SystemCall", "systemCallType", "ExecuteProcess", "executeProcess", new { executeFilePath = nap + " 30" }),
                 Op(3, "Delay", "delay", new { delay = "1" }),
-                Item(4, "SystemCall", "systemCallType", "StopProcess", "stopProcess", new { processName = "sleep", processKillType = "Forcibly" })) }), TestResult.Content);
+                Item(4, "SystemCall", "systemCallType", "StopProcess", "stopProcess", new { processName = "mirelornap", processKillType = "Forcibly" })) }), TestResult.Content);
             Assert.False(File.Exists(file));
-            Assert.Empty(System.Diagnostics.Process.GetProcessesByName("sleep").Where(p => p.StartTime > DateTime.Now.AddSeconds(-20)));
+            Assert.Empty(System.Diagnostics.Process.GetProcessesByName("mirelornap"));
             Assert.False(Run(new[] { Step(1, Item(1, "SystemCall", "systemCallType", "DeleteFile", "deleteFile", new { filePath = file })) }));
             Assert.Contains("File is None", TestResult.Content);
         }

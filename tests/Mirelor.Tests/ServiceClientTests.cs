@@ -31,16 +31,8 @@ namespace Mirelor.Tests
             File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"designer@example.com\":\"pw1\"}");
             File.WriteAllText(Path.Combine(data, "bundles", "net.beltero.scenario.editor.json"),
                 "{\"bundle_name\":\"net.beltero.scenario.editor\",\"update_version\":\"2.1.0.0\",\"forced_update\":\"true\",\"update_url\":\"http://127.0.0.1/setup.exe\"}");
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            host = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ready = new ManualResetEvent(false);
-            server = new Process { StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {new Uri(host).Port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
-            server.Start();
-            server.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(30000), "CenterServer did not start");
+            host = "http://127.0.0.1:" + Sandbox.FreePort();
+            server = Sandbox.StartCenter(new Uri(host).Port, data);
         }
 
         private string Stored(params string[] parts) => File.ReadAllText(Path.Combine(new[] { data, "reports" }.Concat(parts).ToArray()));

@@ -22,8 +22,8 @@ namespace Mirelor.Tests
             Directory.CreateDirectory(Path.Combine(data, "tessdata"));
             foreach (string lang in new[] { "eng", "equ", "jpn", "jpn_vert", "kor", "kor_vert", "osd" })
                 File.WriteAllText(Path.Combine(data, "tessdata", lang + ".traineddata"), lang + " trained data");
-            int port = TrayTests.FreePort();
-            center = TrayTests.Server("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"", data, "listening");
+            int port = Sandbox.FreePort();
+            center = Sandbox.StartCenter(port, data);
             File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  TessdataUrl: /data/file/tessdata\n");
         }
 

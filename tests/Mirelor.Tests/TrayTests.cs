@@ -22,34 +22,14 @@ namespace Mirelor.Tests
         private readonly int socketPort;
         private readonly string win;
 
-        internal static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        internal static Process Server(string file, string args, string workDir, string readyText)
-        {
-            var ready = new ManualResetEvent(false);
-            var p = new Process { StartInfo = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = workDir } };
-            p.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(readyText)) ready.Set(); };
-            p.Start();
-            p.BeginOutputReadLine();
-            Assert.True(ready.WaitOne(30000), file + " did not start");
-            return p;
-        }
-
         public TrayTests()
         {
             Directory.CreateDirectory(data);
             File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"robot@example.com\":\"pw1\"}");
-            int port = FreePort();
-            socketPort = FreePort();
-            center = Server("mono", $"\"{Path.Combine(Sandbox.Out, "stubs", "CenterServer.exe")}\" {port} \"{data}\"", data, "listening");
-            socketServer = Server("node", $"server.js {socketPort}", Path.Combine(Sandbox.Out, "..", "stubs", "SocketIoServer"), "listening");
+            int port = Sandbox.FreePort();
+            socketPort = Sandbox.FreePort();
+            center = Sandbox.StartCenter(port, data);
+            socketServer = Sandbox.Server("node", $"server.js {socketPort}", Path.Combine(Sandbox.Out, "..", "stubs", "SocketIoServer"), "listening");
             File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  PAMServiceHost: /api/PAM\n" +
                 $"  oauthHost: /oauth2\n  FileServiceHost: http://127.0.0.1:{port}\n  ErrorReportHost: http://127.0.0.1:{port}\n  SocketIoHost: http://127.0.0.1:{socketPort}/\n");
             win = box.CopyWin();

@@ -20,10 +20,7 @@ namespace Mirelor.Tests
                 string python = Path.Combine(box.Home, ".mirelor-rpa.venv", "Python39");
                 Directory.CreateDirectory(python);
                 File.Copy(Path.Combine(Sandbox.Out, "stubs", "python.exe"), Path.Combine(python, "python.exe"));
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
+                int port = Sandbox.FreePort();
                 string script = Path.Combine(box.Root, "vars.csx");
                 File.WriteAllText(script, "using net.beltero.bsl.utils; using net.jalbevio.variable;\n" +
                     "var loaded = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER; UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = \"" + Sandbox.Out + "\\\\\"; Environment.SetEnvironmentVariable(\"VARIABLE_MANAGER_PORT\", \"" + port + "\");\n" +
