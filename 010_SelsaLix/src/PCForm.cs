@@ -21,7 +21,7 @@ namespace net.beltero.pc.scenarioeditor
     /// operation palette, and the action control of the selected operation's kind. A scenario is a
     /// .bot file holding its JSON (UTF-16, as the runner's ScenarioLoader reads it).
     /// </summary>
-    public class PCForm : Form
+    public partial class PCForm : Form
     {
         public FormWindowState windowStateBeforeMinimized = FormWindowState.Normal;
         public Scenario scenario = new Scenario();
@@ -30,7 +30,7 @@ namespace net.beltero.pc.scenarioeditor
 
         public StepListBox lst_Steps = new StepListBox { Dock = DockStyle.Left, Width = 160, DisplayMember = "displayName" };
         public StepListBox lst_Items = new StepListBox { Dock = DockStyle.Left, Width = 200, DisplayMember = "displayName" };
-        public IconPanel iconPanel = new IconPanel { Dock = DockStyle.Left };
+        public IconPanel iconPanel = new IconPanel { Dock = DockStyle.Fill };
         public Panel pnl_Action = new Panel { Dock = DockStyle.Fill };
         public Control actionControl;
 
@@ -44,11 +44,16 @@ namespace net.beltero.pc.scenarioeditor
             tool.Items.Add(Resource.TextLib.Variables, null, (s, e) => editUserVariables());
             tool.Items.Add("Site " + Resource.TextLib.Variables, null, (s, e) => editSiteVariables());
             tool.Items.Add(Resource.TextLib.FailureHandler, null, (s, e) => editFailureHandlers());
+            addToolItems(tool);
             var apply = new Button { Text = "OK", Dock = DockStyle.Bottom };
             apply.Click += (s, e) => storeActionControl();
             pnl_Action.Controls.Add(apply);
-            Controls.AddRange(new Control[] { pnl_Action, lst_Items, lst_Steps, iconPanel, tool });
-            iconPanel.setIconsDefault(new PlugInModule.PluginManager(null, null), null);
+            // The palette sits in its own panel, whose width follows its More/Hide state.
+            var pnl_Icons = new Panel { Dock = DockStyle.Left };
+            pnl_Icons.Controls.Add(iconPanel);
+            Controls.AddRange(new Control[] { pnl_Action, lst_Items, lst_Steps, pnl_Icons, tool });
+            iconPanel.setIconsDefault(pluginManager = new PlugInModule.PluginManager(null, null), null);
+            iconPanel.isMoreState = Options.iconListBoxMoreState;
             iconPanel.iconDoubleClick += addItem;
             lst_Steps.SelectedIndexChanged += (s, e) => showItems();
             lst_Items.SelectedIndexChanged += (s, e) => showActionControl();
@@ -140,10 +145,11 @@ namespace net.beltero.pc.scenarioeditor
         {
             if (currentStep == null) return;
             string[] parts = icon.Split('|');
-            var item = new ScenarioItem { itemDivisionType = parts[1] };
+            // The palette names its groups Verify and DebugAndReport; an operation is kept as Verification or DebugReport.
+            var item = new ScenarioItem { itemDivisionType = parts[1] == ItemDivisionType.Verify.ToString() ? ItemDivisionType.Verification.ToString() : parts[1] == ItemDivisionType.DebugAndReport.ToString() ? ItemDivisionType.DebugReport.ToString() : parts[1] };
             if (parts[1] == ItemDivisionType.Event.ToString()) item.eventType = parts[0];
             else if (parts[1] == ItemDivisionType.SystemCall.ToString()) item.systemCallType = parts[0];
-            else if (parts[1] == ItemDivisionType.Plugin.ToString()) item.pluginType = parts[0];
+            else if (parts[1] == ItemDivisionType.Plugin.ToString()) setPlugin(item, parts[0]);
             else if (parts[1] == ItemDivisionType.Verification.ToString() || parts[1] == ItemDivisionType.Verify.ToString()) item.verifyType = parts[0];
             else item.debugReportType = parts[0];
             item.index = scenario.stepList.SelectMany(s => s.items).Select(i => i.index + 1).DefaultIfEmpty(0).Max();
@@ -192,6 +198,23 @@ namespace net.beltero.pc.scenarioeditor
                 if (item.userInputs != null) c.setInputData(item.userInputs);
                 actionControl = c;
             }
+            else if (item.eventType == EventType.CSV.ToString())
+            {
+                var c = new CsvActionControl.CsvActionForm();
+                c.InitializeInputControl();
+                c.SetUserVariableList(scenario.userVariableList);
+                if (item.csv != null) c.setInputData(item.csv);
+                actionControl = c;
+            }
+            else if (item.eventType == EventType.Excel.ToString())
+            {
+                var c = new ExcelActionControl.ExcelActionForm();
+                c.InitializeInputControl();
+                c.SetUserVariableList(scenario.userVariableList);
+                if (item.excel != null) c.setInputData(item.excel);
+                actionControl = c;
+            }
+            if (actionControl == null) actionControl = actionControlOf(item);
             if (actionControl == null) return;
             actionControl.Dock = DockStyle.Fill;
             pnl_Action.Controls.Add(actionControl);
@@ -203,9 +226,12 @@ namespace net.beltero.pc.scenarioeditor
         {
             var item = lst_Items.selectedScenarioItem;
             if (item == null) return;
+            if (storeActionControlOf(item)) { isChanged = true; return; }
             if (actionControl is BeepControl beep) item.beep = beep.getInputData();
             else if (actionControl is PopupInteractionAction popup) item.popupInteraction = popup.getInputData();
             else if (actionControl is UserInputPopupControl input) item.userInputs = input.getInputData();
+            else if (actionControl is CsvActionControl.CsvActionForm csv) item.csv = csv.getInputData();
+            else if (actionControl is ExcelActionControl.ExcelActionForm excel) item.excel = excel.getInputData();
             else return;
             isChanged = true;
         }

@@ -4,6 +4,7 @@ using net.beltero.pc.scenarioeditorUtils;
 using net.beltero.pc.scenarioeditorUtils.SscpUtils;
 using RemoteObject;
 using ScenarioInfoClientService.PCScenarioService;
+using SiteScenarioVariable = AppScenarioInfoClientService.ScenarioEditorService.SiteScenarioVariable;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -10,7 +10,7 @@ namespace AppScenarioInfoClientService.ScenarioEditorService {
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     [XmlTypeAttribute(Namespace="http://scenario.argos.beltero.net/xsd")]
-    public class SiteScenarioVariable {
+    public partial class SiteScenarioVariable {
         
         private string defaultValueField;
         

@@ -67,7 +67,7 @@ namespace net.beltero.ServiceMeasure
                 // before this one.
                 if (vType != VerifyType.ChangeImage)
                 {
-                    isBeforeItemAppType = !currItem.recordType.Equals("Web");
+                    isBeforeItemAppType = !"Web".Equals(currItem.recordType);
                 }
 
                 if (item.timeOut == 0)

@@ -89,6 +89,8 @@ namespace net.beltero.ServiceMeasure
         public ProbeAliveTimeDelegate OnProbeAliveTime;
         /// <summary>A message for the tray.</summary>
         public ProbeNotifyMessageDelegate OnNotifyMessage;
+        /// <summary>Stops the run (the host's stop button and stop hot-key).</summary>
+        public SetStopScenario StopScenario => runTran.TranStopProcess;
         #endregion
 
         public string GetBrowserType => string.IsNullOrWhiteSpace(browserType) ? UserProfileDataExtends.ConvertUserProfileData.K_BrowserType.chrome : browserType;
@@ -438,11 +440,41 @@ namespace net.beltero.ServiceMeasure
                 case EventType.SetVariable:
                     SetVariableProc(item.setVariable);
                     break;
+                case EventType.Scroll:
+                    MouseScrollRun(item.mouseScroll);
+                    break;
+                case EventType.OtherWindow:
+                    bRet = SelectWindowRun(item);
+                    break;
+                case EventType.ReadImageText:
+                    bRet = ReadImageTextRun(item);
+                    break;
+                case EventType.ReadMessageFinal:
+                    bRet = ReadMessageRun(item.readMessage);
+                    break;
+                case EventType.ClearCache:
+                    runTran.TranClearCache(item.clearCache.bClearInternetTemp, item.clearCache.bClearCookie);
+                    break;
+                case EventType.BlockInputPFhdSdk:
+                    runTran.TranBlockUserInput(item.blockUserInput.bBlockUserInput);
+                    break;
                 case EventType.EndStep:
                     bEventActionEndStep = true;
                     break;
                 case EventType.EndScenario:
                     bEventAction = true;
+                    break;
+                case EventType.CSV:
+                    bRet = CsvRun(item.csv);
+                    break;
+                case EventType.Excel:
+                    bRet = ExcelRun(item.excel);
+                    break;
+                case EventType.SendEmail:
+                    bRet = SendEmailRun(item.sendEmail);
+                    break;
+                case EventType.RunScenario:
+                    bRet = ExecuteScenarioRun(item.executeScenario);
                     break;
                 default:
                     SetNotAvailable(item.eventType, new NotSupportedException(item.eventType));

@@ -39,6 +39,10 @@ namespace ScenarioEditorInfo
         public Beep beep { get; set; }
         public PopupInteraction popupInteraction { get; set; }
         public UserInputPopup[] userInputs { get; set; }
+        public CSV csv { get; set; }
+        public Excel excel { get; set; }
+        public SendEmail sendEmail { get; set; }
+        public ExecuteScenario executeScenario { get; set; }
 
         public string pluginType { get; set; }
         public string pluginDumpspec { get; set; }
@@ -61,6 +65,12 @@ namespace ScenarioEditorInfo
         public CallFunction callFunction { get; set; }
         public SetVariable setVariable { get; set; }
         public EndStep endStep { get; set; }
+        public MouseScroll mouseScroll { get; set; }
+        public SelectWindow selectWindow { get; set; }
+        public ReadMessage readMessage { get; set; }
+        public ReadImageText readImageText { get; set; }
+        public ClearCache clearCache { get; set; }
+        public BlockUserInput blockUserInput { get; set; }
         public VerifyResultAction verifyResultAction { get; set; }
     }
 

@@ -39,6 +39,7 @@ namespace ScenarioEditorControls {
 
         void setIconDisabledUI(bool disabled)
         {
+            this.disabled = disabled;
         }
 
         public string packageName = string.Empty;

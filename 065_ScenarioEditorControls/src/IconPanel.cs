@@ -579,13 +579,6 @@ namespace ScenarioEditorControls
             get { return this.lbl_ShowHide.Text == TextCommonLib.IconPanel_Hide; }
             set
             {
-                // 起動時の処理だけ、ブランクパネルを表示しない
-                if (this.isFirst)
-                {
-                    this.isFirst = false;
-                    return;
-                }
-
                 // 操作コントロール非表示
                 this.SuspendLayout();
 
@@ -594,7 +587,10 @@ namespace ScenarioEditorControls
                 pnl_Dummy.Location = Point.Empty;
                 pnl_Dummy.Size = this.Size;
                 pnl_Dummy.BackColor = this.BackColor;
-                this.Controls.Add(pnl_Dummy);
+                // 起動時の処理だけ、ブランクパネルを表示しない
+                if (!this.isFirst)
+                    this.Controls.Add(pnl_Dummy);
+                this.isFirst = false;
                 pnl_Dummy.BringToFront();
 
                 // Any exception from the rebuild is swallowed, so the blank panel is always

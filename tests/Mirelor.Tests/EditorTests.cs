@@ -16,6 +16,7 @@ using Newtonsoft.Json;
 using PopupInteractionActionControl;
 using UserInputPopupActionControl;
 using ScenarioInfoClientService.PCScenarioService;
+using SiteScenarioVariable = AppScenarioInfoClientService.ScenarioEditorService.SiteScenarioVariable;
 using Xunit;
 
 namespace Mirelor.Tests

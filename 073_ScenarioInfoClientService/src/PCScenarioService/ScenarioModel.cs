@@ -161,6 +161,14 @@ namespace ScenarioInfoClientService.PCScenarioService
         public Beep beep { get; set; }
         public PopupInteraction popupInteraction { get; set; }
         public UserInputPopupActionControl.UserInputPopup[] userInputs { get; set; }
+        public global::CompareText.CompareText compareText { get; set; }
+        public ClearCacheActionControl.ClearCache clearCache { get; set; }
+        public EventBlockUserInputActionControl.BlockUserInput blockUserInput { get; set; }
+        public TypeKeyCodes.KeyCodeItem typeKeys { get; set; }
+        public SetVariable setVariable { get; set; }
+        public CsvActionControl.CsvAction csv { get; set; }
+        public ExcelActionControl.ExcelAction excel { get; set; }
+        public SendEmail sendEmail { get; set; }
 
         public string pluginType { get; set; }
         public string pluginDumpspec { get; set; }
@@ -206,6 +214,13 @@ namespace ScenarioInfoClientService.PCScenarioService
             item.verifyResultAction = (VerifyResultAction)verifyResultAction?.Clone();
             item.beep = (Beep)beep?.Clone();
             item.popupInteraction = (PopupInteraction)popupInteraction?.Clone();
+            item.compareText = (global::CompareText.CompareText)compareText?.Clone();
+            item.clearCache = (ClearCacheActionControl.ClearCache)clearCache?.Clone();
+            item.blockUserInput = (EventBlockUserInputActionControl.BlockUserInput)blockUserInput?.Clone();
+            item.typeKeys = (TypeKeyCodes.KeyCodeItem)typeKeys?.Clone();
+            item.setVariable = (SetVariable)setVariable?.Clone();
+            item.csv = (CsvActionControl.CsvAction)csv?.Clone();
+            item.excel = (ExcelActionControl.ExcelAction)excel?.Clone();
             if (pluginResultCodeHandlerList != null)
             {
                 item.pluginResultCodeHandlerList = new List<PluginResultAction>(pluginResultCodeHandlerList);

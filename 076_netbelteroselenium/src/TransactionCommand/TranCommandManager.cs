@@ -23,7 +23,7 @@ namespace net.beltero.selenium.TransactionCommand
     /// Runs the transaction commands of a scenario: stop and branch decisions, the browser (through Selenium and
     /// chromedriver), key strokes, sounds, CSV reads and the debug dialogs.
     /// </summary>
-    public class TranCommandManager
+    public partial class TranCommandManager
     {
         /// <summary>Set when a run stops; every waiting check polls it to give up.</summary>
         public static bool IsFailed;
@@ -161,6 +161,9 @@ namespace net.beltero.selenium.TransactionCommand
                 IsDocComplete = CheckDocumentCompleteByJS();
                 CollectBrowserEvent.IsDocumentComplete = IsDocComplete;
                 CollectBrowserEvent.AddDocumentCompleteUrl(driver.Url);
+                // Its frames are loaded with it (IE reports each frame's document as well).
+                foreach (object frame in (IEnumerable<object>)((IJavaScriptExecutor)driver).ExecuteScript("return Array.prototype.map.call(document.querySelectorAll('frame,iframe'), function (f) { return f.src; })"))
+                    CollectBrowserEvent.AddDocumentCompleteUrl(frame as string);
             }
         }
 

@@ -63,9 +63,15 @@ namespace net.beltero.selenium.TransactionCommand
         /// <summary>Lines printed by xdotool; none when it fails or is missing.</summary>
         internal static List<string> XdoTool(string arguments)
         {
+            return Tool("xdotool", arguments);
+        }
+
+        /// <summary>Lines printed by an X tool; none when it fails or is missing.</summary>
+        internal static List<string> Tool(string file, string arguments)
+        {
             try
             {
-                using (Process p = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+                using (Process p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
                 {
                     string output = p.StandardOutput.ReadToEnd();
                     p.WaitForExit();
@@ -74,7 +80,7 @@ namespace net.beltero.selenium.TransactionCommand
             }
             catch (Exception ex)
             {
-                Logger.Info("xdotool {0} : {1}", arguments, ex.Message);
+                Logger.Info("{0} {1} : {2}", file, arguments, ex.Message);
                 return new List<string>();
             }
         }

@@ -2,9 +2,11 @@
 // (Options.STUServiceHost http://127.0.0.1:<port>), bearer token required. Scenarios are kept in the data folder:
 //   scenarios/<hashKey>.json    the scenario JSON as saved
 // Replies are {status, data}: saveScenario / registerNewScenario → {hashKey, siteCode}, loadScenario → {scenario,
-// hashKey, siteCode}, checkScenarioHashKey → {isExist, companyCode, name}.
+// hashKey, siteCode}, checkScenarioHashKey → {isExist, companyCode, name}, listScenario → {scenarioList} (of the company).
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Newtonsoft.Json.Linq;
 
 namespace CenterServer
@@ -20,6 +22,14 @@ namespace CenterServer
                 AuthorizeAnyScheme(r);
                 var scenario = LoadScenario(r.Param("scenarioHashKey")) ?? throw new ApiError(404, "not_found", "No scenario " + r.Param("scenarioHashKey"));
                 return new { status = 200, data = new { scenario, hashKey = (string)scenario["hashKey"], siteCode = (long?)scenario["siteCode"] ?? 0 } };
+            };
+            Routes["GET /PCScenarioEditorService/listScenario"] = r =>
+            {
+                AuthorizeAnyScheme(r);
+                string dir = PathOf("scenarios");
+                var scenarioList = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.json").Select(f => JObject.Parse(File.ReadAllText(f)))
+                    .Where(s => (string)s["company"] == r.Param("companyCode")).ToList() : new List<JObject>();
+                return new { status = 200, data = new { scenarioList } };
             };
             Routes["GET /PCScenarioEditorService/checkScenarioHashKey"] = r =>
             {

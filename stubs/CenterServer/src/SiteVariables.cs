@@ -7,6 +7,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using ScenarioInfoClientService.PCScenarioService;
+using SiteScenarioVariable = AppScenarioInfoClientService.ScenarioEditorService.SiteScenarioVariable;
 
 namespace CenterServer
 {

@@ -1,6 +1,6 @@
 // The PC editor's side of SiteScenarioVariable: a new variable takes a (temporary) code, and the site-variable
-// form (010) binds to the DS properties, which set the matching Specified flags for the SOAP calls.
-namespace ScenarioInfoClientService.PCScenarioService
+// form (010, through the PC scenario service 073) binds to the DS properties, which set the matching Specified flags for the SOAP calls.
+namespace AppScenarioInfoClientService.ScenarioEditorService
 {
     public partial class SiteScenarioVariable
     {

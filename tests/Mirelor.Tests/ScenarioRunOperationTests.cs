@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using net.beltero.bsl.utils;
+using net.beltero.CollectorManager;
+using net.beltero.ScenarioLoader;
+using net.beltero.ServiceMeasure;
+using net.jalbevio.debugReport;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Mirelor.Tests
+{
+    /// <summary>
+    /// 034 ScenarioRun: the operations on the page, the screen and its windows, and the debug popup, each in a small
+    /// .bot (as the editor writes it) run as the agent runs it; pages are served here and loaded in chromium.
+    /// </summary>
+    [Collection("WinForms")]
+    public sealed class ScenarioRunOperationTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "scenarioops-" + Guid.NewGuid().ToString("N"));
+        private readonly HttpListener listener = new HttpListener();
+        private readonly string site;
+        private readonly Dictionary<string, string> pages = new Dictionary<string, string>
+        {
+            ["/long"] = "<html><body style=\"height:5000px\"><p>top</p></body></html>",
+            ["/cookie"] = "<html><body><script>document.cookie = 'kept=1';</script></body></html>",
+            ["/frames"] = "<html><body><iframe name=\"inner\" src=\"/inner\"></iframe></body></html>",
+            ["/inner"] = "<html><body><button id=\"b\" onclick=\"document.getElementById('o').textContent='clicked'\">b</button><div id=\"o\">no</div></body></html>",
+            ["/message"] = "<html><body><p>Your code is 4711. Thanks</p></body></html>",
+        };
+
+        public ScenarioRunOperationTests()
+        {
+            Directory.CreateDirectory(dir);
+            site = "http://127.0.0.1:" + Sandbox.FreePort();
+            listener.Prefixes.Add(site + "/");
+            listener.Start();
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    try
+                    {
+                        var ctx = listener.GetContext();
+                        string page;
+                        byte[] body = Encoding.UTF8.GetBytes(pages.TryGetValue(ctx.Request.Url.AbsolutePath, out page) ? page : "");
+                        ctx.Response.ContentType = "text/html";
+                        ctx.Response.OutputStream.Write(body, 0, body.Length);
+                        ctx.Response.Close();
+                    }
+                    catch (Exception) { }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+            Directory.Delete(dir, true);
+        }
+
+        private static JObject Item(int index, string division, string kindField, string kind, string dataField = null, object data = null)
+        {
+            var item = new JObject { ["index"] = index, ["order"] = index, ["itemName"] = kind + index, ["itemDivisionType"] = division, [kindField] = kind, ["timeOut"] = 5000, ["recordType"] = "Web" };
+            if (dataField != null) item[dataField] = JToken.FromObject(data);
+            return item;
+        }
+
+        private static JObject Op(int index, string eventType, string dataField = null, object data = null) => Item(index, "Event", "eventType", eventType, dataField, data);
+        private JObject Navigate(int index, string path) => Op(index, "Navigate", "navigate", new { URL = site + path });
+        private static JObject Script(int index, string script, string variableText) =>
+            Op(index, "BrowserScript", "browserScript", new { script, saveScriptResult = true, userStructure = new { VariableText = variableText } });
+        private static JObject Set(int index, string variableText, string from, string value = "") =>
+            Op(index, "SetVariable", "setVariable", new { valueFromType = from, textValue = value, VariableText = variableText });
+        private static JObject Dump(int index) => Set(index, "{{G.dump}}", "Value", "{{Global.allUserVarJsonPath}}");
+
+        /// <summary>Runs one step of items; the values of group G it dumped (by name).</summary>
+        private Dictionary<string, string> Run(params JObject[] items)
+        {
+            var step = new JObject { ["index"] = 1, ["order"] = 1, ["name"] = "step1", ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop", ["items"] = new JArray(items) };
+            var bot = new JObject
+            {
+                ["name"] = "test", ["hashKey"] = "H", ["siteCode"] = "7", ["scenarioClassVersion"] = 2, ["browserType"] = "chrome",
+                ["userVariableGroupList"] = new JArray("G"), ["stepList"] = new JArray(step), ["functionList"] = new JArray(), ["failureHandlerList"] = new JArray(),
+            };
+            string path = Path.Combine(dir, "s.bot");
+            File.WriteAllText(path, bot.ToString(Formatting.None) + "\r\n", new UnicodeEncoding(false, true));
+            var loader = new ScenarioLoader();
+            Assert.True(loader.IsScenarioOpen(path));
+            string dump = UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json";
+            File.Delete(dump);
+            using (var run = new ScenarioRun(loader.GetFirstScenario, "7"))
+                Assert.True(run.Run(), TestResult.Content);
+            return JArray.Parse(File.ReadAllText(dump)).Where(v => (string)v["groupName"] == "G").ToDictionary(v => (string)v["variableName"], v => (string)v["value"]);
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(25); }
+        }
+
+        [Fact]
+        public void ScrollRollsThePageUnderThePoint()
+        {
+            var values = Run(Navigate(1, "/long"), Op(2, "Scroll", "mouseScroll", new { scrollX = "10", scrollY = "10", scrollLines = "-3" }), Script(3, "return window.scrollY", "{{G.y}}"), Dump(4));
+            Assert.Equal("300", values["y"]);
+        }
+
+        [Fact]
+        public void ClearCacheDropsTheCookies()
+        {
+            var values = Run(Navigate(1, "/cookie"), Script(2, "return document.cookie", "{{G.before}}"),
+                Op(3, "ClearCache", "clearCache", new { bClearInternetTemp = true, bClearCookie = true }), Navigate(4, "/long"), Script(5, "return document.cookie", "{{G.after}}"), Dump(6));
+            Assert.Equal("kept=1", values["before"]);
+            Assert.Equal("", values["after"] ?? "");
+        }
+
+        [Fact]
+        public void TheFrameIsVerifiedThenClickedInside()
+        {
+            var values = Run(Navigate(1, "/frames"),
+                Item(2, "Verification", "verifyType", "Frame", "frame", new { URL = site + "/inner" }),
+                Op(3, "MouseClick", "mouseClick", new { frameName = "inner", tagName = "button", attName = "id", attValue = "b" }),
+                Op(4, "HTMLAction", "htmlAction", new { frameName = "inner", tagName = "div", attName = "id", attValue = "o", getValueVariable = new { VariableText = "{{G.out}}" } }), Dump(5));
+            Assert.Equal("clicked", values["out"]);
+        }
+
+        [Fact]
+        public void ReadMessageSavesThePageTextBetweenItsMarks()
+        {
+            var values = Run(Navigate(1, "/message"), Op(2, "ReadMessageFinal", "readMessage", new { prefix = "code is ", postfix = "." }), Set(3, "{{G.code}}", "GlobalVariable"), Dump(4));
+            Assert.Equal("4711", values["code"]);
+        }
+
+        [Fact]
+        public void SelectWindowMovesSizesAndClicksTheWindow()
+        {
+            using (var form = new Form { Text = "Select window 7", StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(200, 150) })
+            {
+                bool clicked = false;
+                form.MouseDown += (s, e) => clicked = e.X > 10 && e.X < 30 && e.Y > 10 && e.Y < 30;
+                form.Show();
+                Pump();
+                Run(Op(1, "OtherWindow", "selectWindow", new { title = "Select window 7", IsMove = true, MoveLocationX = 150, MoveLocationY = 100, IsChange = true, ChangeWidth = 300, ChangeHeight = 220, isClick = true, clickPointX = 20, clickPointY = 20 }), Dump(2));
+                Pump();
+                Assert.Equal(new Point(150, 100), form.Location);
+                Assert.Equal(new Size(300, 220), form.ClientSize);
+                Assert.True(clicked);
+            }
+        }
+
+        [Fact]
+        public void ReadImageTextReadsTheTextBesideTheImage()
+        {
+            string tessdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tesseract trained data");
+            Directory.CreateDirectory(tessdata);
+            File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
+            var picture = new Bitmap(400, 200);
+            using (var g = Graphics.FromImage(picture))
+            {
+                g.Clear(Color.White);
+                g.FillRectangle(Brushes.Black, 10, 40, 30, 30);
+                g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 30);
+            }
+            picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat).Save(Path.Combine(dir, "marker.png"));
+            // Offline, the scenario's images are read beside it.
+            GlobalVariables.bOfflineMode = true;
+            GlobalVariables.TestRunScenarioPath = dir + "/";
+            try
+            {
+                using (var form = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture })
+                {
+                    form.Show();
+                    Pump();
+                    var read = Op(1, "ReadImageText", "readImageText", new { delay = "0.2" });
+                    read["imageMatch"] = JObject.FromObject(new { cropImageFileName = "marker.png", searchLocation = new Rectangle(0, 0, 400, 200), ocrLocation = new Rectangle(45, -10, 300, 60), similarity = "90", ocrLib = "Tesseract", ocrLang = "eng" });
+                    var values = Run(read, Set(2, "{{G.read}}", "GlobalVariable"), Dump(3));
+                    Assert.StartsWith("HELLO", values["read"]);
+                }
+            }
+            finally
+            {
+                GlobalVariables.bOfflineMode = false;
+                GlobalVariables.TestRunScenarioPath = "none";
+            }
+        }
+
+        [Fact]
+        public void TheAnsweredPopupTakesTheButtonsBranch()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                var popup = Application.OpenForms.OfType<InteractionPopup>().FirstOrDefault();
+                if (popup == null) return;
+                timer.Stop();
+                ((Button)typeof(InteractionPopup).GetField("btn_Func_1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(popup)).PerformClick();
+            };
+            timer.Start();
+            // The second button goes to item 4; its check (written with no record type) then runs.
+            var check = Item(4, "Verification", "verifyType", "CompareVariable", "compareText", new { compareTextValues = new[] { new { leftValue = new { VariableText = "{{G.before}}" }, rightValue = new { VariableText = "b" }, logicalOperator = "==" } } });
+            check.Remove("recordType");
+            var values = Run(Set(1, "{{G.before}}", "Value", "b"),
+                Item(2, "DebugReport", "debugReportType", "PopupInteraction", "popupInteraction", new { title = "Go on?", firstButtonTitle = "Resume", secondButtonTitle = "Skip", secondButtonAction = "Go", secondButtonActionValue = "4", thirdButtonAction = "Disuse", timeoutSec = "30", timeoutAction = "abortaserror" }),
+                Set(3, "{{G.skipped}}", "Value", "no"), check, Dump(5));
+            timer.Dispose();
+            Assert.False(values.ContainsKey("skipped"));
+        }
+    }
+}
