@@ -64,6 +64,7 @@ namespace net.beltero.BrowserManager
         {
             mainHandle = handle;
             wndHandles.Add(mainHandle);
+            InitArgosIpc();
         }
 
         ~IEHookMessageFilter()
@@ -73,11 +74,14 @@ namespace net.beltero.BrowserManager
         #endregion INIT 
 
         /// <summary>
-        /// Returning false lets every message continue to normal dispatch.
+        /// Browser events are handled here and taken out of dispatch; every other message continues.
         /// </summary>
         public bool PreFilterMessage(ref Message msg)
         {
-            return false;
+            if (msg.Msg < (int)K_BrowserEvent.Navigate_Complete || msg.Msg > (int)K_BrowserEvent.DocumentFrame_Complete)
+                return false;
+            ProcBrowserEvent((K_BrowserEvent)msg.Msg, msg.WParam, msg.LParam);
+            return true;
         }
         private void InitArgosIpc()
         {

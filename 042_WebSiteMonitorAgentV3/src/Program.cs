@@ -80,12 +80,19 @@ namespace WebSiteMonitorAgent.V3
                 {
                     // A match needs the same process name, the same user and a different session;
                     // copies in this session, or run by other users, do not count.
-                    if (p.ProcessName == Application.ProductName &&
-                        ProcessManager.GetProcessUserName(p) == Environment.UserName &&
-                        p.SessionId != currSessionId)
+                    try
                     {
-                        TimeoutMessageBox("ARGOS PAM", "The PAM is running in another session.", 3000);
-                        return true;
+                        if (p.ProcessName == Application.ProductName &&
+                            ProcessManager.GetProcessUserName(p) == Environment.UserName &&
+                            p.SessionId != currSessionId)
+                        {
+                            TimeoutMessageBox("ARGOS PAM", "The PAM is running in another session.", 3000);
+                            return true;
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The process ended while it was looked at (Mono reads its name only then).
                     }
                 }
             }

@@ -1,0 +1,161 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using net.beltero.bsl.utils;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Mirelor.Tests
+{
+    /// <summary>
+    /// The PAM agent MirelorRPAUxRobotAgent.V3 (042 with its main window BrowserController, 038) run as a program in a
+    /// sandbox where the PAM is registered at the stand-in center and test mode is on (results in TestResultV3).
+    /// </summary>
+    public sealed class AgentTests : IDisposable
+    {
+        private const string Pam = "AABBCCDDEEFF";
+        private readonly string data = Path.Combine(Path.GetTempPath(), "center-" + Guid.NewGuid().ToString("N"));
+        private readonly Sandbox box = new Sandbox();
+        private readonly Process server;
+        private readonly string win, agent;
+
+        public AgentTests()
+        {
+            foreach (string d in new[] { "bots", "schedules" }) Directory.CreateDirectory(Path.Combine(data, d));
+            File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"robot@example.com\":\"pw1\"}");
+            File.WriteAllText(Path.Combine(data, "bots", "101.json"), new JObject { ["botId"] = 101, ["text"] = Bot(Set(1, "{{G.a}}", "abc"), Dump(2)), ["modifyTime"] = 1700000000000 }.ToString());
+            int port = Sandbox.FreePort();
+            server = Sandbox.StartCenter(port, data);
+            File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  PAMServiceHost: /api/PAM\n" +
+                $"  oauthHost: /oauth2\n  FileServiceHost: http://127.0.0.1:{port}\n  ErrorReportHost: http://127.0.0.1:{port}\n");
+            Script("var device = new UXRobotDevice { macAddress = \"" + Pam + "\", nickname = \"robot1\" }; string publicKey;\n" +
+                "ManagerAPIConverter.GetInstance.CheckPamAuth(\"robot@example.com\", \"pw1\", device.macAddress);\n" +
+                "ManagerAPIConverter.GetInstance.RegisterPAM(null, \"robot@example.com\", device, out publicKey); PamKeyManager.SetPamKey = device.macAddress;\n" +
+                "MirelorRegistry.WriteMirelorReg(\"deviceAccount\", \"robot@example.com\", RegistryValueKind.String, UserEnvironment.SAM_SAVE_LOCATION);\n" +
+                "MirelorRegistry.WriteMirelorReg(\"pamPublicKey\", publicKey, RegistryValueKind.String, UserEnvironment.SAM_SAVE_LOCATION);\n" +
+                "MirelorRegistry.WriteMirelorReg(\"bTestMode\", 1, RegistryValueKind.DWord);");
+            win = box.CopyWin();
+            agent = Path.Combine(win, "MirelorRPAUxRobotAgent.V3.exe");
+        }
+
+        private static JObject Op(int index, string eventType, string dataField, object data) =>
+            new JObject { ["index"] = index, ["order"] = index, ["itemName"] = eventType + index, ["itemDivisionType"] = "Event", ["eventType"] = eventType, ["timeOut"] = 3000, ["recordType"] = "Web", [dataField] = JToken.FromObject(data) };
+        private static JObject Set(int index, string variableText, string value) =>
+            Op(index, "SetVariable", "setVariable", new { valueFromType = "Value", textValue = value, VariableText = variableText, IsArray = false });
+        /// <summary>Dumps the user variables (allUserDefined.json in the run's result folder).</summary>
+        private static JObject Dump(int index) => Set(index, "{{G.dump}}", "{{Global.allUserVarJsonPath}}");
+
+        /// <summary>A one-step scenario as the editor writes it.</summary>
+        private static string Bot(params JObject[] items) => new JObject
+        {
+            ["name"] = "agent test", ["hashKey"] = "H", ["siteCode"] = "101", ["scenarioClassVersion"] = 2, ["browserType"] = "chrome",
+            ["userVariableGroupList"] = new JArray("G"), ["functionList"] = new JArray(), ["failureHandlerList"] = new JArray(),
+            ["stepList"] = new JArray(new JObject { ["index"] = 1, ["order"] = 1, ["name"] = "step1", ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop", ["items"] = new JArray(items) }),
+        }.ToString(Formatting.None);
+
+        /// <summary>An .ebot: the zipped Scenario.json, encrypted with the ebot password as AESUtil.fileDecrypt reads it.</summary>
+        private string Ebot(string bot)
+        {
+            var zip = new MemoryStream();
+            using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
+            using (var w = new StreamWriter(archive.CreateEntry("Scenario.json").Open(), new UnicodeEncoding(false, true)))
+                w.Write(bot + "\r\n");
+            using (var aes = Aes.Create())
+            {
+                aes.Key = AESUtil.GetSHA256Hash(AESUtil.getPasswordKey);
+                aes.GenerateIV();
+                byte[] body = aes.CreateEncryptor().TransformFinalBlock(zip.ToArray(), 0, (int)zip.Length);
+                string path = Path.Combine(box.Root, "run test.ebot");
+                File.WriteAllBytes(path, Encoding.ASCII.GetBytes("MRENC1").Concat(aes.IV).Concat(body).ToArray());
+                return path;
+            }
+        }
+
+        /// <summary>Runs C# statements in the sandbox with the PAM's libraries loaded; returns the output.</summary>
+        private string Script(string code)
+        {
+            string script = Path.Combine(box.Root, "job.csx");
+            File.WriteAllText(script, "using System; using System.IO; using System.Threading; using Microsoft.Win32; using net.beltero.bsl.utils; using net.beltero.WinApis;\n" +
+                "using net.beltero.bsl.collector.webclient; using net.beltero.bsl.collector.webclient.Argos; using net.beltero.bsl.measurelistmanager.v3;\n" +
+                "using net.beltero.bsl.iehookcollector.manager; using WebSiteMonitorManager;\n" + code);
+            var refs = new[] { "net.beltero.bsl.utils.dll", "RestApiClient.dll", "AppScenarioInfoClientService.dll", "net.beltero.bsl.collector.webclient.dll",
+                "net.beltero.bsl.measurelistmanager.v3.dll", "net.beltero.bsl.iehookcollector.manager.dll", "MirelorRPAUxRobotManager.exe" }
+                .Select(a => "-r:" + Path.Combine(Sandbox.Out, "Win", a)).Concat(new[] { "-r:System.Web.Services", "-r:System.Runtime.Remoting", "-r:System.Windows.Forms", script }).ToArray();
+            var (exitCode, output) = box.Run("/usr/lib/mono/4.5/csharp.exe", refs);
+            Assert.True(exitCode == 0 && !output.Contains("error CS"), output);
+            return output;
+        }
+
+        /// <summary>The files the agent wrote under its settings folder (one result folder per run).</summary>
+        private string[] Written(string name) => Directory.GetFiles(Path.Combine(box.AppData, "MIRELOR Pam"), name, SearchOption.AllDirectories);
+
+        private string Report() => Directory.Exists(Path.Combine(data, "reports"))
+            ? Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Select(File.ReadAllText).FirstOrDefault(r => r.Contains("\"botId\": 101")) : null;
+
+        [Fact]
+        public void AnEbotFileRunsItsScenarioAndWritesItsResult()
+        {
+            var (code, _) = box.Run(agent, Ebot(Bot(Set(1, "{{G.a}}", "from ebot"), Dump(2))));
+            Assert.Equal(0, code);
+            Assert.Contains("\"from ebot\"", File.ReadAllText(Written("allUserDefined.json").Single()));
+            Assert.Equal("{\"result\":true}", File.ReadAllText(Written("TestRunResultInfo.json").Single()));
+        }
+
+        [Fact]
+        public void TheStopHotKeyEndsARunningScenario()
+        {
+            var repeat = Op(1, "Repeat", "repeat", new { endItemNum = 2, repeatTimes = 60, repeatType = "Times" });
+            using (var running = box.Start(agent, Ebot(Bot(repeat, Op(2, "Delay", "delay", new { delay = "1" })))))
+            {
+                // The command client's Stop: the window titled "MIRELOR RPA PAM" gets WM_HOTKEY 1000.
+                Script("IntPtr h = IntPtr.Zero; for (int i = 0; i < 300 && h == IntPtr.Zero; i++) { Thread.Sleep(100); h = WinApi.FindWindow(null, \"MIRELOR RPA PAM\"); }\n" +
+                    "Thread.Sleep(2000); WinApi.SendMessage(h, 0x0312, (IntPtr)1000, IntPtr.Zero);");
+                Assert.True(running.WaitForExit(30000)); // the 60 one-second delays are cut short
+            }
+            Assert.Equal("{\"result\":false}", File.ReadAllText(Written("TestRunResultInfo.json").Single()));
+        }
+
+        [Fact]
+        public void ShortcutFetchesTheScenarioFromTheCenterRunsItAndReportsIt()
+        {
+            var (code, output) = box.Run(agent, "shortcut", "101", "7");
+            Assert.Equal(0, code);
+            Assert.True(Report() != null, output);
+            Assert.Contains("\"status\": \"S\"", Report());
+            Assert.Contains("\"abc\"", File.ReadAllText(Written("allUserDefined.json").Single()));
+        }
+
+        [Fact]
+        public void TheManagerQueuesTheScheduleStartsTheAgentAndTheResultReachesTheCenter()
+        {
+            File.WriteAllText(Path.Combine(data, "schedules", Pam + ".json"), "{\"taskScheduleList\":[{\"botId\":101,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}]}");
+            File.Copy(Path.Combine(Sandbox.Out, "stubs", "GetAppdataPath.exe"), Path.Combine(win, "GetAppdataPath.exe"));
+            // The manager's queue server, command handling and one minute pass as ProgramMain joins them, one minute
+            // early (FAKE_MINUTE_TIME -1) so the every-minute schedule is due at once; it waits for the agent's report.
+            string output = Script("Environment.SetEnvironmentVariable(\"IS_DEBUG\", \"False\");\n" +
+                "var loaded = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + UserEnvironment.FAKE_MINUTE_TIME;\n" +
+                "UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = \"" + box.Root + "\\\\\"; UserEnvironment.FAKE_MINUTE_TIME = -1;\n" +
+                "MirelorConfig.LoadConfig(\"\"); PamKeyManager.PamKeyForManager = PamKeyManager.GetPamKey; MeasureListServer.RegServerChannel();\n" +
+                "CommandManager.SetCallbackMeasureCompleteEvent(CollectStateManager.instance.MeasureComplete); new CommandManager().StartThread();\n" +
+                "var pass = new SiteListFromCenter(\"1000\", UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + \"Win\\\\\", \"\");\npass.LoopTimer(null);\n" +
+                "for (int i = 0; i < 1200 && !(Directory.Exists(\"" + data + "/reports\") && IEProcessManager.dicProcess.Count == 0); i++) Thread.Sleep(100);\n" +
+                "Console.WriteLine(\"LEFT=\" + MeasureListClient.Getservice().GetScenarioCount() + \"|\" + IEProcessManager.dicProcess.Count);\nEnvironment.Exit(0);");
+            Assert.True(Report() != null, output);
+            Assert.Contains("\"status\": \"S\"", Report());
+            Assert.True(output.Contains("LEFT=0|0"), output);
+        }
+
+        public void Dispose()
+        {
+            try { if (!server.HasExited) server.Kill(); } catch (InvalidOperationException) { }
+            server.Dispose();
+            box.Dispose();
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+    }
+}
