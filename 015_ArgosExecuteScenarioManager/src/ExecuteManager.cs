@@ -61,9 +61,9 @@ namespace ArgosExecuteScenarioManager
         private void StartPamAgent(string scenarioId)
         {
             ProcessStartInfo pamAgentStartInfo = new ProcessStartInfo();
-            pamAgentStartInfo.RedirectStandardError = true;
+            pamAgentStartInfo.RedirectStandardError = false;
             pamAgentStartInfo.RedirectStandardInput = true;
-            pamAgentStartInfo.RedirectStandardOutput = true;
+            pamAgentStartInfo.RedirectStandardOutput = false;
             pamAgentStartInfo.UseShellExecute = false;
 
             pamAgentStartInfo.FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, K_AgentProcessName + ".exe");

@@ -712,7 +712,7 @@ namespace com.jalbevio.command_client
 
             try
             {
-                Handle = NativeMethods.FindWindow(null, strTitleName);
+                Handle = net.beltero.WinApis.WinApi.FindWindow(null, strTitleName);
             }
             catch
             {
@@ -731,7 +731,7 @@ namespace com.jalbevio.command_client
 
         private void SendStopMsg(IntPtr handle)
         {
-            NativeMethods.SendMessage(handle, NativeMethods.WM_HOTKEY_MSG_ID, 1000, 0);
+            net.beltero.WinApis.WinApi.SendMessage(handle, NativeMethods.WM_HOTKEY_MSG_ID, (IntPtr)1000, IntPtr.Zero);
         }
 
         internal class NativeMethods

@@ -3,8 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using net.beltero.bsl.utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -58,8 +61,8 @@ namespace Mirelor.Tests
             ["stepList"] = new JArray(new JObject { ["index"] = 1, ["order"] = 1, ["name"] = "step1", ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop", ["items"] = new JArray(items) }),
         }.ToString(Formatting.None);
 
-        /// <summary>An .ebot: the zipped Scenario.json, encrypted with the ebot password as AESUtil.fileDecrypt reads it.</summary>
-        private string Ebot(string bot)
+        /// <summary>An .ebot: the zipped Scenario.json, encrypted with the ebot password as AESUtil.fileDecrypt reads it (an .ofb: the second password).</summary>
+        private string Ebot(string bot, string extension = ".ebot")
         {
             var zip = new MemoryStream();
             using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
@@ -67,10 +70,10 @@ namespace Mirelor.Tests
                 w.Write(bot + "\r\n");
             using (var aes = Aes.Create())
             {
-                aes.Key = AESUtil.GetSHA256Hash(AESUtil.getPasswordKey);
+                aes.Key = AESUtil.GetSHA256Hash(extension == ".ofb" ? AESUtil.getPasswordKey2 : AESUtil.getPasswordKey);
                 aes.GenerateIV();
                 byte[] body = aes.CreateEncryptor().TransformFinalBlock(zip.ToArray(), 0, (int)zip.Length);
-                string path = Path.Combine(box.Root, "run test.ebot");
+                string path = Path.Combine(box.Root, "run test" + extension);
                 File.WriteAllBytes(path, Encoding.ASCII.GetBytes("MRENC1").Concat(aes.IV).Concat(body).ToArray());
                 return path;
             }
@@ -84,7 +87,7 @@ namespace Mirelor.Tests
                 "using net.beltero.bsl.collector.webclient; using net.beltero.bsl.collector.webclient.Argos; using net.beltero.bsl.measurelistmanager.v3;\n" +
                 "using net.beltero.bsl.iehookcollector.manager; using WebSiteMonitorManager;\n" + code);
             var refs = new[] { "net.beltero.bsl.utils.dll", "RestApiClient.dll", "AppScenarioInfoClientService.dll", "net.beltero.bsl.collector.webclient.dll",
-                "net.beltero.bsl.measurelistmanager.v3.dll", "net.beltero.bsl.iehookcollector.manager.dll", "MirelorRPAUxRobotManager.exe" }
+                "net.beltero.bsl.measurelistmanager.v3.dll", "net.beltero.bsl.iehookcollector.manager.dll", "MirelorRPAUxRobotManager.exe", "com.jalbevio.command_client.dll" }
                 .Select(a => "-r:" + Path.Combine(Sandbox.Out, "Win", a)).Concat(new[] { "-r:System.Web.Services", "-r:System.Runtime.Remoting", "-r:System.Windows.Forms", script }).ToArray();
             var (exitCode, output) = box.Run("/usr/lib/mono/4.5/csharp.exe", refs);
             Assert.True(exitCode == 0 && !output.Contains("error CS"), output);
@@ -107,6 +110,20 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void AnOfflineBotFileRunsItsScenario_AndAnEbotEncryptedOneIsNotOpened()
+        {
+            var (code, _) = box.Run(agent, Ebot(Bot(Set(1, "{{G.a}}", "from ofb"), Dump(2)), ".ofb"));
+            Assert.Equal(0, code);
+            Assert.Contains("\"from ofb\"", File.ReadAllText(Written("allUserDefined.json").Single()));
+            // The ebot password does not open an offline bot: nothing runs.
+            string ebot = Ebot(Bot(Set(1, "{{G.a}}", "wrong key"), Dump(2))), ofb = Path.ChangeExtension(ebot, ".ofb");
+            File.Delete(ofb);
+            File.Move(ebot, ofb);
+            box.Run(agent, ofb);
+            Assert.Single(Written("allUserDefined.json"));
+        }
+
+        [Fact]
         public void TheStopHotKeyEndsARunningScenario()
         {
             var repeat = Op(1, "Repeat", "repeat", new { endItemNum = 2, repeatTimes = 60, repeatType = "Times" });
@@ -121,11 +138,76 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void TheCommandClientsStopCommandEndsTheAgentsRun()
+        {
+            int socketPort = Sandbox.FreePort();
+            string socket = $"http://127.0.0.1:{socketPort}/", windows = Path.Combine(box.Home, ".window-messages");
+            var repeat = Op(1, "Repeat", "repeat", new { endItemNum = 2, repeatTimes = 60, repeatType = "Times" });
+            using (var socketServer = Sandbox.Server("node", $"server.js {socketPort}", Path.Combine(Sandbox.Out, "..", "stubs", "SocketIoServer"), "listening"))
+            using (var running = box.StartAs("MirelorRPAUxRobotAgent.V3", agent, Ebot(Bot(repeat, Op(2, "Delay", "delay", new { delay = "1" })))))
+            using (var web = new WebClient())
+            {
+                try
+                {
+                    for (int i = 0; i < 300 && !(Directory.Exists(windows) && Directory.GetFiles(windows).Length > 0); i++) Thread.Sleep(100);
+                    Thread.Sleep(2000);
+                    // The tray's command client (020) takes Stop from the center's socket.io server: it finds the agent by process
+                    // name and sends WM_HOTKEY 1000 to its window "MIRELOR RPA PAM".
+                    var client = Task.Run(() => Script($"new com.jalbevio.command_client.MirelorCommandClient(\"robot@example.com\", \"{Pam}\", \"{socket}\").startSocketIOService();\n" +
+                        $"var web = new System.Net.WebClient(); for (int i = 0; i < 600 && !web.DownloadString(\"{socket}received\").Contains(\"command:response\"); i++) Thread.Sleep(100);"));
+                    for (int i = 0; i < 300 && !web.DownloadString(socket + "clients").Contains("\"count\":1"); i++) Thread.Sleep(100);
+                    web.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    web.UploadString(socket + "send", "{\"channel\":\"pam:" + Pam + "\",\"src_channel\":\"web:1\",\"message\":{\"type\":\"command\",\"src_channel\":\"web:1\"," +
+                        "\"dst_channel\":\"pam:" + Pam + "\",\"command\":{\"name\":\"Stop\",\"parameter\":{\"arguments\":[]}}}}");
+                    client.Wait();
+                    Assert.True(running.WaitForExit(30000)); // the 60 one-second delays are cut short
+                    Assert.Contains("\"status\":200", web.DownloadString(socket + "received"));
+                }
+                finally
+                {
+                    if (!running.HasExited) running.Kill();
+                    socketServer.Kill();
+                }
+            }
+            Assert.Equal("{\"result\":false}", File.ReadAllText(Written("TestRunResultInfo.json").Single()));
+        }
+
+        [Fact]
+        public void ChainOf015StartsTheAgentThatRunsTheCentersScenario()
+        {
+            var idKey = new AES256Util("CHANGE_ME_KEY_16");
+            var key = new AES256Util(AESUtil.GetSHA256HashString("101").Substring(0, 16));
+            using (var chain = box.Start(Path.Combine(win, "MirelorExecuteScenarioManager.exe"), key.AESEncrypt256("chain"), idKey.AESEncrypt256("101"), key.AESEncrypt256("7")))
+            {
+                for (int i = 0; i < 900 && Report() == null; i++) Thread.Sleep(100);
+                // 015 then waits for the agent by process name, which Mono does not show ("mono-sgen"): it is stopped here.
+                if (!chain.HasExited) chain.Kill();
+                string output = chain.StandardOutput.ReadToEnd() + chain.StandardError.ReadToEnd(); // the agent writes to 015's output: it has ended
+                Assert.True(Report() != null, output);
+            }
+            Assert.Contains("\"status\": \"S\"", Report());
+            Assert.Contains("\"abc\"", File.ReadAllText(Written("allUserDefined.json").Single()));
+        }
+
+        [Fact]
         public void ShortcutFetchesTheScenarioFromTheCenterRunsItAndReportsIt()
         {
             var (code, output) = box.Run(agent, "shortcut", "101", "7");
             Assert.Equal(0, code);
             Assert.True(Report() != null, output);
+            Assert.Contains("\"status\": \"S\"", Report());
+            Assert.Contains("\"abc\"", File.ReadAllText(Written("allUserDefined.json").Single()));
+        }
+
+        [Fact]
+        public void TestModeRunsTheTestScenarioOfTheManagersQueueAndReportsIt()
+        {
+            // The manager's queue server holds the center's scenario as a test scenario; the agent started with "test" takes it.
+            string output = Script("MirelorConfig.LoadConfig(\"\"); PamKeyManager.PamKeyForManager = PamKeyManager.GetPamKey; MeasureListServer.RegServerChannel();\n" +
+                "MeasureListClient.Getservice().SetTestScenario(ManagerAPIConverter.GetInstance.GetScenario(null, 101, PamKeyManager.GetPamKey, 0, false));\n" +
+                "System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(\"mono\", \"\\\"" + agent + "\\\" test\") { UseShellExecute = false }).WaitForExit();\n" +
+                "Console.WriteLine(\"LEFT=\" + (MeasureListClient.Getservice().GetTestScenario() != null)); Environment.Exit(0);");
+            Assert.True(output.Contains("LEFT=False") && Report() != null, output);
             Assert.Contains("\"status\": \"S\"", Report());
             Assert.Contains("\"abc\"", File.ReadAllText(Written("allUserDefined.json").Single()));
         }

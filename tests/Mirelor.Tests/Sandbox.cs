@@ -75,9 +75,15 @@ namespace Mirelor.Tests
         public (int Code, string Output) Run(string exe, params string[] args) => Finish(Start(exe, args), exe);
 
         /// <summary>Starts a program without waiting for it (its output is redirected: read it or kill it).</summary>
-        public Process Start(string exe, params string[] args)
+        public Process Start(string exe, params string[] args) => StartAs(null, exe, args);
+
+        /// <summary>Start under a copy of mono named processName (another mono program's process name is "mono-sgen"), so that
+        /// checks by process name see the program as on Windows.</summary>
+        public Process StartAs(string processName, string exe, params string[] args)
         {
-            var psi = new ProcessStartInfo("mono", Quote(exe) + " " + string.Join(" ", Array.ConvertAll(args, Quote)))
+            string mono = processName == null ? "mono" : Path.Combine(Root, "bin", processName);
+            if (processName != null && !File.Exists(mono)) { Directory.CreateDirectory(Path.GetDirectoryName(mono)); File.Copy("/usr/bin/mono-sgen", mono); }
+            var psi = new ProcessStartInfo(mono, Quote(exe) + " " + string.Join(" ", Array.ConvertAll(args, Quote)))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
