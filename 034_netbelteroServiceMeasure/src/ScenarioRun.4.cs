@@ -199,7 +199,7 @@ namespace net.beltero.ServiceMeasure
                     #endregion
 
                     //사이트 체크와 브랜치 체크는 조건 성공이냐 실패냐에 따라 서브 브랜치를 수행하여야 하므로 이에 대한 처리.
-                    if (currItem.itemDivisionType == ItemDivisionType.Verification.ToString())//operation이 branch 형식인지 체크.
+                    if (currItem.itemDivisionType == ItemDivisionType.Verification.ToString() || currItem.eventType == EventType.CaseEvent.ToString())//operation이 branch 형식인지 체크.
                     {
                         bUseTimeout = true;
                         //브랜치 조건이 없을 시 현재 노드의 리트라이 상태를 저장하는 값이 없을 수 있으니 재설정.

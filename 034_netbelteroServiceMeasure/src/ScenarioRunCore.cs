@@ -211,7 +211,7 @@ namespace net.beltero.ServiceMeasure
                     OnPamStatusText?.Invoke(step.order.ToString(), step.name, op.itemName);
 
                     bool bPlugin = op.itemDivisionType == ItemDivisionType.Plugin.ToString();
-                    bool bBranch = bPlugin || op.itemDivisionType == ItemDivisionType.Verification.ToString() || op.itemDivisionType == ItemDivisionType.DebugReport.ToString();
+                    bool bBranch = bPlugin || op.itemDivisionType == ItemDivisionType.Verification.ToString() || op.itemDivisionType == ItemDivisionType.DebugReport.ToString() || op.eventType == EventType.CaseEvent.ToString();
                     int timeout = CheckNonMeanTimeout();
                     if (bPlugin && op.pluginTimeOut != 0)
                         timeout = op.pluginTimeOut + 5000;
@@ -457,6 +457,14 @@ namespace net.beltero.ServiceMeasure
                     break;
                 case EventType.BlockInputPFhdSdk:
                     runTran.TranBlockUserInput(item.blockUserInput.bBlockUserInput);
+                    break;
+                case EventType.CaseEvent:
+                    // The handler of the case the variable's value names, else noCase, is the branch taken after the item.
+                    ResultHandler handler;
+                    if (item.caseAction.cases == null || !item.caseAction.cases.TryGetValue(GetUserVariableAppliedString(item.caseAction.variable.VariableText, false), out handler))
+                        handler = item.caseAction.noCase;
+                    int caseItemIndex;
+                    runTran.SetBranchVerifyAction(new VerifyResultAction { successActionType = handler.actionType, successActionValue = int.TryParse(handler.itemIndex, out caseItemIndex) ? GetItemOrderByIndex(caseItemIndex) : 0, successStepNum = handler.stepNum });
                     break;
                 case EventType.EndStep:
                     bEventActionEndStep = true;

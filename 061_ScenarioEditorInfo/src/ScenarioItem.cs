@@ -72,6 +72,7 @@ namespace ScenarioEditorInfo
         public ClearCache clearCache { get; set; }
         public BlockUserInput blockUserInput { get; set; }
         public VerifyResultAction verifyResultAction { get; set; }
+        public CaseAction caseAction { get; set; }
     }
 
     public class WaitingPopup

@@ -127,6 +127,7 @@ namespace Mirelor.Tests
             Assert.Equal(("!=", "bob"), (run[6].compareText.compareTextValues[0].logicalOperator, run[6].compareText.compareTextValues[0].rightValue.VariableText));
             Assert.Equal((Keys.F5, true), (run[4].typeKeys.keyCode, run[4].typeKeys.lcontrol));
             Assert.Equal((true, true), (run[1].clearCache.bClearCookie, run[2].blockUserInput.bBlockUserInput));
+            Assert.Equal(("CaseEvent", "{{G.name}}", "StepJump", 0), (run[0].eventType, run[0].caseAction.variable.VariableText, run[0].caseAction.cases["yes"].actionType, run[0].caseAction.cases["yes"].stepNum));
             Assert.Equal(("code", ScenarioEditorInfo.SetVariableType.Value), (run[5].setVariable.VariableName, (ScenarioEditorInfo.SetVariableType)Enum.Parse(typeof(ScenarioEditorInfo.SetVariableType), run[5].setVariable.valueFromType)));
         }
 

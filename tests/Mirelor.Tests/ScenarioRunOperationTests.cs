@@ -35,6 +35,8 @@ namespace Mirelor.Tests
             ["/frames"] = "<html><body><iframe name=\"inner\" src=\"/inner\"></iframe></body></html>",
             ["/inner"] = "<html><body><button id=\"b\" onclick=\"document.getElementById('o').textContent='clicked'\">b</button><div id=\"o\">no</div></body></html>",
             ["/message"] = "<html><body><p>Your code is 4711. Thanks</p></body></html>",
+            ["/opener"] = "<html><body><button id=\"open\" onclick=\"w = window.open('/second')\">open</button></body></html>",
+            ["/second"] = "<html><head><title>Second</title></head><body>2</body></html>",
         };
 
         public ScenarioRunOperationTests()
@@ -190,6 +192,57 @@ namespace Mirelor.Tests
             {
                 GlobalVariables.bOfflineMode = false;
                 GlobalVariables.TestRunScenarioPath = "none";
+            }
+        }
+
+        [Fact]
+        public void ClosePopupClosesTheOpenedWindowAndTheScriptTakesTheVariable()
+        {
+            var values = Run(Navigate(1, "/opener"), Set(2, "{{G.win}}", "Value", "w"), Op(3, "MouseClick", "mouseClick", new { tagName = "button", attName = "id", attValue = "open" }),
+                Item(4, "Verification", "verifyType", "WaitingPopup", "watingPopup", new { title = "Second", URL = site + "/second" }),
+                Item(5, "SystemCall", "systemCallType", "ClosePopup"), Script(6, "return String({{G.win}}.closed)", "{{G.closed}}"), Dump(7));
+            Assert.Equal("true", values["closed"]);
+        }
+
+        [Fact]
+        public void KeysGoToTheFocusedBoxTheBeepSoundsAndTheInputPopupsAnswerIsKept()
+        {
+            string log = Path.Combine(dir, "devices.log");
+            Environment.SetEnvironmentVariable("DEVICES_LOG", log);
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            try
+            {
+                using (var form = new Form { Text = "Type here 7" })
+                {
+                    var box = new TextBox();
+                    form.Controls.Add(box);
+                    form.Show();
+                    box.Focus();
+                    Pump();
+                    Cursor.Position = box.PointToScreen(new Point(5, 5)); // no window manager here: the keys go to the window under the pointer
+                    Run(Op(1, "TypeKeys", "typeKeys", new { keyCode = Keys.A, lshift = true }), Item(2, "DebugReport", "debugReportType", "Beep", "beep", new { beepSound = "Siren", duration = 1 }), Dump(3));
+                    Pump();
+                    Assert.Equal("A", box.Text);
+                }
+                Assert.Contains("sound Siren 1", File.ReadAllLines(log));
+
+                timer.Tick += (s, e) =>
+                {
+                    var popup = Application.OpenForms.OfType<net.jalbevio.forms.UserInputForm>().FirstOrDefault();
+                    if (popup == null) return;
+                    timer.Stop();
+                    var inputs = (Control)typeof(net.jalbevio.forms.UserInputForm).GetField("pnl_UserInputs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(popup);
+                    inputs.Controls.OfType<net.jalbevio.forms.VariableRow>().Single().SetValueText("42");
+                    ((Button)typeof(net.jalbevio.forms.UserInputForm).GetField("btn_oneTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(popup)).PerformClick();
+                };
+                timer.Start();
+                var values = Run(Item(1, "DebugReport", "debugReportType", "UserInputPopup", "userInputs", new[] { new { groupName = "G", variableName = "answer", defaultValue = "none" } }), Dump(2));
+                Assert.Equal("42", values["answer"]);
+            }
+            finally
+            {
+                timer.Dispose();
+                Environment.SetEnvironmentVariable("DEVICES_LOG", null);
             }
         }
 

@@ -147,9 +147,30 @@ namespace Mirelor.Tests
         [Fact]
         public void UserVariablesAreSetSubstitutedAndDumped()
         {
-            Assert.True(Run(new[] { Step(1, Set(1, "{{G.a}}", "abc"), Set(2, "{{G.b}}", "{{G.a}}-{{Global.stepNo}}"), Set(3, "{{G.arr(2)}}", "second", true), Dump(4)) }), TestResult.Content);
+            System.Windows.Forms.Clipboard.SetText("copied\r\n");
+            Assert.True(Run(new[] { Step(1, Set(1, "{{G.a}}", "abc"), Set(2, "{{G.b}}", "{{G.a}}-{{Global.stepNo}}"), Set(3, "{{G.arr(2)}}", "second", true),
+                Op(4, "SetVariable", "setVariable", new { valueFromType = "Clipboard", removeLastLineFeed = true, VariableText = "{{G.clip}}" }),
+                Op(5, "SetVariable", "setVariable", new { valueFromType = "Date", textValue = "yyyy-MM", VariableText = "{{G.month}}" }),
+                Op(6, "SetVariable", "setVariable", new { valueFromType = "Clear", VariableText = "{{G.a}}" }), Dump(7)) }), TestResult.Content);
             Assert.Equal("abc-1", (string)Dumped("b"));
             Assert.Equal(new[] { "", "second" }, Dumped("arr").ToObject<string[]>());
+            Assert.Equal(("copied", DateTime.Now.ToString("yyyy-MM"), ""), ((string)Dumped("clip"), (string)Dumped("month"), (string)Dumped("a")));
+        }
+
+        [Fact]
+        public void ACaseEventTakesTheHandlerOfTheVariablesValueElseNoCase()
+        {
+            foreach (string answer in new[] { "yes", "no" })
+            {
+                // The editor numbers items across the scenario, so indexes differ from orders; a case names its item by index.
+                var step = Step(1, Set(11, "{{G.answer}}", answer),
+                    Op(12, "CaseEvent", "caseAction", new { variable = new { VariableText = "{{G.answer}}" }, noCase = new { actionType = "Go", itemIndex = "", stepNum = -1 },
+                        cases = new System.Collections.Generic.Dictionary<string, object> { ["yes"] = new { actionType = "Goto", itemIndex = "14", stepNum = -1 } } }),
+                    Set(13, "{{G.reached}}", answer), Dump(14));
+                foreach (JToken item in step["items"]) item["order"] = (int)item["index"] - 10;
+                Assert.True(Run(new[] { step }), TestResult.Content);
+                Assert.Equal(answer == "no", JArray.Parse(File.ReadAllText(UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json")).Any(x => (string)x["variableName"] == "reached"));
+            }
         }
 
         [Fact]
