@@ -82,7 +82,7 @@ namespace UpdateManager
                     //Additional info.
                     if (!String.IsNullOrEmpty(filename))
                     {
-                        startInfo1.Arguments = filename;
+                        startInfo1.Arguments = "\"" + filename + "\"";
                     }
 
                     process1.StartInfo = startInfo1;

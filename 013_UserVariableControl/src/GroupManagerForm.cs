@@ -67,14 +67,14 @@ namespace UserVariableControl
         }
 
         /// <summary>
-        /// Keeps the caller's list itself, so add, rename and delete change it in place, even if
-        /// the dialog is cancelled. Rows are appended to any already in the grid.
+        /// Works on a copy of the caller's list, so Cancel leaves it as it was; after OK the caller
+        /// reads the result from GetGroupList. Rows are appended to any already in the grid.
         /// </summary>
         public List<string> SetGroupList
         {
             set
             {
-                groupList = value;
+                groupList = new List<string>(value);
                 groupList.ForEach((s) =>
                 {
                     gridview_group.Rows.Add(new[] { s });                   

@@ -200,6 +200,8 @@ namespace UserVariableControl
 
                 if (form.ShowDialog() == DialogResult.OK)
                 {
+                    this.groupNameList.Clear();
+                    this.groupNameList.AddRange(form.GetGroupList);
                     this.combo_groupName.Items.Clear();
                     // Renames are replayed in order and take their variables along; groupMap then keeps
                     // exactly the groups the dialog left in groupNameList.

@@ -447,8 +447,8 @@ namespace WebSiteMonitorTray
 
                 if(bCmdLine)
                 {
-                    Logger.Info(Resources.String_Regist_Check_License);
-                    SendCompletedMessageByCmd(WmCopyDataInTray.K_PamCommandType.RegistPAM, Resources.String_Regist_Check_License);
+                    Logger.Info(Resources.String_Regist_ServerConnect_failed);
+                    SendCompletedMessageByCmd(WmCopyDataInTray.K_PamCommandType.RegistPAM, Resources.String_Regist_ServerConnect_failed);
                 }
                 else
                 {

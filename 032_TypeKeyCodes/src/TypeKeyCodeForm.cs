@@ -138,9 +138,9 @@ namespace TypeKeyCodes
             this.tboxKeyCodeEventBox.Tag = item;
 
 
-            // This rejection checks only the left Control and left Alt flags. It clears Tag so Add
-            // has nothing to insert, and it returns before e.Handled is set.
-            if (onLControl && onLAlt && e.KeyCode == Keys.Delete)
+            // Either Control with either Alt. It clears Tag so Add has nothing to insert, and it
+            // returns before e.Handled is set.
+            if ((onLControl || onRControl) && (onLAlt || onRAlt) && e.KeyCode == Keys.Delete)
             {
                 MessageBox.Show("Unavailable key combination.", "Typekeys");
                 this.tboxKeyCodeEventBox.Text = "";

@@ -13,6 +13,7 @@ using net.beltero.CollectorManager;
 using net.beltero.ServiceMeasure;
 using net.beltero.WinApis;
 using net.jalbevio.forms;
+using PamStatusReporting;
 
 namespace net.beltero.BrowserManager
 {
@@ -86,6 +87,10 @@ namespace net.beltero.BrowserManager
             try
             {
                 aliveTimer = new System.Threading.Timer(o => SendCommand((int)CommandItem.COMMAND_TYPE.IE_ALIVE), null, 0, K_AliveIntervalMs);
+                PamStautsReporting.SetPamStatusReportingHost(UserEnvironment.GetServerInfo.ErrorReportHost, PamKeyManager.GetPamKey, runCommand == RunArgument.COMMAND_FROM_TEST ? RunStatus.K_Testrun
+                    : runCommand == RunArgument.COMMAND_FROM_CENTER ? RunStatus.K_Schedule : runCommand == RunArgument.COMMAND_FROM_EBOT || runCommand == RunArgument.COMMAND_FROM_OFFLINE_BOT ? RunStatus.K_Ebot : RunStatus.K_Ondemand);
+                PerfReporting.PerfReporting.SetPerfReportingHost(UserEnvironment.GetServerInfo.ErrorReportHost, (int)MirelorRegistry.ReadMirelorReg("bSendPerfLog", 0) == 1);
+                PerfReporting.PerfReporting.SetPerfReportData(PamKeyManager.GetPamKey, Guid.NewGuid().ToString(), (string)MirelorRegistry.ReadMirelorReg("deviceAccount", "", UserEnvironment.SAM_SAVE_LOCATION));
                 CollectSiteWithTransactionV2 site = null;
                 string botFile = arguments.Length > 1 ? arguments[1] : arguments[0];
                 Logger.Info("BrowserController Run : {0} / {1}", runCommand, string.Join(" ", arguments));
@@ -118,6 +123,7 @@ namespace net.beltero.BrowserManager
                     case RunArgument.COMMAND_FROM_API_CALL:
                         SendCommand((int)CommandItem.COMMAND_TYPE.START_MEASURE_SITE, 0, RunArgument.COMMAND_FROM_API_CALL);
                         ArgosApiCallParameter apiCall = GetApiCallParameter(arguments[1]);
+                        PamStautsReporting.SetPamStatusApiCallData(apiCall.api_call_info.work_id, apiCall.api_call_info.task_id, apiCall.api_call_info.end_point);
                         site = GetCenterScenario(apiCall.arguments[0]);
                         site.measure_type = "openapi";
                         break;
@@ -201,6 +207,8 @@ namespace net.beltero.BrowserManager
         private bool RunScenario(ScenarioEditorInfo.Scenario scenario, string siteCode, CollectSiteWithTransactionV2 site)
         {
             ShowStatusForm(scenario.name);
+            PamStautsReporting.SetScenarioName(scenario.name);
+            PamStautsReporting.SetPamStatusData("Start the scenario", true, K_ProgressStatus.Progress.ToString());
             bool result = false;
             try
             {
@@ -215,6 +223,8 @@ namespace net.beltero.BrowserManager
             {
                 statusForm.CloseStatusForm();
             }
+            PamStautsReporting.SetPamStatusData("End of scenario", true, (result ? K_ProgressStatus.Success : K_ProgressStatus.Failure).ToString());
+            PerfReporting.PerfReporting.SendPerfReporting();
             TestResult.WriteScenarioRunResult(result);
             return result;
         }

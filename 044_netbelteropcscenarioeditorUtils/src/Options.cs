@@ -295,8 +295,8 @@ namespace net.beltero.pc.scenarioeditorUtils
                 Microsoft.Win32.RegistryKey preOption = null;
                 try
                 {
-                    // Any missing key in this chain makes the next OpenSubKey call throw, and the
-                    // catch then leaves the defaults in place.
+                    // A missing key in this chain makes the next OpenSubKey call throw (the last one
+                    // gives null); either way the defaults stay in place.
                     preOption = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software")
                         .OpenSubKey("ArgosEditorLauncher").OpenSubKey("ArgosEditorLauncher")
                         .OpenSubKey("1.0.0.0");
@@ -306,6 +306,7 @@ namespace net.beltero.pc.scenarioeditorUtils
                     //아예 예전 값이 없다면 리소스 파일의 기본 값을 사용한다.
                     return;
                 }
+                if (preOption == null) return;
 
                 bool initialRun = false;
 

@@ -355,6 +355,7 @@ namespace CommonComponent
             // 
             this.AllowDrop = true;
             this.SizeChanged += new System.EventHandler(this.SSTextBox_SizeChanged);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.SSTextBox_MouseUp);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

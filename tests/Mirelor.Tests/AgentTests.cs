@@ -200,6 +200,37 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void LicenceCheckRunsNothingUntilThePamsAccountIsSignedInAtTheCenter()
+        {
+            // The center no longer knows the PAM's account, so it grants it no token.
+            string accounts = Path.Combine(data, "accounts.json");
+            File.WriteAllText(accounts, "{\"other@example.com\":\"pw2\"}");
+            var (code, output) = box.Run(agent, "--license_check", "101");
+            Assert.Equal(0, code);
+            Assert.Contains("INVALID_LICENSE", output);
+            Assert.Null(Report());
+            File.WriteAllText(accounts, "{\"robot@example.com\":\"pw1\"}");
+            output = box.Run(agent, "--license_check", "101").Output;
+            Assert.True(Report() != null, output);
+        }
+
+        [Fact]
+        public void ShortcutApiRunsTheScenarioTheApiCallNames()
+        {
+            // The command client's API call message, encrypted as it hands it over (here the message itself, not a file).
+            var key = new AES256Util(AESUtil.GetSHA256HashString("<API_CALL_KEY>").Substring(0, 16));
+            var (code, output) = box.Run(agent, "shortcutapi", key.AESEncrypt256("{\"command\":{\"name\":\"Run\",\"parameter\":{\"arguments\":[\"101\"],\"api_call_info\":{\"work_id\":\"w-1\"}}}}"));
+            Assert.Equal(0, code);
+            Assert.True(Report() != null, output);
+            Assert.Contains("\"abc\"", File.ReadAllText(Written("allUserDefined.json").Single()));
+            // The agent reports its run's status to the center: started, then ended with the scenario's name and the API call's work.
+            string[] status = File.ReadAllLines(Path.Combine(data, "reports", "pam_status", Pam + ".jsonl"));
+            Assert.Contains("\"details\":\"Start the scenario\"", status.First());
+            Assert.Contains("\"details\":\"End of scenario\",\"isRunManager\":false,\"isRunTray\":false,\"runStatus\":\"Ondemand\",\"scenarioName\":\"agent test\",\"workId\":\"w-1\"", status.Last());
+            Assert.Contains("\"progressStatus\":\"Success\"", status.Last());
+        }
+
+        [Fact]
         public void TestModeRunsTheTestScenarioOfTheManagersQueueAndReportsIt()
         {
             // The manager's queue server holds the center's scenario as a test scenario; the agent started with "test" takes it.

@@ -88,6 +88,11 @@ namespace Mirelor.Tests
                 Ui.Raise(box, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.Text, "y"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Ui.Raise(box, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "/a", "/b" }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.Equal("xy/a;/b", box.Text);
+
+                // A triple click selects all.
+                box.Select(0, 0);
+                for (int i = 0; i < 3; i++) Ui.Raise(box, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(box.Text.Length, box.SelectionLength);
             });
         }
 

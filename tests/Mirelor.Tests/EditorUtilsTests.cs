@@ -65,6 +65,17 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void Options_OldLauncherKeyWithoutItsVersionKeyLeavesTheDefaults()
+        {
+            using (var box = new Sandbox())
+            {
+                string output = RunScript(box, "Registry.CurrentUser.CreateSubKey(\"Software\\\\ArgosEditorLauncher\\\\ArgosEditorLauncher\");\n" +
+                    "string before = Options.scenarioSaveFilePath; Options.setOptions(); Console.WriteLine(\"SAME=\" + (Options.scenarioSaveFilePath == before));");
+                Assert.Equal("True", Value(output, "SAME"));
+            }
+        }
+
+        [Fact]
         public void SsSkin_SetStyleStylesTheControlTree()
         {
             using (var box = new Sandbox())

@@ -110,6 +110,11 @@ namespace Mirelor.Tests
                         });
                         steps.Enqueue(() => F<RadButton>(control, "btnAdd").PerformClick());
                     }
+                    // Right Ctrl + right Alt + Del, as the hook reports it, is refused with a message box (closed by a timer of its own): Add adds nothing.
+                    var closer = new Timer { Interval = 500 };
+                    closer.Tick += (s, e) => { closer.Dispose(); Application.OpenForms.OfType<Form>().Where(f => f.Text == "Typekeys").ToList().ForEach(f => f.Close()); };
+                    steps.Enqueue(() => { closer.Start(); foreach (int vk in new[] { 0xA3, 0xA5, 0x2E }) { var m = Message.Create(box.Handle, 0x100, (IntPtr)vk, IntPtr.Zero); F<IMessageFilter>(control, "userActivityHook").PreFilterMessage(ref m); } });
+                    steps.Enqueue(() => F<RadButton>(control, "btnAdd").PerformClick());
                     steps.Enqueue(dialog.Close);
                     var timer = new Timer { Interval = 200 };
                     timer.Tick += (s, e) => { if (steps.Count > 0) steps.Dequeue()(); };

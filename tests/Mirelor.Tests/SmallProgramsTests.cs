@@ -53,7 +53,7 @@ namespace Mirelor.Tests
                 string installer = Path.Combine(box.Root, "inst", "setup.exe");
                 string setupRuns = box.StandIn(installer);
                 string beldeTixRuns = box.StandIn(Path.Combine(box.Root, "inst", "BeldeTix.exe"));
-                string bot = Path.Combine(box.Root, "a.bot");
+                string bot = Path.Combine(box.Root, "my a.bot");
                 File.WriteAllText(bot, "{}");
 
                 box.Run(Path.Combine(Sandbox.Out, "MirelorSSUpdateManager.exe"), installer, bot);

@@ -57,6 +57,20 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void PamRegist_WithThePamServiceDown_ReportsTheServerConnection()
+        {
+            // Registered once; the next registration signs in but cannot reach the PAM service to check the key.
+            box.Run(Tray, "PamRegist", "robot@example.com", "pw1", "robot1");
+            string config = Path.Combine(box.Home, ".mirelor-rpa-config.yaml");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("PAMServiceHost: /api/PAM", $"PAMServiceHost: http://127.0.0.1:{Sandbox.FreePort()}/api/PAM"));
+            box.Run(Tray, "PamRegist", "robot@example.com", "pw1", "robot1");
+            string log = string.Concat(Directory.GetFiles(box.AppData, "*.log", SearchOption.AllDirectories).Select(File.ReadAllText));
+            Assert.Contains("RegisterDevice WebException", log);
+            Assert.Contains("Could not connect to the server.", log);
+            Assert.DoesNotContain("Please check the user license status.", log);
+        }
+
+        [Fact]
         public void Tray_StartsTheManager_RunsServerCommands_AndTakesPamCommandExecutorCommands()
         {
             box.Run(Tray, "PamRegist", "robot@example.com", "pw1", "robot1");
@@ -96,6 +110,16 @@ namespace Mirelor.Tests
                     Assert.Contains("\"event\":\"web:1\"", received);
                     Assert.Contains("\"type\":\"command:response\"", received);
                     Assert.Contains("\"status\":200", received);
+                    // A command of the CommandDef resource, and an API run (the message kept in a file, its path encrypted), start the agent through cmd too.
+                    foreach (var (command, expected) in new[] { ("\"TestScenario\",\"parameter\":{\"arguments\":[\"102\"]}", "test|102"),
+                        ("\"RunScenarioByAPI\",\"parameter\":{\"arguments\":[\"103\"],\"api_call_info\":{\"request_id\":\"r-1\"}}", "shortcutapi|") })
+                    {
+                        File.Delete(agentArgs);
+                        web.UploadString(socket + "send", "{\"channel\":\"pam:" + key + "\",\"message\":{\"type\":\"command\",\"src_channel\":\"web:1\",\"command\":{\"name\":" + command + "}}}");
+                        Assert.StartsWith(expected, Sandbox.WaitForFile(agentArgs));
+                    }
+                    string info = new net.beltero.bsl.utils.AES256Util(net.beltero.bsl.utils.AESUtil.GetSHA256HashString("<API_CALL_KEY>").Substring(0, 16)).AESDecrypt256(File.ReadAllText(agentArgs).Trim().Substring(12));
+                    Assert.Contains("\"request_id\":\"r-1\"", File.ReadAllText(info.Replace('\\', '/')));
 
                     // PamCommandExecutor reaches the running tray through window messages; the tray answers the registration.
                     var (_, output) = box.Run(Path.Combine(win, "PamCommandExecutor.exe"), "/R", "robot@example.com", "pw1", "robot1");

@@ -74,6 +74,27 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void GroupManagerCancelLeavesTheGroupsAsTheyWere()
+        {
+            using (var form = new UserVariableForm(null))
+            {
+                form.SetInitGroupList(new List<string> { "G1", "G2" });
+                form.Show();
+                OnDialog<GroupManagerForm>(dialog =>
+                {
+                    var grid = F<RadGridView>(dialog, "gridview_group");
+                    grid.Rows.First().IsCurrent = true;
+                    grid.BeginEdit(false);
+                    grid.EditingControl.Text = "G9";
+                    grid.EndEdit();
+                    F<RadButton>(dialog, "btn_Cancel").PerformClick();
+                });
+                F<RadButton>(form, "btn_GroupManager").PerformClick();
+                Assert.Equal(new[] { "G1", "G2" }, form.groupNameList);
+            }
+        }
+
+        [Fact]
         public void SetVariableControlsGiveBackTheVariableAndKeepEncryptedValues()
         {
             using (var form = new Form())
