@@ -120,7 +120,9 @@ namespace UpdateManager
             StreamWriter sw = new StreamWriter(folderPath + filename, true, Encoding.UTF8);
             sw.WriteLine(DateTime.Now.ToString("HHmmss.fff") + " | " + s);
             sw.Close();
-            Console.WriteLine(s);
+            // Write, not WriteLine: Mono's WriteLine throws once the reader of a redirected output has gone (the launcher
+            // closes it right after the start); Write ignores that, as .NET does for both.
+            Console.Write(s + Environment.NewLine);
         }
         
         /// <summary>

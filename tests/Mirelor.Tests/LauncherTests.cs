@@ -36,14 +36,22 @@ namespace Mirelor.Tests
             Servers("");
         }
 
-        private void Servers(string loginPage) => File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"),
+        private void Servers(string loginPage, int supervisorPort = 0) => File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"),
             $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  WebServiceHost: http://127.0.0.1:{port}\n  FileServiceHost: http://127.0.0.1:{port}\n" +
-            $"  ErrorReportHost: http://127.0.0.1:{port}\n  TessdataUrl: /data\n  LoginPageHost: {loginPage}\n");
+            $"  ErrorReportHost: http://127.0.0.1:{port}\n  TessdataUrl: /data\n  LoginPageHost: {loginPage}\n  UpdateUrlStu: http://127.0.0.1:{port}/patch/stu/SS.yaml\n" +
+            $"  UpdateUrlPam: http://127.0.0.1:{port}/patch/pam/SS.yaml\n  dorrirexPpmHost: http://127.0.0.1:{port}/pypi-official/pypi\n  RpaSupervisorPage: http://127.0.0.1:{(supervisorPort == 0 ? port : supervisorPort)}/\n" +
+            "  oauthHost: /oauth2\n  SocketIoHost: /\n  ScenarioImageHost: /data/file\n  STUServiceHost: /api/STU\n  PAMServiceHost: /api/PAM\n");
 
         /// <summary>Runs the Launcher in a script; each step runs on a 300 ms timer until it returns true.</summary>
         private string RunLauncher(string env, params string[] steps) => RunLauncher(false, env, steps);
 
-        private string RunLauncher(bool asBeldeTix, string env, params string[] steps)
+        private string RunLauncher(bool asBeldeTix, string env, params string[] steps) => RunScript(asBeldeTix, env + "\nS.L = new Launcher(\"\");", "Application.Run(S.L);", steps);
+
+        /// <summary>Runs Program.Main (no arguments) in the script; the steps find the Launcher (S.Up) or answer its boxes.</summary>
+        private string RunMain(string env, params string[] steps) => RunScript(false, env,
+            "typeof(Launcher).Assembly.GetType(\"BeldeTix.Program\").GetMethod(\"Main\", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });", steps);
+
+        private string RunScript(bool asBeldeTix, string env, string run, params string[] steps)
         {
             string script = Path.Combine(box.Root, "launcher.csx");
             File.WriteAllText(script, "using System; using System.IO; using System.Reflection; using System.Windows.Forms; using BeldeTix;\n" +
@@ -51,13 +59,16 @@ namespace Mirelor.Tests
                 "  public static Form Open(string n) { foreach (Form f in Application.OpenForms) if (!f.IsDisposed && f.Visible && (f.Name == n || f.GetType().Name == n)) return f; return null; }\n" +
                 "  public static T Get<T>(object o, string n) { return (T)o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }\n" +
                 "  public static void Call(string n) { Later(() => typeof(Launcher).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(L, null)); }\n" +
-                "  public static bool Box(string label, DialogResult answer) { var b = Open(\"MessageBoxForm\"); if (b == null) return false; Console.WriteLine(label + \"=\" + Get<string>(b, \"msgbox_text\")); b.DialogResult = answer; return true; } }\n" +
+                "  public static bool Box(string label, DialogResult answer) { var b = Open(\"MessageBoxForm\"); if (b == null) return false; Console.WriteLine(label + \"=\" + Get<string>(b, \"msgbox_text\")); b.DialogResult = answer; return true; }\n" +
+                "  public static bool Up() { L = (Launcher)typeof(Launcher).Assembly.GetType(\"BeldeTix.Program\").GetField(\"launcher\", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null); return L != null && L.IsHandleCreated; } }\n" +
                 "Environment.SetEnvironmentVariable(\"userprofile\", Environment.GetEnvironmentVariable(\"HOME\"));\n" + env + "\n" +
-                "S.L = new Launcher(\"\");\nvar steps = new Func<bool>[] {\n" + string.Join(",\n", steps) + " };\n" +
-                "int step = 0; var timer = new Timer { Interval = 300 }; var end = DateTime.Now.AddSeconds(60);\n" +
-                "timer.Tick += (s, e) => { if (DateTime.Now > end || step == steps.Length) { Console.WriteLine(\"STEPS=\" + step); Environment.Exit(0); } else if (steps[step]()) step++; };\n" +
-                "timer.Start(); Application.Run(S.L);\n");
-            string[] refs = { "BeldeTix.exe", "net.beltero.bsl.utils.dll", "System.Windows.Forms" };
+                "var steps = new Func<bool>[] {\n" + string.Join(",\n", steps) + " };\n" +
+                "int step = 0; var timer = new Timer { Interval = 300 }; var end = DateTime.Now.AddSeconds(90);\n" +
+                // also when the program ends itself: the steps left get a last try then (a check of what it sent)
+                "AppDomain.CurrentDomain.ProcessExit += (s, e) => { while (step < steps.Length && steps[step]()) step++; Console.WriteLine(\"STEPS=\" + step); };\n" +
+                "timer.Tick += (s, e) => { if (DateTime.Now > end || step == steps.Length) Environment.Exit(0); else if (steps[step]()) step++; };\n" +
+                "if (steps != null) { timer.Start(); " + run + " }\n"); // not run when the steps do not compile
+            string[] refs = { "BeldeTix.exe", "net.beltero.bsl.utils.dll", "net.beltero.pc.scenarioeditorUtils.dll", "System.Windows.Forms" };
             string[] args = refs.Select(r => "-r:" + (r.StartsWith("System") ? r : Path.Combine(app, r))).Concat(new[] { script }).ToArray();
             string output;
             if (!asBeldeTix)
@@ -192,6 +203,95 @@ namespace Mirelor.Tests
                 "() => { string b = S.Get<string>(S.L, \"botFilePath\"); if (string.IsNullOrEmpty(b)) return false; Console.WriteLine(\"BOT=\" + b); return true; }");
             Assert.Contains("BOT=" + bot, output);
             Assert.False(File.Exists(Path.Combine(box.AppData, "BeldeTix", "botFilePath.txt")));
+        }
+
+        private const string Up = "() => S.Up() && S.L.Visible";
+
+        [Fact]
+        public void StartUp_ChecksTheServersAndThePpm_RegistersBotFiles_AndAsksTheUpdateTool()
+        {
+            Servers($"http://127.0.0.1:{port}/login");
+            string toolRuns = box.StandIn(Path.Combine(app, "MirelorSSUpdate.exe"));
+            string output = RunMain("", Up, "() => { Console.WriteLine(\"PPM=\" + net.beltero.pc.scenarioeditorUtils.Options.alabsPpmHost); return true; }");
+            Assert.Contains($"PPM=http://127.0.0.1:{port}/pypi-official/simple", output);
+            Assert.Equal($"http://127.0.0.1:{port}/patch/stu/SS.yaml|-c" + Environment.NewLine, File.ReadAllText(toolRuns));
+            Assert.Contains(">BeldeTix.bot<", box.RegValues(false, @"Software\Classes\.bot"));
+            Assert.Contains($">\"{Path.Combine(app, "csharp.exe")}\" \"%1\"<", box.RegValues(false, @"Software\Classes\BeldeTix.bot\shell\open\command").Replace("&quot;", "\""));
+            Assert.Contains($">{Path.Combine(app, "bot.ico")}<", box.RegValues(false, @"Software\Classes\BeldeTix.bot\DefaultIcon"));
+        }
+
+        [Fact]
+        public void StartUp_RefusesAClosedServerAndAMissingPpm()
+        {
+            int closed = Sandbox.FreePort();
+            Servers($"http://127.0.0.1:{port}/login", closed);
+            string python = Path.Combine(box.Home, ".mirelor-rpa.venv", "Python39", "python.exe"); // a Python without the ppm: prints nothing
+            Directory.CreateDirectory(Path.GetDirectoryName(python));
+            File.WriteAllText(python, "#!/bin/sh\n");
+            Process.Start("chmod", $"+x \"{python}\"").WaitForExit();
+            string toolRuns = box.StandIn(Path.Combine(app, "MirelorSSUpdate.exe"));
+            string output = RunMain("", "() => S.Box(\"FAIL\", DialogResult.OK)").Replace("\n", " ");
+            Assert.Contains("FAIL=", output);
+            Assert.Contains($"127.0.0.1:{closed} - ", output);
+            Assert.Contains("The plugin is not available.", output);
+            Assert.DoesNotContain($"127.0.0.1:{port} - ", output);
+            Assert.False(File.Exists(toolRuns));
+        }
+
+        [Fact]
+        public void StartUp_RunsTheStuUpdate_WhenTheUpdateToolFindsOne()
+        {
+            Servers($"http://127.0.0.1:{port}/login");
+            string tool = Path.Combine(app, "MirelorSSUpdate.exe"), templates = Path.Combine(box.Home, "Templates"), restart = Path.Combine(app, "BeldeTix.exe");
+            Directory.CreateDirectory(templates);
+            // The update tool answers the check with exit code 1: an update exists.
+            File.WriteAllText(tool, "#!/bin/sh\nprintf '%s|' \"$@\" >> \"$0.args\"; echo >> \"$0.args\"; exit 1\n");
+            Process.Start("chmod", $"+x \"{tool}\"").WaitForExit();
+            // Once loaded, BeldeTix.exe is swapped for the stand-in, which records its restart by the update manager.
+            string output = RunMain($"File.Delete(@\"{restart}\"); File.Copy(@\"{Path.Combine(Sandbox.Out, "stubs", "HostStandIn.exe")}\", @\"{restart}\");",
+                "() => S.Box(\"UPDATE\", DialogResult.OK)");
+            Assert.Contains("UPDATE=STU update is available. Do you want to update?", output);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Sandbox.Out, "MirelorSSUpdateManager.exe")), File.ReadAllBytes(Path.Combine(templates, "MirelorSSUpdateManager.exe")));
+            Assert.True(Sandbox.WaitForFile(restart + ".args") != null, output);
+            string url = $"http://127.0.0.1:{port}/patch/stu/SS.yaml";
+            Assert.Equal($"{url}|-c|\n{url}|--title|Updating ScenarioStudio.|\n", File.ReadAllText(tool + ".args"));
+        }
+
+        private const string WebLogin = "Environment.SetEnvironmentVariable(\"CEFSHARP_LOGIN\", \"dev@example.com:pw1\");";
+        private const string EditorUp = "() => S.Open(\"PCForm\") != null && S.Up()";
+
+        [Fact]
+        public void TrayMenu_ShowsTheVersion_SendsTheLogs_AndExits()
+        {
+            Servers($"http://127.0.0.1:{port}/login");
+            box.StandIn(Path.Combine(app, "MirelorSSUpdate.exe"));
+            string day = DateTime.Now.ToString("yyyyMMdd");
+            string output = RunMain(WebLogin, EditorUp,
+                "() => { string logs = net.beltero.bsl.utils.UserEnvironment.SCENARIOSTUDIO_LOG_FOLDER; Directory.CreateDirectory(logs);" +
+                $" foreach (string f in new[] {{ \"notes.txt\", \"editor.log.{day}\" }}) File.WriteAllText(Path.Combine(logs, f), f);" +
+                " S.Later(() => S.Get<ToolStripMenuItem>(S.L, \"toolStripMenuVersion\").PerformClick()); return true; }",
+                "() => { var f = S.Open(\"InfoPopup\"); if (f == null) return false; Console.WriteLine(\"INFO=\" + f.Controls.Find(\"label_info\", true)[0].Text); f.Close(); return true; }",
+                "() => { S.Later(() => S.Get<ToolStripMenuItem>(S.L, \"toolStripMenuSendLogs\").PerformClick()); return true; }",
+                "() => { var f = S.Open(\"ErrorReportCalendarForm\"); if (f == null) return false; S.Later(() => ((Button)f.Controls.Find(\"btn_Send\", true)[0]).PerformClick()); return true; }",
+                "() => { if (S.Open(\"ErrorReportCalendarForm\") != null) return false; S.Later(() => S.Get<ToolStripMenuItem>(S.L, \"toolStripMenuClose\").PerformClick()); return true; }");
+            Assert.Contains("INFO=Version : 1.0.0.0", output);
+            string zip = Directory.GetFiles(Path.Combine(data, "reports", "error", "files", "dev@example.com"), "StuLogs_*.zip").Single();
+            Assert.Contains("editor.log." + day, File.ReadAllText(zip));
+            // The Exit menu writes the licence end time ("eme") before it ends the program.
+            Assert.Contains(Directory.GetFiles(Path.Combine(box.Home, ".mono", "registry"), "values.xml", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains("name=\"eme\""));
+        }
+
+        [Fact]
+        public void Crash_SendsTheErrorReport()
+        {
+            Servers($"http://127.0.0.1:{port}/login");
+            box.StandIn(Path.Combine(app, "MirelorSSUpdate.exe"));
+            string report = Path.Combine(data, "reports", "error", "dev@example.com.jsonl");
+            // An error in the editor window's painting (Mono's message loop hands such errors to Application.ThreadException).
+            RunMain(WebLogin, EditorUp, "() => { var f = S.Open(\"PCForm\"); bool once = true; f.Paint += (s2, e2) => { if (once) { once = false; throw new InvalidOperationException(\"editor failed\"); } }; f.Invalidate(); return true; }",
+                "() => { var f = S.Open(\"ErrorReportPopup\"); if (f == null) return false; f.DialogResult = DialogResult.OK; return true; }",
+                $"() => File.Exists(@\"{report}\")");
+            Assert.Contains("application error => System.InvalidOperationException: editor failed", File.ReadAllText(report));
         }
 
         public void Dispose()

@@ -143,6 +143,21 @@ namespace Mirelor.Tests
             Assert.Contains("QUEUED=none", Pass());
         }
 
+        [Fact]
+        public void WatchdogRestartsTheSystemWhenNoSiteListComesForTheIdleTime()
+        {
+            // The center is down; ProgramMain runs as Main starts it, with an idle setting of 1 s. The setting lives in the
+            // machine environment on Windows, which Mono lacks, so the script keeps it set in-process.
+            Dispose(server);
+            string log = Path.Combine(box.Home, ".shutdown.log");
+            Script("Environment.SetEnvironmentVariable(\"IS_DEBUG\", \"False\"); UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = \"" + box.Root + "\\\\\";\n" +
+                "MirelorConfig.LoadConfig(\"\");\n" +
+                "new Thread(new WebSiteMonitorManager.Program { args = new[] { \"--startup_mode\" } }.ProgramMain) { IsBackground = true }.Start();\n" +
+                "for (int i = 0; i < 300 && !File.Exists(\"" + log + "\"); i++) { UserEnvironment.REBOOT_CONNECT_IDLE_SECS = 1; Thread.Sleep(100); }\n" +
+                "Environment.Exit(0);\n");
+            Assert.StartsWith("/r /f /t 0", File.ReadAllText(log));
+        }
+
         public void Dispose()
         {
             Dispose(server);
