@@ -205,7 +205,7 @@ namespace net.beltero.pc.scenarioeditor
                 {
                     var next = (ScenarioItem)item.Clone();
                     next.typeKeys = key;
-                    next.index = scenario.stepList.SelectMany(s => s.items).Select(i => i.index + 1).DefaultIfEmpty(0).Max();
+                    next.index = nextItemIndex();
                     step.items.Insert(++at, next);
                 }
                 for (int i = 0; i < step.items.Count; i++) step.items[i].order = i;
@@ -289,7 +289,7 @@ namespace net.beltero.pc.scenarioeditor
         public void addRecordedActions(List<ActionValue> actions)
         {
             ScenarioStep step = currentStep;
-            int index = scenario.stepList.SelectMany(s => s.items).Select(i => i.index + 1).DefaultIfEmpty(0).Max();
+            int index = nextItemIndex();
             foreach (ActionValue action in actions)
             {
                 var items = new List<ScenarioItem>();

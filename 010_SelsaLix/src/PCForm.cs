@@ -152,7 +152,7 @@ namespace net.beltero.pc.scenarioeditor
             else if (parts[1] == ItemDivisionType.Plugin.ToString()) setPlugin(item, parts[0]);
             else if (parts[1] == ItemDivisionType.Verification.ToString() || parts[1] == ItemDivisionType.Verify.ToString()) item.verifyType = parts[0];
             else item.debugReportType = parts[0];
-            item.index = scenario.stepList.SelectMany(s => s.items).Select(i => i.index + 1).DefaultIfEmpty(0).Max();
+            item.index = nextItemIndex();
             item.order = currentStep.items.Count;
             currentStep.items.Add(item);
             isChanged = true;
@@ -160,6 +160,9 @@ namespace net.beltero.pc.scenarioeditor
             lst_Items.SelectedItem = item;
             showActionControl();
         }
+
+        /// <summary>An item index no item of the scenario has yet (indexes are unique across the steps).</summary>
+        int nextItemIndex() => scenario.stepList.SelectMany(s => s.items).Select(i => i.index + 1).DefaultIfEmpty(0).Max();
 
         static readonly object[] nextActions = { "Go", "Error", "Jump", "BackJump", "Goto", "StepJump" };
 
