@@ -57,19 +57,16 @@ namespace Mirelor.Tests
 
             string script = Path.Combine(box.Root, "run.csx");
             File.WriteAllText(script, "using System; using System.IO; using Microsoft.Win32; using net.beltero.bsl.utils; using net.beltero.CollectorManager; using net.beltero.ServiceMeasure;\n" +
+                // csharp.exe has no binding redirect for the resource reader of the embedded resources (the programs' .config has one).
+                "AppDomain.CurrentDomain.AssemblyResolve += (s, e) => e.Name.StartsWith(\"System.Resources.Extensions,\") ? typeof(System.Resources.Extensions.DeserializingResourceReader).Assembly : null;\n" +
                 "MirelorRegistry.WriteMirelorReg(\"deviceAccount\", \"robot@example.com\", RegistryValueKind.String, UserEnvironment.SAM_SAVE_LOCATION);\n" +
                 "var loader = new net.beltero.ScenarioLoader.ScenarioLoader(); loader.IsScenarioOpen(\"" + path + "\");\n" +
                 "bool ok; using (var run = new ScenarioRun(loader.GetFirstScenario, \"7\")) ok = run.Run();\n" +
                 "Console.WriteLine(\"RESULT=\" + ok + \"|\" + TestResult.Content);\n" +
                 "string dump = UserEnvironment.PAM_RESULT_DIR + \"allUserDefined.json\"; if (File.Exists(dump)) Console.WriteLine(\"DUMP=\" + File.ReadAllText(dump).Replace(\"\\n\", \"\"));\n");
-            var refs = new[] { "net.beltero.bsl.utils", "net.beltero.CollectorManager", "net.beltero.ServiceMeasure", "net.beltero.ScenarioLoader", "ScenarioEditorInfo" }
+            var refs = new[] { "net.beltero.bsl.utils", "net.beltero.CollectorManager", "net.beltero.ServiceMeasure", "net.beltero.ScenarioLoader", "ScenarioEditorInfo", "System.Resources.Extensions" }
                 .Select(a => "-r:" + Path.Combine(Sandbox.Out, a + ".dll")).Concat(new[] { "-r:System.Windows.Forms", script }).ToArray();
-            // The script host takes the binding redirects the programs of the install have (System.Resources.Extensions).
-            File.Copy("/usr/lib/mono/4.5/csharp.exe", Path.Combine(box.Root, "csharp.exe"), true);
-            File.Copy(Path.Combine(Sandbox.Out, "BeldeTix.exe.config"), Path.Combine(box.Root, "csharp.exe.config"), true);
-            foreach (string dll in new[] { "System.Resources.Extensions", "System.Memory", "System.Buffers", "System.Runtime.CompilerServices.Unsafe", "System.Numerics.Vectors" })
-                File.Copy(Path.Combine(Sandbox.Out, dll + ".dll"), Path.Combine(box.Root, dll + ".dll"), true);
-            var (exitCode, output) = box.Run(Path.Combine(box.Root, "csharp.exe"), refs);
+            var (exitCode, output) = box.Run("/usr/lib/mono/4.5/csharp.exe", refs);
             Assert.True(exitCode == 0, output);
             return output;
         }
