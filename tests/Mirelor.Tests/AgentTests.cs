@@ -12,6 +12,7 @@ using net.beltero.bsl.utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Mirelor.Tests.Bots;
 
 namespace Mirelor.Tests
 {
@@ -46,20 +47,8 @@ namespace Mirelor.Tests
             agent = Path.Combine(win, "MirelorRPAUxRobotAgent.V3.exe");
         }
 
-        private static JObject Op(int index, string eventType, string dataField, object data) =>
-            new JObject { ["index"] = index, ["order"] = index, ["itemName"] = eventType + index, ["itemDivisionType"] = "Event", ["eventType"] = eventType, ["timeOut"] = 3000, ["recordType"] = "Web", [dataField] = JToken.FromObject(data) };
-        private static JObject Set(int index, string variableText, string value) =>
-            Op(index, "SetVariable", "setVariable", new { valueFromType = "Value", textValue = value, VariableText = variableText, IsArray = false });
-        /// <summary>Dumps the user variables (allUserDefined.json in the run's result folder).</summary>
-        private static JObject Dump(int index) => Set(index, "{{G.dump}}", "{{Global.allUserVarJsonPath}}");
-
         /// <summary>A one-step scenario as the editor writes it.</summary>
-        private static string Bot(params JObject[] items) => new JObject
-        {
-            ["name"] = "agent test", ["hashKey"] = "H", ["siteCode"] = "101", ["scenarioClassVersion"] = 2, ["browserType"] = "chrome",
-            ["userVariableGroupList"] = new JArray("G"), ["functionList"] = new JArray(), ["failureHandlerList"] = new JArray(),
-            ["stepList"] = new JArray(new JObject { ["index"] = 1, ["order"] = 1, ["name"] = "step1", ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop", ["items"] = new JArray(items) }),
-        }.ToString(Formatting.None);
+        private static string Bot(params JObject[] items) => Bots.Bot(new[] { Step(1, items) }, name: "agent test", siteCode: "101").ToString(Formatting.None);
 
         /// <summary>An .ebot: the zipped Scenario.json, encrypted with the ebot password as AESUtil.fileDecrypt reads it (an .ofb: the second password).</summary>
         private string Ebot(string bot, string extension = ".ebot")

@@ -18,6 +18,7 @@ using Newtonsoft.Json.Linq;
 using Telerik.WinControls.UI;
 using UserVariableControl;
 using Xunit;
+using static Mirelor.Tests.Bots;
 
 namespace Mirelor.Tests
 {

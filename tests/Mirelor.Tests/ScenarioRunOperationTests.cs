@@ -12,9 +12,9 @@ using net.beltero.CollectorManager;
 using net.beltero.ScenarioLoader;
 using net.beltero.ServiceMeasure;
 using net.jalbevio.debugReport;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Mirelor.Tests.Bots;
 
 namespace Mirelor.Tests
 {
@@ -69,12 +69,8 @@ namespace Mirelor.Tests
             Directory.Delete(dir, true);
         }
 
-        private static JObject Item(int index, string division, string kindField, string kind, string dataField = null, object data = null)
-        {
-            var item = new JObject { ["index"] = index, ["order"] = index, ["itemName"] = kind + index, ["itemDivisionType"] = division, [kindField] = kind, ["timeOut"] = 5000, ["recordType"] = "Web" };
-            if (dataField != null) item[dataField] = JToken.FromObject(data);
-            return item;
-        }
+        private static JObject Item(int index, string division, string kindField, string kind, string dataField = null, object data = null) =>
+            Bots.Item(index, division, kindField, kind, dataField, data, 5000);
 
         private static JObject Op(int index, string eventType, string dataField = null, object data = null) => Item(index, "Event", "eventType", eventType, dataField, data);
         private JObject Navigate(int index, string path) => Op(index, "Navigate", "navigate", new { URL = site + path });
@@ -87,14 +83,8 @@ namespace Mirelor.Tests
         /// <summary>Runs one step of items; the values of group G it dumped (by name).</summary>
         private Dictionary<string, string> Run(params JObject[] items)
         {
-            var step = new JObject { ["index"] = 1, ["order"] = 1, ["name"] = "step1", ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop", ["items"] = new JArray(items) };
-            var bot = new JObject
-            {
-                ["name"] = "test", ["hashKey"] = "H", ["siteCode"] = "7", ["scenarioClassVersion"] = 2, ["browserType"] = "chrome",
-                ["userVariableGroupList"] = new JArray("G"), ["stepList"] = new JArray(step), ["functionList"] = new JArray(), ["failureHandlerList"] = new JArray(),
-            };
             string path = Path.Combine(dir, "s.bot");
-            File.WriteAllText(path, bot.ToString(Formatting.None) + "\r\n", new UnicodeEncoding(false, true));
+            Bots.Write(path, Bot(new[] { Step(1, items) }));
             var loader = new ScenarioLoader();
             Assert.True(loader.IsScenarioOpen(path));
             string dump = UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json";

@@ -2,10 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Mirelor.Tests.Bots;
 
 namespace Mirelor.Tests
 {
@@ -35,10 +35,6 @@ namespace Mirelor.Tests
             File.WriteAllText(Path.Combine(plugin, "__main__.py"), "import sys\nprint('exit', sys.argv[1])\nsys.exit(int(sys.argv[1]))\n");
         }
 
-        private static JObject Set(int index, string variableText, string value) =>
-            new JObject { ["index"] = index, ["order"] = index, ["itemName"] = "set" + index, ["itemDivisionType"] = "Event", ["eventType"] = "SetVariable", ["timeOut"] = 3000,
-                ["setVariable"] = JObject.FromObject(new { valueFromType = "Value", textValue = value, VariableText = variableText }) };
-
         /// <summary>Runs the step: the plug-in exits with code 3, whose handler goes on at item 4 (item 3 is skipped).</summary>
         private string RunPluginScenario()
         {
@@ -48,12 +44,8 @@ namespace Mirelor.Tests
             string dumpspec = JsonConvert.SerializeObject(spec.dumpspec);
             var plugin = new JObject { ["index"] = 2, ["order"] = 2, ["itemName"] = "exitcode", ["itemDivisionType"] = "Plugin", ["pluginType"] = "jalbevio.exitcode", ["timeOut"] = 3000,
                 ["pluginDumpspec"] = dumpspec, ["pluginResultCodeHandlerList"] = JArray.FromObject(new[] { new { resultCode = 3, actionType = "Go", actionValue = 4 } }) };
-            var step = new JObject { ["index"] = 1, ["order"] = 1, ["name"] = "step1", ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop",
-                ["items"] = new JArray(Set(1, "{{G.before}}", "b"), plugin, Set(3, "{{G.skipped}}", "yes"), Set(4, "{{G.code}}", "{{Global.pluginReturnCode}}"), Set(5, "{{G.dump}}", "{{Global.allUserVarJsonPath}}")) };
-            var bot = new JObject { ["name"] = "test", ["hashKey"] = "H", ["siteCode"] = "7", ["scenarioClassVersion"] = 2, ["browserType"] = "chrome",
-                ["userVariableGroupList"] = new JArray("G"), ["stepList"] = new JArray(step), ["functionList"] = new JArray(), ["failureHandlerList"] = new JArray() };
             string path = Path.Combine(box.Root, "s.bot");
-            File.WriteAllText(path, bot.ToString(Formatting.None) + "\r\n", new UnicodeEncoding(false, true));
+            Bots.Write(path, Bot(new[] { Step(1, Set(1, "{{G.before}}", "b"), plugin, Set(3, "{{G.skipped}}", "yes"), Set(4, "{{G.code}}", "{{Global.pluginReturnCode}}"), Dump(5)) }));
 
             string script = Path.Combine(box.Root, "run.csx");
             File.WriteAllText(script, "using System; using System.IO; using Microsoft.Win32; using net.beltero.bsl.utils; using net.beltero.CollectorManager; using net.beltero.ServiceMeasure;\n" +

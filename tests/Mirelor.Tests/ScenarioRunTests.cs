@@ -9,10 +9,10 @@ using net.beltero.bsl.utils;
 using net.beltero.CollectorManager;
 using net.beltero.ScenarioLoader;
 using net.beltero.ServiceMeasure;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ScenarioEditorInfo;
 using Xunit;
+using static Mirelor.Tests.Bots;
 
 namespace Mirelor.Tests
 {
@@ -25,33 +25,13 @@ namespace Mirelor.Tests
         public ScenarioRunTests() { Directory.CreateDirectory(dir); }
         public void Dispose() { Directory.Delete(dir, true); }
 
-        private static JObject Item(int index, string division, string kindField, string kind, string dataField = null, object data = null)
-        {
-            var item = new JObject { ["index"] = index, ["order"] = index, ["itemName"] = kind + index, ["itemDivisionType"] = division, [kindField] = kind, ["timeOut"] = 3000, ["recordType"] = "Web" };
-            if (dataField != null) item[dataField] = JToken.FromObject(data);
-            return item;
-        }
-
-        private static JObject Op(int index, string eventType, string dataField = null, object data = null) => Item(index, "Event", "eventType", eventType, dataField, data);
-        private static JObject Set(int index, string variableText, string value, bool isArray = false) =>
-            Op(index, "SetVariable", "setVariable", new { valueFromType = "Value", textValue = value, VariableText = variableText, IsArray = isArray });
         private static JObject Compare(int index, string left, string right) =>
             Item(index, "Verification", "verifyType", "CompareVariable", "compareText", new { compareTextValues = new[] { new { leftValue = new { VariableText = left }, rightValue = new { VariableText = right }, logicalOperator = "==" } } });
-        /// <summary>Dumps the user variables (allUserDefined.json in PAM_RESULT_DIR) by using the dump's path.</summary>
-        private static JObject Dump(int index) => Set(index, "{{G.dump}}", "{{Global.allUserVarJsonPath}}");
-        private static JObject Step(int index, params JObject[] items) =>
-            new JObject { ["index"] = index, ["order"] = index, ["name"] = "step" + index, ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop", ["items"] = new JArray(items) };
 
         private bool Run(JObject[] steps, JObject[] functions = null, object failureHandlers = null)
         {
-            var bot = new JObject
-            {
-                ["name"] = "test", ["hashKey"] = "H", ["siteCode"] = "7", ["scenarioClassVersion"] = 2, ["browserType"] = "chrome",
-                ["userVariableGroupList"] = new JArray("G"), ["stepList"] = new JArray(steps), ["functionList"] = new JArray(functions ?? new JObject[0]),
-                ["failureHandlerList"] = JToken.FromObject(failureHandlers ?? new object[0]),
-            };
             string path = Path.Combine(dir, "s.bot");
-            File.WriteAllText(path, bot.ToString(Formatting.None) + "\r\n", new UnicodeEncoding(false, true));
+            Bots.Write(path, Bot(steps, functions, failureHandlers));
             var loader = new ScenarioLoader();
             Assert.True(loader.IsScenarioOpen(path));
             File.Delete(UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json");

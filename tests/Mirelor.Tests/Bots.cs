@@ -1,0 +1,38 @@
+using System.IO;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Mirelor.Tests
+{
+    /// <summary>Scenarios (.bot) as the editor writes them, for the runs of the runner (034) and the agent (042).</summary>
+    internal static class Bots
+    {
+        public static JObject Item(int index, string division, string kindField, string kind, string dataField = null, object data = null, int timeOut = 3000)
+        {
+            var item = new JObject { ["index"] = index, ["order"] = index, ["itemName"] = kind + index, ["itemDivisionType"] = division, [kindField] = kind, ["timeOut"] = timeOut, ["recordType"] = "Web" };
+            if (dataField != null) item[dataField] = JToken.FromObject(data);
+            return item;
+        }
+
+        public static JObject Op(int index, string eventType, string dataField = null, object data = null) => Item(index, "Event", "eventType", eventType, dataField, data);
+        public static JObject Set(int index, string variableText, string value, bool isArray = false) =>
+            Op(index, "SetVariable", "setVariable", new { valueFromType = "Value", textValue = value, VariableText = variableText, IsArray = isArray });
+        /// <summary>Dumps the user variables (allUserDefined.json in PAM_RESULT_DIR) by using the dump's path.</summary>
+        public static JObject Dump(int index) => Set(index, "{{G.dump}}", "{{Global.allUserVarJsonPath}}");
+        public static JObject Step(int index, params JObject[] items) =>
+            new JObject { ["index"] = index, ["order"] = index, ["name"] = "step" + index, ["timeOut"] = 0, ["useTimeOut"] = false, ["timeoutActionType"] = "Stop", ["items"] = new JArray(items) };
+
+        /// <summary>A scenario of group G with its steps, functions and failure handlers.</summary>
+        public static JObject Bot(JObject[] steps, JObject[] functions = null, object failureHandlers = null, string name = "test", string siteCode = "7") => new JObject
+        {
+            ["name"] = name, ["hashKey"] = "H", ["siteCode"] = siteCode, ["scenarioClassVersion"] = 2, ["browserType"] = "chrome",
+            ["userVariableGroupList"] = new JArray("G"), ["stepList"] = new JArray(steps), ["functionList"] = new JArray(functions ?? new JObject[0]),
+            ["failureHandlerList"] = JToken.FromObject(failureHandlers ?? new object[0]),
+        };
+
+        /// <summary>Writes the scenario as a .bot file: one line, UTF-16 with its byte-order mark.</summary>
+        public static void Write(string path, JObject scenario) =>
+            File.WriteAllText(path, scenario.ToString(Formatting.None) + "\r\n", new UnicodeEncoding(false, true));
+    }
+}
