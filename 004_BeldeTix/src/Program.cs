@@ -170,7 +170,7 @@ namespace BeldeTix
 
                     // If an update manager is already running, the launcher stops here instead of
                     // starting a second update.
-                    foreach (var proc in Process.GetProcesses())
+                    foreach (var proc in ProcessManager.GetProcesses())
                     {
                         if (proc.ProcessName == "MirelorSSUpdateManager")
                         {
@@ -261,7 +261,7 @@ namespace BeldeTix
                 // Leftover update managers from an earlier run, and browser subprocesses, are
                 // ended before the window opens. Only the manager at this program's own copy path
                 // is killed.
-                foreach (var proc in Process.GetProcesses())
+                foreach (var proc in ProcessManager.GetProcesses())
                 {
                     if (proc.ProcessName == "MirelorSSUpdateManager")
                     {
@@ -425,7 +425,7 @@ namespace BeldeTix
                 bool bTrayKill = false;
                 // The robot-agent processes are ended so their files can be replaced. Only the
                 // manager or tray being found running causes the tray to be restarted afterwards.
-                foreach (Process proc in Process.GetProcesses())
+                foreach (Process proc in ProcessManager.GetProcesses())
                 {
                     if (proc.ProcessName == "MirelorRPAUxRobotManager")
                     {

@@ -69,9 +69,9 @@ namespace WebSiteMonitorTray
 		/// </summary>
 		private static bool IsAlreadyRun()
 		{
-			Process[] allProcess = Process.GetProcesses();
+			var allProcess = ProcessManager.GetProcesses();
 			int currentSessionId = Process.GetCurrentProcess().SessionId;
-			if (allProcess != null && allProcess.Length > 1)
+			if (allProcess != null && allProcess.Count > 1)
 			{
 				int processNumber = 0;
 				foreach (Process pc in allProcess)

@@ -60,6 +60,21 @@ namespace net.beltero.bsl.utils
         }
 
         /// <summary>
+        /// Every process whose name can be read: on Mono, reading the name of a process that ended after the
+        /// list was taken throws (Windows' snapshot keeps it), so such a process is left out; the name read is kept.
+        /// </summary>
+        public static List<Process> GetProcesses()
+        {
+            List<Process> list = new List<Process>();
+            foreach (Process p in Process.GetProcesses())
+            {
+                try { if (p.ProcessName != null) list.Add(p); }
+                catch (InvalidOperationException) { }
+            }
+            return list;
+        }
+
+        /// <summary>
         /// Processes of this name; with owners given, only those run by one of these users.
         /// </summary>
         public static List<Process> GetProcessListByName(string name, List<string> owners = null)
