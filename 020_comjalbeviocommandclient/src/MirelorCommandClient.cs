@@ -464,9 +464,6 @@ namespace com.jalbevio.command_client
         private int startCommand(int timeout, string argumentsFormat, params string[] argumentsData)
         {
             System.Diagnostics.ProcessStartInfo procInfo = new System.Diagnostics.ProcessStartInfo();
-            procInfo.RedirectStandardError = true;
-            procInfo.RedirectStandardInput = true;
-            procInfo.RedirectStandardOutput = true;
             procInfo.UseShellExecute = false;
 
             procInfo.FileName = "cmd";            
@@ -519,10 +516,6 @@ namespace com.jalbevio.command_client
         private int startCommand(int timeout, string argumentString)
         {
             System.Diagnostics.ProcessStartInfo procInfo = new System.Diagnostics.ProcessStartInfo();
-
-            procInfo.RedirectStandardError = true;
-            procInfo.RedirectStandardInput = true;
-            procInfo.RedirectStandardOutput = true;
             procInfo.UseShellExecute = false;
 
             procInfo.FileName = "cmd";

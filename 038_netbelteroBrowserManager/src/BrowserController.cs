@@ -112,7 +112,8 @@ namespace net.beltero.BrowserManager
                     case RunArgument.COMMAND_FROM_TEST:
                         SendCommand((int)CommandItem.COMMAND_TYPE.START_MEASURE_SITE, 0, "test_run");
                         GlobalVariables.bStartTestRun = true;
-                        site = MeasureListClient.Getservice().GetTestScenario();
+                        // The manager's test scenario, else the center's scenario that the test command names.
+                        site = MeasureListClient.Getservice().GetTestScenario() ?? (arguments.Length > 1 ? GetCenterScenario(arguments[1]) : null);
                         break;
                     case RunArgument.COMMAND_FROM_SHORT:
                         SendCommand((int)CommandItem.COMMAND_TYPE.START_MEASURE_SITE, 0, RunArgument.COMMAND_FROM_SHORT);

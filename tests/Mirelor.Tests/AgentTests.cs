@@ -69,7 +69,7 @@ namespace Mirelor.Tests
         }
 
         /// <summary>Runs C# statements in the sandbox with the PAM's libraries loaded; returns the output.</summary>
-        private string Script(string code)
+        private string Script(string code, string host = "/usr/lib/mono/4.5/csharp.exe")
         {
             string script = Path.Combine(box.Root, "job.csx");
             File.WriteAllText(script, "using System; using System.IO; using System.Threading; using Microsoft.Win32; using net.beltero.bsl.utils; using net.beltero.WinApis;\n" +
@@ -78,7 +78,7 @@ namespace Mirelor.Tests
             var refs = new[] { "net.beltero.bsl.utils.dll", "RestApiClient.dll", "AppScenarioInfoClientService.dll", "net.beltero.bsl.collector.webclient.dll",
                 "net.beltero.bsl.measurelistmanager.v3.dll", "net.beltero.bsl.iehookcollector.manager.dll", "MirelorRPAUxRobotManager.exe", "com.jalbevio.command_client.dll" }
                 .Select(a => "-r:" + Path.Combine(Sandbox.Out, "Win", a)).Concat(new[] { "-r:System.Web.Services", "-r:System.Runtime.Remoting", "-r:System.Windows.Forms", script }).ToArray();
-            var (exitCode, output) = box.Run("/usr/lib/mono/4.5/csharp.exe", refs);
+            var (exitCode, output) = box.Run(host, refs);
             Assert.True(exitCode == 0 && !output.Contains("error CS"), output);
             return output;
         }
@@ -126,39 +126,71 @@ namespace Mirelor.Tests
             Assert.Equal("{\"result\":false}", File.ReadAllText(Written("TestRunResultInfo.json").Single()));
         }
 
+        /// <summary>The tray's command client (020), beside the manager's queue server, takes one command from the center's
+        /// socket.io server and answers it; the queue server stops once the agent has ended.</summary>
+        private void Command(string name, string arguments)
+        {
+            int socketPort = Sandbox.FreePort();
+            string socket = $"http://127.0.0.1:{socketPort}/";
+            using (var socketServer = Sandbox.Server("node", $"server.js {socketPort}", Path.Combine(Sandbox.Out, "..", "stubs", "SocketIoServer"), "listening"))
+            using (var web = new WebClient())
+            {
+                try
+                {
+                    // The script host in the PAM's Win folder, as the tray: the agent is started from there.
+                    string host = Path.Combine(win, "csharp.exe");
+                    if (!File.Exists(host)) File.Copy("/usr/lib/mono/4.5/csharp.exe", host);
+                    var client = Task.Run(() => Script("MirelorConfig.LoadConfig(\"\"); MeasureListServer.RegServerChannel();\n" +
+                        $"new com.jalbevio.command_client.MirelorCommandClient(\"robot@example.com\", \"{Pam}\", \"{socket}\").startSocketIOService();\n" +
+                        $"var web = new System.Net.WebClient(); for (int i = 0; i < 600 && !web.DownloadString(\"{socket}received\").Contains(\"command:response\"); i++) Thread.Sleep(100);\n" +
+                        // the queue server serves until the agent has come and gone
+                        "Func<bool> agent = () => System.Diagnostics.Process.GetProcessesByName(\"MirelorRPAUxRobotAgent.V3\").Length > 0;\n" +
+                        "for (int i = 0; i < 300 && !agent(); i++) Thread.Sleep(100); for (int i = 0; i < 1200 && agent(); i++) Thread.Sleep(100);", host));
+                    for (int i = 0; i < 300 && !web.DownloadString(socket + "clients").Contains("\"count\":1"); i++) Thread.Sleep(100);
+                    web.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    web.UploadString(socket + "send", "{\"channel\":\"pam:" + Pam + "\",\"src_channel\":\"web:1\",\"message\":{\"type\":\"command\",\"src_channel\":\"web:1\"," +
+                        "\"dst_channel\":\"pam:" + Pam + "\",\"command\":{\"name\":\"" + name + "\",\"parameter\":{\"arguments\":[" + arguments + "]}}}}");
+                    string output = client.Result, received = web.DownloadString(socket + "received");
+                    Assert.True(received.Contains("\"status\":200"), received + output);
+                }
+                finally
+                {
+                    socketServer.Kill();
+                }
+            }
+        }
+
         [Fact]
         public void TheCommandClientsStopCommandEndsTheAgentsRun()
         {
-            int socketPort = Sandbox.FreePort();
-            string socket = $"http://127.0.0.1:{socketPort}/", windows = Path.Combine(box.Home, ".window-messages");
+            string windows = Path.Combine(box.Home, ".window-messages");
             var repeat = Op(1, "Repeat", "repeat", new { endItemNum = 2, repeatTimes = 60, repeatType = "Times" });
-            using (var socketServer = Sandbox.Server("node", $"server.js {socketPort}", Path.Combine(Sandbox.Out, "..", "stubs", "SocketIoServer"), "listening"))
-            using (var running = box.StartAs("MirelorRPAUxRobotAgent.V3", agent, Ebot(Bot(repeat, Op(2, "Delay", "delay", new { delay = "1" })))))
-            using (var web = new WebClient())
+            using (var running = box.Start(agent, Ebot(Bot(repeat, Op(2, "Delay", "delay", new { delay = "1" })))))
             {
                 try
                 {
                     for (int i = 0; i < 300 && !(Directory.Exists(windows) && Directory.GetFiles(windows).Length > 0); i++) Thread.Sleep(100);
                     Thread.Sleep(2000);
-                    // The tray's command client (020) takes Stop from the center's socket.io server: it finds the agent by process
-                    // name and sends WM_HOTKEY 1000 to its window "MIRELOR RPA PAM".
-                    var client = Task.Run(() => Script($"new com.jalbevio.command_client.MirelorCommandClient(\"robot@example.com\", \"{Pam}\", \"{socket}\").startSocketIOService();\n" +
-                        $"var web = new System.Net.WebClient(); for (int i = 0; i < 600 && !web.DownloadString(\"{socket}received\").Contains(\"command:response\"); i++) Thread.Sleep(100);"));
-                    for (int i = 0; i < 300 && !web.DownloadString(socket + "clients").Contains("\"count\":1"); i++) Thread.Sleep(100);
-                    web.Headers[HttpRequestHeader.ContentType] = "application/json";
-                    web.UploadString(socket + "send", "{\"channel\":\"pam:" + Pam + "\",\"src_channel\":\"web:1\",\"message\":{\"type\":\"command\",\"src_channel\":\"web:1\"," +
-                        "\"dst_channel\":\"pam:" + Pam + "\",\"command\":{\"name\":\"Stop\",\"parameter\":{\"arguments\":[]}}}}");
-                    client.Wait();
+                    // The command client finds the agent by process name and sends WM_HOTKEY 1000 to its window "MIRELOR RPA PAM".
+                    Command("Stop", "");
                     Assert.True(running.WaitForExit(30000)); // the 60 one-second delays are cut short
-                    Assert.Contains("\"status\":200", web.DownloadString(socket + "received"));
                 }
                 finally
                 {
                     if (!running.HasExited) running.Kill();
-                    socketServer.Kill();
                 }
             }
             Assert.Equal("{\"result\":false}", File.ReadAllText(Written("TestRunResultInfo.json").Single()));
+        }
+
+        [Fact]
+        public void TheCommandClientsTestScenarioStartsTheAgentThatRunsTheCentersScenarioAndReportsIt()
+        {
+            // The agent started through cmd takes the center's scenario (the manager's queue holds no test scenario).
+            Command("TestScenario", "\"101\"");
+            Assert.True(Report() != null);
+            Assert.Contains("\"taskType\": \"TestRun\"", Report());
+            Assert.Contains("\"abc\"", File.ReadAllText(Written("allUserDefined.json").Single()));
         }
 
         [Fact]
@@ -168,9 +200,9 @@ namespace Mirelor.Tests
             var key = new AES256Util(AESUtil.GetSHA256HashString("101").Substring(0, 16));
             using (var chain = box.Start(Path.Combine(win, "MirelorExecuteScenarioManager.exe"), key.AESEncrypt256("chain"), idKey.AESEncrypt256("101"), key.AESEncrypt256("7")))
             {
+                // 015 waits for the agent by process name to show up, then ends.
+                Assert.True(chain.WaitForExit(90000));
                 for (int i = 0; i < 900 && Report() == null; i++) Thread.Sleep(100);
-                // 015 then waits for the agent by process name, which Mono does not show ("mono-sgen"): it is stopped here.
-                if (!chain.HasExited) chain.Kill();
                 string output = chain.StandardOutput.ReadToEnd() + chain.StandardError.ReadToEnd(); // the agent writes to 015's output: it has ended
                 Assert.True(Report() != null, output);
             }

@@ -27,13 +27,20 @@ namespace Mirelor.Tests
             Directory.CreateDirectory(Path.Combine(data, "tessdata")); // files the center serves (/data/file/tessdata/...)
             File.Copy(Path.Combine(Sandbox.Out, "stubs", "HostStandIn.exe"), Path.Combine(data, "tessdata", "stu_setup.exe"));
             center = Sandbox.StartCenter(port, data);
-            app = Path.Combine(box.Root, "app");
-            Directory.CreateDirectory(app);
-            foreach (string f in Directory.GetFiles(Sandbox.Out))
-                if (Path.GetFileName(f) != "BeldeTix.exe") Process.Start("ln", $"-s \"{f}\" \"{Path.Combine(app, Path.GetFileName(f))}\"").WaitForExit();
+            app = Install("app", "csharp.exe");
             File.Copy(Path.Combine(Sandbox.Out, "BeldeTix.exe"), Path.Combine(app, "BeldeTix.exe"));
-            File.Copy("/usr/lib/mono/4.5/csharp.exe", Path.Combine(app, "csharp.exe"));
             Servers("");
+        }
+
+        /// <summary>An install folder of links to out/ (BeldeTix.exe left out) with the script host under the given name.</summary>
+        private string Install(string folder, string host)
+        {
+            string dir = Path.Combine(box.Root, folder);
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(Sandbox.Out))
+                if (Path.GetFileName(f) != "BeldeTix.exe") Process.Start("ln", $"-s \"{f}\" \"{Path.Combine(dir, Path.GetFileName(f))}\"").WaitForExit();
+            File.Copy("/usr/lib/mono/4.5/csharp.exe", Path.Combine(dir, host));
+            return dir;
         }
 
         private void Servers(string loginPage, int supervisorPort = 0) => File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"),
@@ -70,23 +77,9 @@ namespace Mirelor.Tests
                 "if (steps != null) { timer.Start(); " + run + " }\n"); // not run when the steps do not compile
             string[] refs = { "BeldeTix.exe", "net.beltero.bsl.utils.dll", "net.beltero.pc.scenarioeditorUtils.dll", "System.Windows.Forms" };
             string[] args = refs.Select(r => "-r:" + (r.StartsWith("System") ? r : Path.Combine(app, r))).Concat(new[] { script }).ToArray();
-            string output;
-            if (!asBeldeTix)
-                output = box.Run(Path.Combine(app, "csharp.exe"), args).Output;
-            else
-            {
-                // Mono under the program's name, so that the second copy finds this one by process name as on Windows.
-                string mono = Path.Combine(box.Root, "bin", "BeldeTix");
-                Directory.CreateDirectory(Path.GetDirectoryName(mono));
-                File.Copy("/usr/bin/mono-sgen", mono);
-                var psi = new ProcessStartInfo(mono, string.Join(" ", new[] { Path.Combine(app, "csharp.exe") }.Concat(args).Select(a => "\"" + a + "\"")))
-                    { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = box.Root };
-                psi.EnvironmentVariables["HOME"] = box.Home;
-                psi.EnvironmentVariables["XDG_CONFIG_HOME"] = box.AppData;
-                psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(box.Root, "registry");
-                psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-                using (var p = Process.Start(psi)) { output = p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
-            }
+            // As BeldeTix, the script host runs under the program's name, so that a second copy finds it by process name as on Windows.
+            string exe = asBeldeTix ? Path.Combine(Install("host", "BeldeTix.exe"), "BeldeTix.exe") : Path.Combine(app, "csharp.exe");
+            string output = box.Run(exe, args).Output;
             Assert.True(output.Contains("STEPS=" + steps.Length) && !output.Contains("error CS"), output);
             return output;
         }
@@ -212,7 +205,13 @@ namespace Mirelor.Tests
         {
             Servers($"http://127.0.0.1:{port}/login");
             string toolRuns = box.StandIn(Path.Combine(app, "MirelorSSUpdate.exe"));
-            string output = RunMain("", Up, "() => { Console.WriteLine(\"PPM=\" + net.beltero.pc.scenarioeditorUtils.Options.alabsPpmHost); return true; }");
+            string output;
+            // Other programs start and end all the while: the start's process lists pass over those that have ended.
+            using (var others = Process.Start("sh", "-c 'while :; do /bin/true; done'"))
+            {
+                try { output = RunMain("", Up, "() => { Console.WriteLine(\"PPM=\" + net.beltero.pc.scenarioeditorUtils.Options.alabsPpmHost); return true; }"); }
+                finally { others.Kill(); }
+            }
             Assert.Contains($"PPM=http://127.0.0.1:{port}/pypi-official/simple", output);
             Assert.Equal($"http://127.0.0.1:{port}/patch/stu/SS.yaml|-c" + Environment.NewLine, File.ReadAllText(toolRuns));
             Assert.Contains(">BeldeTix.bot<", box.RegValues(false, @"Software\Classes\.bot"));

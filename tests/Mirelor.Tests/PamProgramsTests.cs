@@ -33,8 +33,8 @@ namespace Mirelor.Tests
                 var idKey = new AES256Util("CHANGE_ME_KEY_16");
                 var key = new AES256Util(AESUtil.GetSHA256HashString(id).Substring(0, 16));
 
-                // On Mono another mono program's process name is "mono-sgen", so the wait for the agent to
-                // show up runs to its end: the test stops the manager once the agent has been started.
+                // The stand-in agent ends at once, so the wait for it to show up runs to its end: the test
+                // stops the manager once the agent has been started.
                 using (var manager = box.Start(Path.Combine(win, "MirelorExecuteScenarioManager.exe"), key.AESEncrypt256("chain"), idKey.AESEncrypt256(id), key.AESEncrypt256("7")))
                 {
                     string runs = Sandbox.WaitForFile(agentRuns);

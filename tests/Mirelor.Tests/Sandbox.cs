@@ -74,15 +74,11 @@ namespace Mirelor.Tests
 
         public (int Code, string Output) Run(string exe, params string[] args) => Finish(Start(exe, args), exe);
 
-        /// <summary>Starts a program without waiting for it (its output is redirected: read it or kill it).</summary>
-        public Process Start(string exe, params string[] args) => StartAs(null, exe, args);
-
-        /// <summary>Start under a copy of mono named processName (another mono program's process name is "mono-sgen"), so that
-        /// checks by process name see the program as on Windows.</summary>
-        public Process StartAs(string processName, string exe, params string[] args)
+        /// <summary>Starts a program without waiting for it (its output is redirected: read it or kill it). It runs as the README
+        /// starts it, through the mono stand-in of stubs/commands, under a mono named after the program.</summary>
+        public Process Start(string exe, params string[] args)
         {
-            string mono = processName == null ? "mono" : Path.Combine(Root, "bin", processName);
-            if (processName != null && !File.Exists(mono)) { Directory.CreateDirectory(Path.GetDirectoryName(mono)); File.Copy("/usr/bin/mono-sgen", mono); }
+            string mono = Path.Combine(StubCommands, "mono");
             var psi = new ProcessStartInfo(mono, Quote(exe) + " " + string.Join(" ", Array.ConvertAll(args, Quote)))
             {
                 UseShellExecute = false,

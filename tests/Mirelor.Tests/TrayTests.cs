@@ -11,8 +11,7 @@ namespace Mirelor.Tests
 {
     /// <summary>
     /// The PAM tray (022 with 020) in a sandbox against the stand-in center and the socket.io stand-in (node, stubs/SocketIoServer).
-    /// The manager and the agent are host stand-ins. The tray runs under a hard link of mono named MirelorRPAUxRobotTray,
-    /// so that PamCommandExecutor (059) sees it by process name as on Windows.
+    /// The manager and the agent are host stand-ins.
     /// </summary>
     public sealed class TrayTests : IDisposable
     {
@@ -76,16 +75,7 @@ namespace Mirelor.Tests
             box.Run(Tray, "PamRegist", "robot@example.com", "pw1", "robot1");
             string managerArgs = box.StandIn(Path.Combine(win, "MirelorRPAUxRobotManager.exe"));
             string agentArgs = box.StandIn(Path.Combine(win, "MirelorRPAUxRobotAgent.V3.exe"));
-            string mono = Path.Combine(box.Root, "bin", "MirelorRPAUxRobotTray");
-            Directory.CreateDirectory(Path.GetDirectoryName(mono));
-            File.Copy("/usr/bin/mono-sgen", mono);
-            var psi = new ProcessStartInfo(mono, $"\"{Tray}\"") { UseShellExecute = false, WorkingDirectory = box.Root };
-            psi.EnvironmentVariables["HOME"] = box.Home;
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = box.AppData;
-            psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(box.Root, "registry");
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            psi.EnvironmentVariables["PATH"] = Sandbox.StubCommands + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
-            using (var tray = Process.Start(psi))
+            using (var tray = box.Start(Tray))
             using (var web = new WebClient())
             {
                 try
@@ -94,10 +84,24 @@ namespace Mirelor.Tests
                     for (int i = 0; i < 300 && !web.DownloadString(socket + "clients").Contains("\"count\":1"); i++) Thread.Sleep(100);
                     Assert.Contains("\"count\":1", web.DownloadString(socket + "clients"));
 
-                    // The registered PAM starts the manager, and the watch starts it again once it has stopped.
+                    // The registered PAM starts the manager, and the watch starts it again once it has stopped, but not while a
+                    // manager runs (here one that stays 6 s).
                     Assert.Contains("--startup_mode", Sandbox.WaitForFile(managerArgs));
                     File.Delete(managerArgs);
                     Assert.Contains("--startup_mode", Sandbox.WaitForFile(managerArgs));
+                    string running = Path.Combine(box.Root, "running", "MirelorRPAUxRobotManager.exe");
+                    box.StandIn(running);
+                    Environment.SetEnvironmentVariable("HOSTSTANDIN_STAY_MS", "6000");
+                    using (var manager = box.Start(running))
+                    {
+                        Environment.SetEnvironmentVariable("HOSTSTANDIN_STAY_MS", null);
+                        Sandbox.WaitForFile(running + ".args");
+                        Thread.Sleep(1500); // a start the watch began before
+                        File.Delete(managerArgs);
+                        Assert.False(manager.WaitForExit(3000));
+                        Assert.False(File.Exists(managerArgs));
+                        Assert.Contains("--startup_mode", Sandbox.WaitForFile(managerArgs));
+                    }
 
                     // An on-demand command from the server: with no manager queue the agent is started for the site.
                     string key = Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(data, "pams"))[0]);
