@@ -65,9 +65,9 @@ namespace UpdateManager
                     string filename = String.Empty;
                     // 최초 설치.
                     // Scneario 파일 경로가 넘어온 경우.
-                    if (args != null && args.Length == 2)
+                    if (args != null && args.Length >= 2)
                     {
-                        // The scenario file is passed only in the two-argument form; a missing
+                        // The scenario file is the second argument, with or without the update URL; a missing
                         // file is dropped rather than handed on.
                         filename = args[1];
                         if (!File.Exists(filename)) { filename = String.Empty; }

@@ -63,7 +63,7 @@ namespace Mirelor.Tests
                 File.Delete(setupRuns); File.Delete(beldeTixRuns);
                 box.Run(Path.Combine(Sandbox.Out, "MirelorSSUpdateManager.exe"), installer, bot, "http://127.0.0.1/ss.yaml");
                 Assert.Equal("http://127.0.0.1/ss.yaml|--title|Updating ScenarioStudio." + Environment.NewLine, File.ReadAllText(setupRuns));
-                Assert.Equal(Environment.NewLine, Sandbox.WaitForFile(beldeTixRuns));
+                Assert.Equal(bot + Environment.NewLine, Sandbox.WaitForFile(beldeTixRuns));
             }
         }
 
@@ -103,15 +103,16 @@ namespace Mirelor.Tests
                 Directory.CreateDirectory(info);
                 File.WriteAllText(Path.Combine(info, "a.venvInfo"), "x");
 
-                var (_, output) = box.Run(Path.Combine(Sandbox.Out, "PamVer.exe"), "set");
+                var (_, output) = box.Run(Path.Combine(Sandbox.Out, "Win", "PamVer.exe"), "set");
 
                 Assert.StartsWith("3.0.0.0", output);
                 string names = box.RegValues(true, @"software\microsoft\windows\currentversion\uninstall\MirelorRPAUxRobot");
                 Assert.Contains(">MIRELOR PAM<", names);
                 Assert.Contains(">3.0.0.0<", names);
-                Assert.Contains("MirelorRPAUxRobotTray.exe", box.RegValues(true, @"software\microsoft\windows\currentversion\run"));
+                // The tray and the agent it registers are the built ones, beside PamVer in out/Win.
+                Assert.Contains(">" + Path.Combine(Sandbox.Out, "Win", "MirelorRPAUxRobotTray.exe") + "<", box.RegValues(true, @"software\microsoft\windows\currentversion\run"));
                 Assert.Contains("MirelorPAM.ebot", box.RegValues(false, @"software\classes\.ebot"));
-                Assert.Contains("MirelorRPAUxRobotAgent.V3.exe", box.RegValues(false, @"software\classes\MirelorPAM.ofb\shell\open\command"));
+                Assert.Contains("&quot;" + Path.Combine(Sandbox.Out, "Win", "MirelorRPAUxRobotAgent.V3.exe") + "&quot;", box.RegValues(false, @"software\classes\MirelorPAM.ofb\shell\open\command"));
                 Assert.False(File.Exists(Path.Combine(info, "a.venvInfo")));
             }
         }
