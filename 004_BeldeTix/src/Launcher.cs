@@ -607,8 +607,7 @@ namespace BeldeTix
             }
             else
             {
-                Activate();
-                Focus();
+                showThisForm();
             }
         }
         

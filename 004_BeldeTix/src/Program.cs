@@ -37,21 +37,22 @@ namespace BeldeTix
         [STAThread]
         static void Main(string[] args)
         {
-            if (checkEnvForStuOperate() == false)
-            {
-                MessageBox.Show(Resource.TextLib.FipsOptionMessage,
-                    Resource.TextLib.PCScenarioStudio, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            
-
             logPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName + "\\Logs";
             if (logPath != UserEnvironment.SCENARIOSTUDIO_LOG_FOLDER)
             {
                 UserEnvironment.SCENARIOSTUDIO_LOG_FOLDER = logPath;
             }
 
-            Logger.SetLog4Net(true, false);
+            // The log goes where the tray's Send logs and the crash report look: <log folder>\BeldeTix.exe.log.
+            Logger.SetLogPath(logPath);
+            Logger.SetLog4Net(true, false, false);
+            if (checkEnvForStuOperate() == false)
+            {
+                MessageBox.Show(Resource.TextLib.FipsOptionMessage,
+                    Resource.TextLib.PCScenarioStudio, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // The "set" argument runs only the uninstall-entry update and exits. It is checked
             // before any single-instance or UI work so that it can run while another copy is open.
             if (args != null && args != null && args.Length == 1 && args[0] == "set")

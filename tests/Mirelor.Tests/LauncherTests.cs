@@ -140,11 +140,14 @@ namespace Mirelor.Tests
         }
 
         [Fact]
-        public void ClosingTheWindow_HidesItToTheTray()
+        public void ClosingTheWindow_HidesItToTheTray_AndTheTraysOpenShowsItAgain()
         {
             string output = RunLauncher("", "() => { S.L.Close(); return true; }",
-                "() => { Console.WriteLine(\"HIDDEN=\" + !S.L.Visible + \",\" + S.L.IsDisposed + \",\" + S.Get<NotifyIcon>(S.L, \"notifyIcon1\").Visible); return true; }");
+                "() => { Console.WriteLine(\"HIDDEN=\" + !S.L.Visible + \",\" + S.L.IsDisposed + \",\" + S.Get<NotifyIcon>(S.L, \"notifyIcon1\").Visible); return true; }",
+                "() => { S.Later(() => S.Get<ToolStripMenuItem>(S.L, \"toolStripMenuOpen\").PerformClick()); return true; }",
+                "() => { Console.WriteLine(\"SHOWN=\" + S.L.Visible); return true; }");
             Assert.Contains("HIDDEN=True,False,True", output);
+            Assert.Contains("SHOWN=True", output);
         }
 
         [Fact]
@@ -267,7 +270,7 @@ namespace Mirelor.Tests
             box.StandIn(Path.Combine(app, "MirelorSSUpdate.exe"));
             string day = DateTime.Now.ToString("yyyyMMdd");
             string output = RunMain(WebLogin, EditorUp,
-                "() => { string logs = net.beltero.bsl.utils.UserEnvironment.SCENARIOSTUDIO_LOG_FOLDER; Directory.CreateDirectory(logs);" +
+                $"() => {{ string logs = @\"{Path.Combine(box.AppData, "Mono", "Logs")}\"; Directory.CreateDirectory(logs);" + // the log folder, where the launcher logs
                 $" foreach (string f in new[] {{ \"notes.txt\", \"editor.log.{day}\" }}) File.WriteAllText(Path.Combine(logs, f), f);" +
                 " S.Later(() => S.Get<ToolStripMenuItem>(S.L, \"toolStripMenuVersion\").PerformClick()); return true; }",
                 "() => { var f = S.Open(\"InfoPopup\"); if (f == null) return false; Console.WriteLine(\"INFO=\" + f.Controls.Find(\"label_info\", true)[0].Text); f.Close(); return true; }",
@@ -277,6 +280,7 @@ namespace Mirelor.Tests
             Assert.Contains("INFO=Version : 1.0.0.0", output);
             string zip = Directory.GetFiles(Path.Combine(data, "reports", "error", "files", "dev@example.com"), "StuLogs_*.zip").Single();
             Assert.Contains("editor.log." + day, File.ReadAllText(zip));
+            Assert.Contains("csharp.exe.log", File.ReadAllText(zip)); // today's launcher log (the script host's name)
             // The Exit menu writes the licence end time ("eme") before it ends the program.
             Assert.Contains(Directory.GetFiles(Path.Combine(box.Home, ".mono", "registry"), "values.xml", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains("name=\"eme\""));
         }
@@ -292,6 +296,17 @@ namespace Mirelor.Tests
                 "() => { var f = S.Open(\"ErrorReportPopup\"); if (f == null) return false; f.DialogResult = DialogResult.OK; return true; }",
                 $"() => File.Exists(@\"{report}\")");
             Assert.Contains("application error => System.InvalidOperationException: editor failed", File.ReadAllText(report));
+        }
+
+        [Fact]
+        public void CrashBeforeSignIn_SendsTheReportWithTheLauncherLog()
+        {
+            // The server list has no login page: Main fails on it before sign-in. BeldeTix.exe logs as <product>.exe, as the host does here.
+            RunMain("net.beltero.bsl.utils.Logger.loggerName = Application.ProductName + \".exe\";",
+                "() => { var f = S.Open(\"ErrorReportPopup\"); if (f == null) return false; f.DialogResult = DialogResult.OK; return true; }",
+                $"() => File.Exists(@\"{Path.Combine(data, "reports", "error", "anonymous.jsonl")}\")");
+            Assert.Contains("application error => System.ArgumentNullException", File.ReadAllText(Path.Combine(data, "reports", "error", "anonymous.jsonl")));
+            Assert.Contains("start application", File.ReadAllText(Path.Combine(data, "reports", "error", "files", "anonymous", "Mono.exe.log")));
         }
 
         public void Dispose()

@@ -85,8 +85,8 @@ namespace Mirelor.Tests
                 Assert.Equal(HttpStatusCode.OK, (await api.postRequest("/report/openapi/v1/error/file/upload", new Dictionary<string, object> { ["userId"] = "designer", ["file"] = stream })).StatusCode);
             Assert.Equal("environment", Stored("error", "files", "designer", "env.txt"));
 
-            // The center refuses a report without its user; a value neither string nor file is refused before sending.
-            Assert.Equal(HttpStatusCode.BadRequest, (await api.postRequest("/report/openapi/v1/error", new Dictionary<string, object> { ["logData"] = "x" })).StatusCode);
+            // The center refuses a perf report without its transaction; a value neither string nor file is refused before sending.
+            Assert.Equal(HttpStatusCode.BadRequest, (await api.postRequest("/report/openapi/v1/perf", new Dictionary<string, object> { ["logData"] = "x" })).StatusCode);
             var invalid = await api.postRequest("/report/openapi/v1/error", new Dictionary<string, object> { ["userId"] = 5 });
             Assert.Contains("request param allow File, string type", await invalid.Content.ReadAsStringAsync());
             Assert.Equal(2, Stored("error", "designer.jsonl").Split('\n').Count(l => l.Length > 0));
@@ -105,7 +105,7 @@ namespace Mirelor.Tests
             var client = new RestRequestClient.RestRequestClient();
             client.postFormRequest(host, "/report/openapi/v1/error", new Dictionary<string, object> { ["scenarioCode"] = 7 }, null, "{\"userId\":\"designer\"}");
             Assert.Contains("\"query\":{\"scenarioCode\":\"7\"}", Stored("error", "designer.jsonl"));
-            Assert.Contains("userId is required", Assert.Throws<Exception>(() => client.postFormRequest(host, "/report/openapi/v1/error", null, null, "{\"logData\":\"x\"}")).Message);
+            Assert.Contains("transactionId is required", Assert.Throws<Exception>(() => client.postFormRequest(host, "/report/openapi/v1/perf", null, null, "{\"logData\":\"x\"}")).Message);
         }
 
         [Fact]

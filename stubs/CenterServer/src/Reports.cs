@@ -3,6 +3,7 @@
 // and appended, with its query parameters, as one JSON line to the data folder:
 //   reports/pam_status/<pamKey>.jsonl   reports/perf/<transactionId>.jsonl   reports/error/<userId>.jsonl
 //   reports/error/files/<userId>/<file name>   (uploaded files; the form fields go to reports/error/<userId>.jsonl)
+// An error report sent before sign-in has no userId: it is filed under "anonymous".
 using System;
 using System.IO;
 using System.Linq;
@@ -19,13 +20,15 @@ namespace CenterServer
         {
             Routes["POST /report/openapi/v1/pam_status/save"] = r => StoreReport(r, "pam_status", "pamKey", JObject.Parse(r.Text));
             Routes["POST /report/openapi/v1/perf"] = r => StoreReport(r, "perf", "transactionId", JObject.Parse(r.Text));
-            Routes["POST /report/openapi/v1/error"] = r => StoreReport(r, "error", "userId", JObject.Parse(r.Text));
+            Routes["POST /report/openapi/v1/error"] = r => StoreReport(r, "error", "userId", JObject.Parse(r.Text), NoUser);
             Routes["POST /report/openapi/v1/error/file/upload"] = ErrorFileUpload;
         }
 
-        static object StoreReport(Request r, string kind, string keyField, JObject body)
+        const string NoUser = "anonymous";
+
+        static object StoreReport(Request r, string kind, string keyField, JObject body, string keyWhenMissing = null)
         {
-            string key = (string)body[keyField];
+            string key = string.IsNullOrWhiteSpace((string)body[keyField]) ? keyWhenMissing : (string)body[keyField];
             if (string.IsNullOrWhiteSpace(key) || key.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                 throw new ApiError(400, "invalid_request", keyField + " is required");
             var query = new JObject();
@@ -47,10 +50,10 @@ namespace CenterServer
             foreach (var part in parts.Where(p => !fileNames.ContainsKey(p.Key))) fields[part.Key] = Encoding.UTF8.GetString(part.Value);
             if (fileNames.Count == 0) throw new ApiError(400, "invalid_request", "file is required");
             fields["files"] = new JArray(fileNames.Values);
-            var answer = StoreReport(r, "error", "userId", fields);
+            var answer = StoreReport(r, "error", "userId", fields, NoUser);
             foreach (var file in fileNames)
             {
-                string path = PathOf("reports", "error", "files", (string)fields["userId"], file.Value);
+                string path = PathOf("reports", "error", "files", string.IsNullOrWhiteSpace((string)fields["userId"]) ? NoUser : (string)fields["userId"], file.Value);
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
                 File.WriteAllBytes(path, parts[file.Key]);
             }
