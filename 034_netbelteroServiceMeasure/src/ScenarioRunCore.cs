@@ -342,7 +342,10 @@ namespace net.beltero.ServiceMeasure
                     return false;
             }
             if (ArgosRegistry.IsTestMode)
+            {
                 TestResult.Result = result && !bFailOperation ? "success" : "failure";
+                TestResult.endTimestamp = TestResult.GetCurrentTimeStampByUTC();
+            }
             return result;
         }
 
@@ -583,7 +586,8 @@ namespace net.beltero.ServiceMeasure
                         return;
                     string dir = UserEnvironment.PAM_RESULT_DIR + "TempSubResult";
                     Directory.CreateDirectory(dir);
-                    image.Save(string.Format("{0}\\{1}.{2}.sns.jpg", dir, sitecode, nScreenshotIndex++), System.Drawing.Imaging.ImageFormat.Jpeg);
+                    using (var file = File.Create(string.Format("{0}\\{1}.{2}.sns.jpg", dir, sitecode, nScreenshotIndex++)))
+                        image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
             }
         }

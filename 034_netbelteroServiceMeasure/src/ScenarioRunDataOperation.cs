@@ -206,7 +206,11 @@ namespace net.beltero.ServiceMeasure
             var stepNums = new Dictionary<int, int>(CollectorManager.CollectorManager.dicStepNum);
             var stepResults = ResultReport.result?.stepResults;
             var pageResults = ResultReport.result?.pageMainResult;
+            var row = TestResultData.GetTestResultData();
             bool result = new ScenarioRun(loader.GetFirstScenario, string.IsNullOrEmpty(execute.siteCode) ? sitecode : execute.siteCode, equipcode, siteVariableValue).Run();
+            // The called scenario writes its own test result rows; this item's row comes back for its own.
+            TestResult.currentStep = row.currentStep; TestResult.currentItem = row.currentItem; TestResult.currentFunction = row.currentFunction;
+            TestResult.StepName = row.stepName; TestResult.ItemName = row.itemName; TestResult.startTimestamp = row.startTimestamp;
             CollectorManager.CollectorManager.dicStepNum.Clear();
             foreach (var stepNum in stepNums)
                 CollectorManager.CollectorManager.dicStepNum.Add(stepNum.Key, stepNum.Value);

@@ -90,12 +90,18 @@ namespace Mirelor.Tests
             ? Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Select(File.ReadAllText).FirstOrDefault(r => r.Contains("\"botId\": 101")) : null;
 
         [Fact]
-        public void AnEbotFileRunsItsScenarioAndWritesItsResult()
+        public void AnEbotFileRunsItsScenarioAndWritesItsResultRowsAndScreens()
         {
-            var (code, _) = box.Run(agent, Ebot(Bot(Set(1, "{{G.a}}", "from ebot"), Dump(2))));
+            Bots.Write(Path.Combine(box.Root, "inner.bot"), Bots.Bot(new[] { Step(1, Set(1, "{{G.b}}", "inner")) }));
+            var (code, _) = box.Run(agent, Ebot(Bot(Set(1, "{{G.a}}", "from ebot"), Op(2, "RunScenario", "executeScenario", new { scenarioName = Path.Combine(box.Root, "inner") }), Dump(3))));
             Assert.Equal(0, code);
             Assert.Contains("\"from ebot\"", File.ReadAllText(Written("allUserDefined.json").Single()));
             Assert.Equal("{\"result\":true}", File.ReadAllText(Written("TestRunResultInfo.json").Single()));
+            // A row for each operation, the called scenario's and the RunScenario item's own, each with its end time.
+            var rows = File.ReadAllLines(Written("TestRunResult.txt").Single()).Skip(1).Select(r => r.Split('|')).ToArray();
+            Assert.Equal(new[] { "SetVariable1", "SetVariable1", "RunScenario2", "SetVariable3" }, rows.Select(r => r[2]));
+            Assert.All(rows, r => Assert.InRange(long.Parse(r[7]) - long.Parse(r[6]), 0, 60000));
+            Assert.Equal(new[] { "Step_1_Operation[001].jpg", "Step_1_Operation[002].jpg", "Step_1_Operation[003].jpg" }, Written("*.jpg").Select(Path.GetFileName).OrderBy(f => f));
         }
 
         [Fact]

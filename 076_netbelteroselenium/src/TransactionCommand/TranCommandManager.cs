@@ -402,7 +402,8 @@ namespace net.beltero.selenium.TransactionCommand
             using (Bitmap image = ScreenCaptureUtil.GetScreenCaptureDesktop())
             {
                 if (image == null) return;
-                image.Save(dir + "\\" + fileName, ImageFormat.Jpeg);
+                using (var file = File.Create(dir + "\\" + fileName))
+                    image.Save(file, ImageFormat.Jpeg);
             }
             if (bTestResult) TestResult.ImgFileName = fileName;
             Logger.Info("GetScreenShot {0} site({1}) since {2}", fileName, siteCode, startTime);
