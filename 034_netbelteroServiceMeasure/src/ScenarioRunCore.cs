@@ -131,6 +131,8 @@ namespace net.beltero.ServiceMeasure
             UpdateSystemVariable(K_SystemVariable.runningMode.ToString(), ArgosRegistry.IsTestMode ? "test" : "run");
             InitOpenApiVariableInfo();
             InitInitialValue();
+            writePageTIme = new CollectPageTime();
+            writePageTIme.SetScenarioStartTime();
 
             List<string> plugins = PluginChecker.GetUsingPluginListOnlyName(PluginChecker.GetUsingPluginList(scenario.stepList.Concat(scenario.functionList).ToList()));
             if (plugins.Count > 0)
@@ -145,8 +147,6 @@ namespace net.beltero.ServiceMeasure
             }
 
             OpenBrowserInitProcess();
-            writePageTIme = new CollectPageTime();
-            writePageTIme.SetScenarioStartTime();
             RunScenario();
             return !runTran.IsStop;
         }
@@ -560,6 +560,8 @@ namespace net.beltero.ServiceMeasure
 
         private void InitStepName(string name, int idx)
         {
+            // The step being collected, which a fail reason marks failed (ResultReport.SetScenarioFailReason).
+            ArgosRegistry.WriteMirelorReg("PageNum", idx, Microsoft.Win32.RegistryValueKind.DWord);
             OnPamStatusText?.Invoke(idx.ToString(), name, "");
         }
 

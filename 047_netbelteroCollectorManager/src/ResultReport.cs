@@ -114,6 +114,13 @@ namespace net.beltero.CollectorManager
                 int send_pkt_size = 0;
                 int rev_pkt_size = 0;
 
+                // The scenario start is stamped before the steps compute their interval from it, also for a run
+                // that stopped before its first step.
+                result.mainResult.SetStartTime(CollectPageTime.ScenarioStartTime);
+
+                result.mainResult.startTime = CollectPageTime.ScenarioStartTime;
+                result.mainResult.startTimeSpecified = true;
+
                 for (int i = 0; i < result.stepResults.Length; i++)
                 {
                     try
@@ -156,17 +163,6 @@ namespace net.beltero.CollectorManager
                             Logger.Info("StepTime Calc Result : step({0}), collect_status({1}), completed({2}), process({3}), stepNum({4})",
                                       i + 1, stepResult.collect_status, stepResult.doneTime, stepResult.t_process_time, stepResult.step_num);
                             continue;
-                        }
-
-                        // The scenario start is stamped from the first step only. Because a null
-                        // step breaks the loop and a step with no time skips ahead, it must be set
-                        // before later steps compute their interval from mainResult.startTime.
-                        if (i == 0)
-                        {
-                            result.mainResult.SetStartTime(CollectPageTime.ScenarioStartTime);
-
-                            result.mainResult.startTime = CollectPageTime.ScenarioStartTime;
-                            result.mainResult.startTimeSpecified = true;
                         }
 
                         if (stepResult.startTime.HasValue)
