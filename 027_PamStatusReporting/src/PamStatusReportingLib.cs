@@ -59,6 +59,7 @@ namespace PamStatusReporting
         static Dictionary<string, int> opRepeatCounterDic = new Dictionary<string, int>();
         static DateTime? dtScenarioStart = null;
         static bool bForceSending = false;
+        static Task sendingStatusTask = null;
 
         public static void InitPamStatusReporting(string apiHost)
         {
@@ -187,12 +188,16 @@ namespace PamStatusReporting
             pamStatusReportData.progressStatus = progressStatus;
             if (detail.Equals("End of scenario"))
             {
+                // The end follows the status still being sent.
+                sendingStatusTask?.Wait();
                 SendPamStatus(true);
             }
             else
             {
-                Task.Run(() => {
-                    SendPamStatus(true);
+                // Sent as it is now: a short run's end would overwrite the shared data before the task sends it.
+                PamStatusReportingData sentData = pamStatusReportData.ShallowCopy();
+                sendingStatusTask = Task.Run(() => {
+                    SendPamStatus(true, sentData);
                 });
             }
 
@@ -202,11 +207,9 @@ namespace PamStatusReporting
         public static void SetScenarioName(string scenarioName)
         {
             if (GlobalVariables.bOfflineMode) return;
-            Task.Run(() =>
-            {
-                if (pamStatusReportData == null) return;
-                pamStatusReportData.scenarioName = scenarioName;
-            });
+            // Set at once: the start status copies the data right after.
+            if (pamStatusReportData == null) return;
+            pamStatusReportData.scenarioName = scenarioName;
         }
 
 
@@ -278,7 +281,7 @@ namespace PamStatusReporting
             });
         }
 
-        static void SendPamStatus(bool bForceSend = false)
+        static void SendPamStatus(bool bForceSend = false, PamStatusReportingData sentData = null)
         {
             if (client == null) return;
             if (pamStatusReportData == null) return;
@@ -287,11 +290,12 @@ namespace PamStatusReporting
 
             bool bIsRunManager = IsRunProcess(PAM_ProcessName.ManagerProcessName);
             bool bIsRunTray = IsRunProcess(PAM_ProcessName.TrayProcessName);
-            pamStatusReportData.isRunManager = bIsRunManager;
-            pamStatusReportData.isRunTray = bIsRunTray;
+            PamStatusReportingData data = sentData ?? pamStatusReportData;
+            data.isRunManager = bIsRunManager;
+            data.isRunTray = bIsRunTray;
 
-            PamStatusReportingData pamStatusReportData_c = pamStatusReportData.ShallowCopy();
-            if(!string.IsNullOrWhiteSpace(pamStatusReportData.details) && pamStatusReportData.details.Contains("time"))
+            PamStatusReportingData pamStatusReportData_c = data.ShallowCopy();
+            if(!string.IsNullOrWhiteSpace(data.details) && data.details.Contains("time"))
             {
                 string prefix = string.Empty;
                 if(dtScenarioStart.HasValue)
@@ -299,7 +303,7 @@ namespace PamStatusReporting
                     string elaseped = DateTime.UtcNow.Subtract(dtScenarioStart.Value).ToString(@"dd\.hh\:mm\:ss");
                     prefix = "Elapsed(" + elaseped + ") ";
                 }
-                pamStatusReportData_c.details = $"{prefix}{pamStatusReportData.details}";
+                pamStatusReportData_c.details = $"{prefix}{data.details}";
             }
 
             var json = new JsonUtil<PamStatusReportingData>();

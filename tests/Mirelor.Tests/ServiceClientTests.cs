@@ -109,16 +109,20 @@ namespace Mirelor.Tests
         }
 
         [Fact]
-        public void PamStatusIsSentOnTheTrayScheduleAndOnAForcedSend()
+        public void PamStatusIsSentOnTheTrayScheduleAndForAShortRunsStartAndEnd()
         {
             string path = Path.Combine(data, "reports", "pam_status", "AABBCCDDEEFF.jsonl");
             PamStatusReporting.PamStautsReporting.SetPamStatusReportingHost(host, "AABBCCDDEEFF", PamStatusReporting.RunStatus.K_Schedule);
             PamStatusReporting.PamStautsReporting.StartTrayStatusMonitor();
             Sandbox.WaitForFile(path);
+            // A run that ends at once: the start, sent in the background, still says so.
+            PamStatusReporting.PamStautsReporting.SetPamStatusData("Start the scenario", true, PamStatusReporting.K_ProgressStatus.Progress.ToString());
             PamStatusReporting.PamStautsReporting.SetPamStatusData("End of scenario", true, PamStatusReporting.K_ProgressStatus.Success.ToString());
             PamStatusReporting.PamStautsReporting.StopTrayStatusMonitor();
+            for (int i = 0; i < 50 && File.ReadAllLines(path).Length < 3; i++) Thread.Sleep(100);
             var sent = File.ReadAllLines(path);
             Assert.Contains("\"runStatus\":\"Schedule\"", sent[0]);
+            Assert.Contains("\"details\":\"Start the scenario\"", sent[1]);
             Assert.Contains("\"details\":\"End of scenario\"", sent.Last());
             Assert.Contains("\"progressStatus\":\"Success\"", sent.Last());
         }
