@@ -171,6 +171,7 @@ namespace net.beltero.BrowserManager
                 ResultReport.RunReport(site.site.time_out);
                 new ResultReport().SendPageResultToCenter(site.CenterServerInfo);
                 Logger.Info("Scenario Result : {0} / {1}", siteCode, result);
+                UploadRunImages(siteCode);
             }
             catch (Exception e)
             {
@@ -202,6 +203,23 @@ namespace net.beltero.BrowserManager
             bool result = RunScenario(scenario, scenario.siteCode, null);
             Logger.Info("Scenario Result : {0} / {1}", scenario.siteCode, result);
             return scenario.siteCode;
+        }
+
+        /// <summary>
+        /// Hands the run's operation images on to EllaDex when the tray's "Upload image" is on: the run folder
+        /// ...\UploadImage\yyyyMMddHHmm\siteCode with uploadInfo.chk (file server|PAM key|report id), which it uploads
+        /// and removes.
+        /// </summary>
+        private void UploadRunImages(string siteCode)
+        {
+            string images = UserEnvironment.PAM_RESULT_DIR + "TempSubResult";
+            if ((int)MirelorRegistry.ReadMirelorReg("bUploadImage", 1) != 1 || !Directory.Exists(images))
+                return;
+            ResultReport report = new ResultReport();
+            string folder = string.Format("{0}UploadImage\\{1}\\{2}", UserEnvironment.APP_DATA_BASE_DIR, report.GetCollectTimeString(ResultReport.result.mainResult.collect_time), siteCode);
+            report.CopyFolder(images, folder);
+            File.WriteAllText(folder + "\\uploadInfo.chk", string.Join("|", UserEnvironment.DAILY_SERVER_INFO, PamKeyManager.GetPamKey, ManagerAPIConverter.GetInstance.TaskReportId), System.Text.Encoding.Unicode);
+            Process.Start(new ProcessStartInfo(Path.Combine(Application.StartupPath, "EllaDex.exe"), "upload \"" + folder + "\"") { UseShellExecute = false });
         }
 
         private bool RunScenario(ScenarioEditorInfo.Scenario scenario, string siteCode, CollectSiteWithTransactionV2 site)

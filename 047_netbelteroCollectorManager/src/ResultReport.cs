@@ -547,7 +547,7 @@ namespace net.beltero.CollectorManager
             }
         }
 
-        private string GetCollectTimeString(DateTime? collect_time) 
+        public string GetCollectTimeString(DateTime? collect_time) 
         { 
       var bLocal = !((int)ArgosRegistry.ReadArgosReg("bLocalTime", 0, @"Software\JALBEVIO\UxRobotForRPA") == 0);
       string fileCollectTime = string.Empty;

@@ -239,23 +239,33 @@ namespace Mirelor.Tests
         }
 
         [Fact]
-        public void TheManagerQueuesTheScheduleStartsTheAgentAndTheResultReachesTheCenter()
+        public void TheManagerQueuesTheScheduleStartsTheAgentsAndTheirResultsAndScreensReachTheCenter()
         {
-            File.WriteAllText(Path.Combine(data, "schedules", Pam + ".json"), "{\"taskScheduleList\":[{\"botId\":101,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}]}");
+            // A passing scenario and one whose second step fails (its sub-scenario is missing), every minute.
+            var failing = Bots.Bot(new[] { Step(1, Set(1, "{{G.a}}", "abc")), Step(2, Op(1, "RunScenario", "executeScenario", new { scenarioName = "missing" })) }, siteCode: "102");
+            File.WriteAllText(Path.Combine(data, "bots", "102.json"), new JObject { ["botId"] = 102, ["text"] = failing.ToString(Formatting.None), ["modifyTime"] = 1700000000000 }.ToString());
+            File.WriteAllText(Path.Combine(data, "schedules", Pam + ".json"), "{\"taskScheduleList\":[{\"botId\":101,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}," +
+                "{\"botId\":102,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}]}");
             File.Copy(Path.Combine(Sandbox.Out, "stubs", "GetAppdataPath.exe"), Path.Combine(win, "GetAppdataPath.exe"));
             // The manager's queue server, command handling and one minute pass as ProgramMain joins them, one minute
             // early (FAKE_MINUTE_TIME -1) so the every-minute schedule is due at once; it waits for the agent's report.
-            string output = Script("Environment.SetEnvironmentVariable(\"IS_DEBUG\", \"False\");\n" +
+            string output = Script("Environment.SetEnvironmentVariable(\"IS_DEBUG\", \"False\"); MirelorRegistry.WriteMirelorReg(\"bTestMode\", 0, RegistryValueKind.DWord);\n" +
                 "var loaded = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + UserEnvironment.FAKE_MINUTE_TIME;\n" +
                 "UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = \"" + box.Root + "\\\\\"; UserEnvironment.FAKE_MINUTE_TIME = -1;\n" +
                 "MirelorConfig.LoadConfig(\"\"); PamKeyManager.PamKeyForManager = PamKeyManager.GetPamKey; MeasureListServer.RegServerChannel();\n" +
                 "CommandManager.SetCallbackMeasureCompleteEvent(CollectStateManager.instance.MeasureComplete); new CommandManager().StartThread();\n" +
                 "var pass = new SiteListFromCenter(\"1000\", UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + \"Win\\\\\", \"\");\npass.LoopTimer(null);\n" +
-                "for (int i = 0; i < 1200 && !(Directory.Exists(\"" + data + "/reports\") && IEProcessManager.dicProcess.Count == 0); i++) Thread.Sleep(100);\n" +
+                "for (int i = 0; i < 1200 && !(Directory.Exists(\"" + data + "/reports\") && Directory.GetFiles(\"" + data + "/reports\", \"*.json\").Length == 2 && IEProcessManager.dicProcess.Count == 0); i++) Thread.Sleep(100);\n" +
                 "Console.WriteLine(\"LEFT=\" + MeasureListClient.Getservice().GetScenarioCount() + \"|\" + IEProcessManager.dicProcess.Count);\nEnvironment.Exit(0);");
-            Assert.True(Report() != null, output);
-            Assert.Contains("\"status\": \"S\"", Report());
             Assert.True(output.Contains("LEFT=0|0"), output);
+            var results = Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Select(f => JObject.Parse(File.ReadAllText(f))).OrderBy(r => (int)r["result"]["botId"]).ToArray();
+            Assert.Equal(new[] { "S", "F" }, results.Select(r => (string)r["result"]["status"]));
+            Assert.All(results, r => Assert.InRange((long)r["result"]["botDoneTs"] - (long)r["result"]["botStartTs"], 1, 60000));
+            Assert.Equal(new[] { "S", "F" }, results[1]["subResultList"].Select(s => (string)s["stepStatus"]));
+            // EllaDex, started by each agent, uploads its step screens.
+            string files = Path.Combine(data, "files");
+            for (int i = 0; i < 200 && !(Directory.Exists(files) && Directory.GetFiles(files, "*.sns.jpg", SearchOption.AllDirectories).Length == 4); i++) Thread.Sleep(100);
+            Assert.Equal(new[] { "101.1.sns.jpg", "101.2.sns.jpg", "102.1.sns.jpg", "102.2.sns.jpg" }, Directory.GetFiles(files, "*.jpg", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(f => f));
         }
 
         public void Dispose()
