@@ -305,6 +305,7 @@ namespace net.beltero.CollectorManager
                 var ret = SendMeasureResult(result, 3);
 
                 TestResult.WriteUploadResult(ret);
+                if (ret) SendFailReports();
 
 
                 // 전송 성공과 상관 없이 백업을 위해 저장 하라고 함.
@@ -867,7 +868,8 @@ namespace net.beltero.CollectorManager
 
             var qmsClient = qmsClientList[result.centerServerInfo];
 
-            pluginStats = ConvertPluginStats();
+            // A result sent again has no plug-in statistics of this run.
+            pluginStats = isRetryProcess ? null : ConvertPluginStats();
 
             ManagerAPIConverter.GetInstance.ResultReport(qmsClient, result, pluginStats);
 
@@ -902,6 +904,26 @@ namespace net.beltero.CollectorManager
         }
 
         return retBool;
+    }
+
+    /// <summary>
+    /// Sends again the results kept in FailReport while the center could not be reached (the center answers again);
+    /// each one is removed once sent, or once older than the retention time.
+    /// </summary>
+    public void SendFailReports()
+    {
+      DirectoryInfo failResultDir = new DirectoryInfo(UserEnvironment.APP_DATA_BASE_DIR + "FailReport");
+      if (!failResultDir.Exists)
+        return;
+      foreach (FileInfo reportFile in failResultDir.GetFiles("*.report"))
+      {
+        if (reportFile.LastWriteTime < DateTime.Now.AddMinutes(-UserEnvironment.FAIL_REPORT_FILE_RETENTION_MINUTE)
+            || SendMeasureResult(WebCollectedResult.toJsonObject(File.ReadAllText(reportFile.FullName), Encoding.UTF8), 0, true))
+        {
+          reportFile.Delete();
+          File.Delete(Path.ChangeExtension(reportFile.FullName, "stats"));
+        }
+      }
     }
 
     private void WriteMeasureResultFile(WebCollectedResult result, List<PluginStats> pluginStats = null)

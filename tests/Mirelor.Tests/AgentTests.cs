@@ -25,7 +25,8 @@ namespace Mirelor.Tests
         private const string Pam = "AABBCCDDEEFF";
         private readonly string data = Path.Combine(Path.GetTempPath(), "center-" + Guid.NewGuid().ToString("N"));
         private readonly Sandbox box = new Sandbox();
-        private readonly Process server;
+        private readonly int port = Sandbox.FreePort();
+        private Process server;
         private readonly string win, agent;
 
         public AgentTests()
@@ -33,7 +34,6 @@ namespace Mirelor.Tests
             foreach (string d in new[] { "bots", "schedules" }) Directory.CreateDirectory(Path.Combine(data, d));
             File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"robot@example.com\":\"pw1\"}");
             File.WriteAllText(Path.Combine(data, "bots", "101.json"), new JObject { ["botId"] = 101, ["text"] = Bot(Set(1, "{{G.a}}", "abc"), Dump(2)), ["modifyTime"] = 1700000000000 }.ToString());
-            int port = Sandbox.FreePort();
             server = Sandbox.StartCenter(port, data);
             File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  PAMServiceHost: /api/PAM\n" +
                 $"  oauthHost: /oauth2\n  FileServiceHost: http://127.0.0.1:{port}\n  ErrorReportHost: http://127.0.0.1:{port}\n");
@@ -266,6 +266,22 @@ namespace Mirelor.Tests
             string files = Path.Combine(data, "files");
             for (int i = 0; i < 200 && !(Directory.Exists(files) && Directory.GetFiles(files, "*.sns.jpg", SearchOption.AllDirectories).Length == 4); i++) Thread.Sleep(100);
             Assert.Equal(new[] { "101.1.sns.jpg", "101.2.sns.jpg", "102.1.sns.jpg", "102.2.sns.jpg" }, Directory.GetFiles(files, "*.jpg", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(f => f));
+        }
+
+        [Fact]
+        public void AResultTheCenterCouldNotTakeIsSentAgainWithTheNextRunOnceItAnswers()
+        {
+            // The center is down while the agent runs the scenario the manager's queue holds: its result is kept.
+            server.Kill();
+            string scenario = Bot(Set(1, "{{G.a}}", "offline")).Replace("\"", "\"\"");
+            Script("MirelorConfig.LoadConfig(\"\"); PamKeyManager.PamKeyForManager = PamKeyManager.GetPamKey; MeasureListServer.RegServerChannel();\n" +
+                "MeasureListClient.Getservice().SetScenario(new CollectSiteWithTransactionV2 { site = new site_info { site_code = \"101\", scenario_version = \"V3\", scenario_text = @\"" + scenario + "\" }, input_time = DateTime.UtcNow });\n" +
+                "System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(\"mono\", \"\\\"" + agent + "\\\"\") { UseShellExecute = false }).WaitForExit(); Environment.Exit(0);");
+            Assert.Single(Written("*.report"));
+            server = Sandbox.StartCenter(port, data);
+            box.Run(agent, "shortcut", "101");
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Length);
+            Assert.Empty(Written("*.report"));
         }
 
         public void Dispose()
