@@ -114,6 +114,13 @@ namespace net.beltero.CollectorManager
                 int send_pkt_size = 0;
                 int rev_pkt_size = 0;
 
+                // The scenario start is stamped before the steps compute their interval from it, also for a run
+                // that stopped before its first step.
+                result.mainResult.SetStartTime(CollectPageTime.ScenarioStartTime);
+
+                result.mainResult.startTime = CollectPageTime.ScenarioStartTime;
+                result.mainResult.startTimeSpecified = true;
+
                 for (int i = 0; i < result.stepResults.Length; i++)
                 {
                     try
@@ -156,17 +163,6 @@ namespace net.beltero.CollectorManager
                             Logger.Info("StepTime Calc Result : step({0}), collect_status({1}), completed({2}), process({3}), stepNum({4})",
                                       i + 1, stepResult.collect_status, stepResult.doneTime, stepResult.t_process_time, stepResult.step_num);
                             continue;
-                        }
-
-                        // The scenario start is stamped from the first step only. Because a null
-                        // step breaks the loop and a step with no time skips ahead, it must be set
-                        // before later steps compute their interval from mainResult.startTime.
-                        if (i == 0)
-                        {
-                            result.mainResult.SetStartTime(CollectPageTime.ScenarioStartTime);
-
-                            result.mainResult.startTime = CollectPageTime.ScenarioStartTime;
-                            result.mainResult.startTimeSpecified = true;
                         }
 
                         if (stepResult.startTime.HasValue)
@@ -309,6 +305,7 @@ namespace net.beltero.CollectorManager
                 var ret = SendMeasureResult(result, 3);
 
                 TestResult.WriteUploadResult(ret);
+                if (ret) SendFailReports();
 
 
                 // 전송 성공과 상관 없이 백업을 위해 저장 하라고 함.
@@ -551,7 +548,7 @@ namespace net.beltero.CollectorManager
             }
         }
 
-        private string GetCollectTimeString(DateTime? collect_time) 
+        public string GetCollectTimeString(DateTime? collect_time) 
         { 
       var bLocal = !((int)ArgosRegistry.ReadArgosReg("bLocalTime", 0, @"Software\JALBEVIO\UxRobotForRPA") == 0);
       string fileCollectTime = string.Empty;
@@ -871,7 +868,8 @@ namespace net.beltero.CollectorManager
 
             var qmsClient = qmsClientList[result.centerServerInfo];
 
-            pluginStats = ConvertPluginStats();
+            // A result sent again has no plug-in statistics of this run.
+            pluginStats = isRetryProcess ? null : ConvertPluginStats();
 
             ManagerAPIConverter.GetInstance.ResultReport(qmsClient, result, pluginStats);
 
@@ -906,6 +904,26 @@ namespace net.beltero.CollectorManager
         }
 
         return retBool;
+    }
+
+    /// <summary>
+    /// Sends again the results kept in FailReport while the center could not be reached (the center answers again);
+    /// each one is removed once sent, or once older than the retention time.
+    /// </summary>
+    public void SendFailReports()
+    {
+      DirectoryInfo failResultDir = new DirectoryInfo(UserEnvironment.APP_DATA_BASE_DIR + "FailReport");
+      if (!failResultDir.Exists)
+        return;
+      foreach (FileInfo reportFile in failResultDir.GetFiles("*.report"))
+      {
+        if (reportFile.LastWriteTime < DateTime.Now.AddMinutes(-UserEnvironment.FAIL_REPORT_FILE_RETENTION_MINUTE)
+            || SendMeasureResult(WebCollectedResult.toJsonObject(File.ReadAllText(reportFile.FullName), Encoding.UTF8), 0, true))
+        {
+          reportFile.Delete();
+          File.Delete(Path.ChangeExtension(reportFile.FullName, "stats"));
+        }
+      }
     }
 
     private void WriteMeasureResultFile(WebCollectedResult result, List<PluginStats> pluginStats = null)

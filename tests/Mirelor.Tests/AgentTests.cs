@@ -25,7 +25,8 @@ namespace Mirelor.Tests
         private const string Pam = "AABBCCDDEEFF";
         private readonly string data = Path.Combine(Path.GetTempPath(), "center-" + Guid.NewGuid().ToString("N"));
         private readonly Sandbox box = new Sandbox();
-        private readonly Process server;
+        private readonly int port = Sandbox.FreePort();
+        private Process server;
         private readonly string win, agent;
 
         public AgentTests()
@@ -33,7 +34,6 @@ namespace Mirelor.Tests
             foreach (string d in new[] { "bots", "schedules" }) Directory.CreateDirectory(Path.Combine(data, d));
             File.WriteAllText(Path.Combine(data, "accounts.json"), "{\"robot@example.com\":\"pw1\"}");
             File.WriteAllText(Path.Combine(data, "bots", "101.json"), new JObject { ["botId"] = 101, ["text"] = Bot(Set(1, "{{G.a}}", "abc"), Dump(2)), ["modifyTime"] = 1700000000000 }.ToString());
-            int port = Sandbox.FreePort();
             server = Sandbox.StartCenter(port, data);
             File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  PAMServiceHost: /api/PAM\n" +
                 $"  oauthHost: /oauth2\n  FileServiceHost: http://127.0.0.1:{port}\n  ErrorReportHost: http://127.0.0.1:{port}\n");
@@ -90,12 +90,18 @@ namespace Mirelor.Tests
             ? Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Select(File.ReadAllText).FirstOrDefault(r => r.Contains("\"botId\": 101")) : null;
 
         [Fact]
-        public void AnEbotFileRunsItsScenarioAndWritesItsResult()
+        public void AnEbotFileRunsItsScenarioAndWritesItsResultRowsAndScreens()
         {
-            var (code, _) = box.Run(agent, Ebot(Bot(Set(1, "{{G.a}}", "from ebot"), Dump(2))));
+            Bots.Write(Path.Combine(box.Root, "inner.bot"), Bots.Bot(new[] { Step(1, Set(1, "{{G.b}}", "inner")) }));
+            var (code, _) = box.Run(agent, Ebot(Bot(Set(1, "{{G.a}}", "from ebot"), Op(2, "RunScenario", "executeScenario", new { scenarioName = Path.Combine(box.Root, "inner") }), Dump(3))));
             Assert.Equal(0, code);
             Assert.Contains("\"from ebot\"", File.ReadAllText(Written("allUserDefined.json").Single()));
             Assert.Equal("{\"result\":true}", File.ReadAllText(Written("TestRunResultInfo.json").Single()));
+            // A row for each operation, the called scenario's and the RunScenario item's own, each with its end time.
+            var rows = File.ReadAllLines(Written("TestRunResult.txt").Single()).Skip(1).Select(r => r.Split('|')).ToArray();
+            Assert.Equal(new[] { "SetVariable1", "SetVariable1", "RunScenario2", "SetVariable3" }, rows.Select(r => r[2]));
+            Assert.All(rows, r => Assert.InRange(long.Parse(r[7]) - long.Parse(r[6]), 0, 60000));
+            Assert.Equal(new[] { "Step_1_Operation[001].jpg", "Step_1_Operation[002].jpg", "Step_1_Operation[003].jpg" }, Written("*.jpg").Select(Path.GetFileName).OrderBy(f => f));
         }
 
         [Fact]
@@ -265,23 +271,49 @@ namespace Mirelor.Tests
         }
 
         [Fact]
-        public void TheManagerQueuesTheScheduleStartsTheAgentAndTheResultReachesTheCenter()
+        public void TheManagerQueuesTheScheduleStartsTheAgentsAndTheirResultsAndScreensReachTheCenter()
         {
-            File.WriteAllText(Path.Combine(data, "schedules", Pam + ".json"), "{\"taskScheduleList\":[{\"botId\":101,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}]}");
+            // A passing scenario and one whose second step fails (its sub-scenario is missing), every minute.
+            var failing = Bots.Bot(new[] { Step(1, Set(1, "{{G.a}}", "abc")), Step(2, Op(1, "RunScenario", "executeScenario", new { scenarioName = "missing" })) }, siteCode: "102");
+            File.WriteAllText(Path.Combine(data, "bots", "102.json"), new JObject { ["botId"] = 102, ["text"] = failing.ToString(Formatting.None), ["modifyTime"] = 1700000000000 }.ToString());
+            File.WriteAllText(Path.Combine(data, "schedules", Pam + ".json"), "{\"taskScheduleList\":[{\"botId\":101,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}," +
+                "{\"botId\":102,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}]}");
             File.Copy(Path.Combine(Sandbox.Out, "stubs", "GetAppdataPath.exe"), Path.Combine(win, "GetAppdataPath.exe"));
             // The manager's queue server, command handling and one minute pass as ProgramMain joins them, one minute
             // early (FAKE_MINUTE_TIME -1) so the every-minute schedule is due at once; it waits for the agent's report.
-            string output = Script("Environment.SetEnvironmentVariable(\"IS_DEBUG\", \"False\");\n" +
+            string output = Script("Environment.SetEnvironmentVariable(\"IS_DEBUG\", \"False\"); MirelorRegistry.WriteMirelorReg(\"bTestMode\", 0, RegistryValueKind.DWord);\n" +
                 "var loaded = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + UserEnvironment.FAKE_MINUTE_TIME;\n" +
                 "UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = \"" + box.Root + "\\\\\"; UserEnvironment.FAKE_MINUTE_TIME = -1;\n" +
                 "MirelorConfig.LoadConfig(\"\"); PamKeyManager.PamKeyForManager = PamKeyManager.GetPamKey; MeasureListServer.RegServerChannel();\n" +
                 "CommandManager.SetCallbackMeasureCompleteEvent(CollectStateManager.instance.MeasureComplete); new CommandManager().StartThread();\n" +
                 "var pass = new SiteListFromCenter(\"1000\", UserEnvironment.WEBSITEMONITOR_BASE_FOLDER + \"Win\\\\\", \"\");\npass.LoopTimer(null);\n" +
-                "for (int i = 0; i < 1200 && !(Directory.Exists(\"" + data + "/reports\") && IEProcessManager.dicProcess.Count == 0); i++) Thread.Sleep(100);\n" +
+                "for (int i = 0; i < 1200 && !(Directory.Exists(\"" + data + "/reports\") && Directory.GetFiles(\"" + data + "/reports\", \"*.json\").Length == 2 && IEProcessManager.dicProcess.Count == 0); i++) Thread.Sleep(100);\n" +
                 "Console.WriteLine(\"LEFT=\" + MeasureListClient.Getservice().GetScenarioCount() + \"|\" + IEProcessManager.dicProcess.Count);\nEnvironment.Exit(0);");
-            Assert.True(Report() != null, output);
-            Assert.Contains("\"status\": \"S\"", Report());
             Assert.True(output.Contains("LEFT=0|0"), output);
+            var results = Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Select(f => JObject.Parse(File.ReadAllText(f))).OrderBy(r => (int)r["result"]["botId"]).ToArray();
+            Assert.Equal(new[] { "S", "F" }, results.Select(r => (string)r["result"]["status"]));
+            Assert.All(results, r => Assert.InRange((long)r["result"]["botDoneTs"] - (long)r["result"]["botStartTs"], 1, 60000));
+            Assert.Equal(new[] { "S", "F" }, results[1]["subResultList"].Select(s => (string)s["stepStatus"]));
+            // EllaDex, started by each agent, uploads its step screens.
+            string files = Path.Combine(data, "files");
+            for (int i = 0; i < 200 && !(Directory.Exists(files) && Directory.GetFiles(files, "*.sns.jpg", SearchOption.AllDirectories).Length == 4); i++) Thread.Sleep(100);
+            Assert.Equal(new[] { "101.1.sns.jpg", "101.2.sns.jpg", "102.1.sns.jpg", "102.2.sns.jpg" }, Directory.GetFiles(files, "*.jpg", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(f => f));
+        }
+
+        [Fact]
+        public void AResultTheCenterCouldNotTakeIsSentAgainWithTheNextRunOnceItAnswers()
+        {
+            // The center is down while the agent runs the scenario the manager's queue holds: its result is kept.
+            server.Kill();
+            string scenario = Bot(Set(1, "{{G.a}}", "offline")).Replace("\"", "\"\"");
+            Script("MirelorConfig.LoadConfig(\"\"); PamKeyManager.PamKeyForManager = PamKeyManager.GetPamKey; MeasureListServer.RegServerChannel();\n" +
+                "MeasureListClient.Getservice().SetScenario(new CollectSiteWithTransactionV2 { site = new site_info { site_code = \"101\", scenario_version = \"V3\", scenario_text = @\"" + scenario + "\" }, input_time = DateTime.UtcNow });\n" +
+                "System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(\"mono\", \"\\\"" + agent + "\\\"\") { UseShellExecute = false }).WaitForExit(); Environment.Exit(0);");
+            Assert.Single(Written("*.report"));
+            server = Sandbox.StartCenter(port, data);
+            box.Run(agent, "shortcut", "101");
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Length);
+            Assert.Empty(Written("*.report"));
         }
 
         public void Dispose()
