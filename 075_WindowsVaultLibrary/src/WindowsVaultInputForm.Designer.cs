@@ -14,8 +14,8 @@ namespace WindowsVaultLibrary
 
         private void button_apply_Click(object sender, System.EventArgs e)
         {
-            DialogResult = System.Windows.Forms.DialogResult.OK;
             VariableValue = textBox_Value.Text;
+            DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }
 
@@ -82,10 +82,8 @@ namespace WindowsVaultLibrary
             // 
             this.textBox_Value.Location = new System.Drawing.Point(17, 54);
             this.textBox_Value.MaxLength = 120;
-            this.textBox_Value.Multiline = true;
             this.textBox_Value.Name = "textBox_Value";
-            this.textBox_Value.PasswordChar = '*';
-            this.textBox_Value.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBox_Value.UseSystemPasswordChar = true;
             this.textBox_Value.Size = new System.Drawing.Size(375, 98);
             this.textBox_Value.TabIndex = 3;
             // 
