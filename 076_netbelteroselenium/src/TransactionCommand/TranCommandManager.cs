@@ -302,10 +302,25 @@ namespace net.beltero.selenium.TransactionCommand
         #endregion
 
         #region devices
-        /// <summary>Presses the key of the virtual-key code with the chosen modifiers.</summary>
+        /// <summary>xdotool's names (X key names) of the keys whose .NET name differs.</summary>
+        private static readonly Dictionary<string, string> XdoKeyNames = new Dictionary<string, string>
+        {
+            ["Back"] = "BackSpace", ["Enter"] = "Return", ["Space"] = "space", ["PageUp"] = "Prior", ["PageDown"] = "Next", ["Capital"] = "Caps_Lock",
+            ["PrintScreen"] = "Print", ["Scroll"] = "Scroll_Lock", ["NumLock"] = "Num_Lock", ["LWin"] = "Super_L", ["RWin"] = "Super_R", ["Apps"] = "Menu",
+            ["Multiply"] = "KP_Multiply", ["Add"] = "KP_Add", ["Subtract"] = "KP_Subtract", ["Decimal"] = "KP_Decimal", ["Divide"] = "KP_Divide",
+            ["Oem1"] = "semicolon", ["Oemplus"] = "equal", ["Oemcomma"] = "comma", ["OemMinus"] = "minus", ["OemPeriod"] = "period",
+            ["OemQuestion"] = "slash", ["Oemtilde"] = "grave", ["Oem4"] = "bracketleft", ["OemPipe"] = "backslash", ["OemCloseBrackets"] = "bracketright",
+            ["Oem7"] = "apostrophe",
+        };
+
+        /// <summary>Presses the key of the virtual-key code with the chosen modifiers (in xdotool's key names).</summary>
         public void TranSendKey(int vk, bool bShift, bool bAlt, bool bCtrl, bool bWin, bool bKeyDown, bool bKeyUp, bool bHangul, bool bHanja, int delayMs, bool bActiveWindow)
         {
-            string key = vk >= 0x70 && vk <= 0x87 ? "F" + (vk - 0x6F) : ((System.Windows.Forms.Keys)vk).ToString();
+            // Digits and the number pad are named by their digit, a letter key by its small letter (the capital is shift+letter).
+            string key = vk >= 0x70 && vk <= 0x87 ? "F" + (vk - 0x6F) : vk >= 0x30 && vk <= 0x39 ? ((char)vk).ToString() : vk >= 0x41 && vk <= 0x5A ? ((char)(vk + 32)).ToString()
+                : vk >= 0x60 && vk <= 0x69 ? "KP_" + (vk - 0x60) : ((System.Windows.Forms.Keys)vk).ToString();
+            string name;
+            if (XdoKeyNames.TryGetValue(key, out name)) key = name;
             string combination = (bCtrl ? "ctrl+" : "") + (bAlt ? "alt+" : "") + (bShift ? "shift+" : "") + (bWin ? "super+" : "") + key;
             if (delayMs > 0) Thread.Sleep(delayMs);
             Devices.Keyboard.Press(combination);
