@@ -301,15 +301,7 @@ namespace net.beltero.ServiceMeasure
                                         }                                        
                                     }
 
-                                    string googleOcrKeyFilePath = GetUserVariableAppliedString(item.imageMatch.googleVisionApiKeyFilePath, false);
-                                    googleOcrKeyFilePath = Environment.ExpandEnvironmentVariables(googleOcrKeyFilePath);
-                                    // A key file path without a drive colon is treated as relative
-                                    // to the working directory, e.g. "keys\k.json" becomes
-                                    // "D:\work\keys\k.json".
-                                    if (!string.IsNullOrWhiteSpace(workingDirectory) && !googleOcrKeyFilePath.Contains(":"))
-                                    {
-                                        googleOcrKeyFilePath = workingDirectory + (workingDirectory.EndsWith("\\") ? "" : "\\") + googleOcrKeyFilePath;
-                                    }
+                                    string googleOcrKeyFilePath = GetGoogleOcrKeyFilePath(item.imageMatch.googleVisionApiKeyFilePath);
 
                                     OcrLibType ocrLibType;
                                     // An unrecognized or empty library name leaves ocrLibType at
@@ -492,6 +484,21 @@ namespace net.beltero.ServiceMeasure
             }
 
             return bRet;
+        }
+
+        /// <summary>The Google Vision key file path of an OCR item (TextMatch, ReadImageText), its variables and environment variables expanded.</summary>
+        private string GetGoogleOcrKeyFilePath(string path)
+        {
+            string googleOcrKeyFilePath = GetUserVariableAppliedString(path, false);
+            googleOcrKeyFilePath = Environment.ExpandEnvironmentVariables(googleOcrKeyFilePath);
+            // A key file path without a drive colon is treated as relative
+            // to the working directory, e.g. "keys\k.json" becomes
+            // "D:\work\keys\k.json".
+            if (!string.IsNullOrWhiteSpace(workingDirectory) && !googleOcrKeyFilePath.Contains(":"))
+            {
+                googleOcrKeyFilePath = workingDirectory + (workingDirectory.EndsWith("\\") ? "" : "\\") + googleOcrKeyFilePath;
+            }
+            return googleOcrKeyFilePath;
         }
 
         /// <summary>

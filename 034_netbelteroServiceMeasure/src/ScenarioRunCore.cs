@@ -449,6 +449,9 @@ namespace net.beltero.ServiceMeasure
                 case EventType.ReadImageText:
                     bRet = ReadImageTextRun(item);
                     break;
+                case EventType.SearchImage:
+                    bRet = SearchImageRun(item);
+                    break;
                 case EventType.ReadMessageFinal:
                     bRet = ReadMessageRun(item.readMessage);
                     break;

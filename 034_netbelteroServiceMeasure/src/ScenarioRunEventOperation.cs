@@ -12,8 +12,8 @@ using ScenarioEditorInfo;
 namespace net.beltero.ServiceMeasure
 {
     /// <summary>
-    /// The operations on the screen and its windows: the mouse wheel, another window, reading text (from an image or the
-    /// page) into the saved text that TypeText, SetVariable and {{SAVED_TEXT}} take.
+    /// The operations on the screen and its windows: the mouse wheel, another window, a click on an image, reading text
+    /// (from an image or the page) into the saved text that TypeText, SetVariable and {{SAVED_TEXT}} take.
     /// </summary>
     public partial class ScenarioRun
     {
@@ -61,7 +61,8 @@ namespace net.beltero.ServiceMeasure
 
         /// <summary>
         /// ReadImageText: after its delay (seconds), finds the item's image on the screen and reads the text in its OCR
-        /// area, until some is read or the item's timeout ends.
+        /// area, until some is read or the item's timeout ends; fails at once without the OCR's language data or its
+        /// Google credential (the path taken as TextMatch takes it).
         /// </summary>
         private bool ReadImageTextRun(ScenarioItem item)
         {
@@ -70,6 +71,45 @@ namespace net.beltero.ServiceMeasure
             if (item.readImageText != null && double.TryParse(GetUserVariableAppliedString(item.readImageText.delay), out delay) && delay > 0)
                 Thread.Sleep((int)(delay * 1000));
 
+            strFailedItem = string.Format("ReadImageText : no text read beside {0}", match.cropImageFileName);
+            return FindItemImage(item, (screen, found) =>
+            {
+                using (Bitmap area = ScreenShotUtilV2.GetTextAreaImage(screen, found.x, found.y, match.ocrLocation))
+                {
+                    string text = area == null ? "" : OcrUtils.OcrTextProcoss(area, match.ocrLib, match.ocrLang, match.ocrFilterOptionToString, currStep.index, item.index,
+                        match.magnificationRatio, match.googleOcrLanguageHintJson, currTestrunFolderName, match.isNewGoogleOcr, GetGoogleOcrKeyFilePath(match.googleVisionApiKeyFilePath)).TrimEnd('\r', '\n');
+                    if (text == "NOT_FOUND_LANGUAGE" || text.StartsWith("Google Credential is not available"))
+                    {
+                        strFailedItem = "ReadImageText : " + text;
+                        return false;
+                    }
+                    if (string.IsNullOrWhiteSpace(text))
+                        return null;
+                    globalTextValue = text;
+                    return true;
+                }
+            });
+        }
+
+        /// <summary>SearchImage: finds the item's image on the screen and clicks its click point (from the image's top-left).</summary>
+        private bool SearchImageRun(ScenarioItem item)
+        {
+            strFailedItem = string.Format("SearchImage : {0} is not on the screen", item.imageMatch.cropImageFileName);
+            return FindItemImage(item, (screen, found) =>
+            {
+                runTran.TranMouseClick(found.x + item.imageMatch.clickPoint.X, found.y + item.imageMatch.clickPoint.Y);
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// Looks for the item's image in its search area (relative to the window of its process and title) on the screen
+        /// until the item's timeout ends; each match of the item's similarity goes to found with the screen, whose
+        /// answer ends the search (null: look again). False when the image is missing or never found.
+        /// </summary>
+        private bool FindItemImage(ScenarioItem item, Func<Bitmap, ImageSearchResult, bool?> found)
+        {
+            ImageMatch match = item.imageMatch;
             ImageSearch imageSearch = new ImageSearch();
             DateTime end = DateTime.Now.AddMilliseconds(item.timeOut);
             using (Bitmap searchImage = imageServer.ReadCompareImage(Path.GetFileName(match.cropImageFileName)))
@@ -78,23 +118,15 @@ namespace net.beltero.ServiceMeasure
                 {
                     Point basePos = new ScreenCapture(nCaptureMode, GetUserVariableAppliedString(match.processName), GetUserVariableAppliedString(match.title)).GetBaseWindowLocation();
                     using (Bitmap screen = ScreenCaptureUtil.GetScreenCaptureDesktop())
-                    using (ImageSearchResult found = screen == null ? null : imageSearch.SearchMatchedLocationFromBaseImage(screen, ScreenShotUtilV2.GetImageSearchRect(basePos, match.searchLocation), searchImage))
-                    using (Bitmap area = found == null || found.matchingRatio * 100 < Convert.ToDouble(match.similarity) ? null : ScreenShotUtilV2.GetTextAreaImage(screen, found.x, found.y, match.ocrLocation))
+                    using (ImageSearchResult result = screen == null ? null : imageSearch.SearchMatchedLocationFromBaseImage(screen, ScreenShotUtilV2.GetImageSearchRect(basePos, match.searchLocation), searchImage))
                     {
-                        string text = area == null ? "" : OcrUtils.OcrTextProcoss(area, match.ocrLib, match.ocrLang, match.ocrFilterOptionToString, currStep.index, item.index,
-                            match.magnificationRatio, match.googleOcrLanguageHintJson, currTestrunFolderName, match.isNewGoogleOcr, match.googleVisionApiKeyFilePath).TrimEnd('\r', '\n');
-                        if (text == "NOT_FOUND_LANGUAGE")
-                            break;
-                        if (!string.IsNullOrWhiteSpace(text))
-                        {
-                            globalTextValue = text;
-                            return true;
-                        }
+                        bool? answer = result == null || result.matchingRatio * 100 < Convert.ToDouble(match.similarity) ? null : found(screen, result);
+                        if (answer.HasValue)
+                            return answer.Value;
                     }
                     Thread.Sleep(200);
                 }
             }
-            strFailedItem = string.Format("ReadImageText : no text read beside {0}", match.cropImageFileName);
             return false;
         }
 

@@ -6,7 +6,7 @@ namespace ScenarioEditorInfo
     public enum EventType { MouseDrag, MouseClickText, MouseDoubleClickText, MouseRightClickText, MouseHoverText, Delay, CollectContentValue, CollectContentValueFail, CollectContentValueError,
         // The operations the editor (073) writes under these names.
         MouseClick, Navigate, InputKey, TypeKeys, HTMLAction, BrowserScript, Repeat, Goto, GotoStep, CallFunction, SetVariable, EndStep, EndScenario, CSV, Excel, SendEmail, RunScenario,
-        Scroll, OtherWindow, ReadImageText, ReadMessageFinal, ClearCache, BlockInputPFhdSdk, CaseEvent }
+        Scroll, OtherWindow, ReadImageText, ReadMessageFinal, ClearCache, BlockInputPFhdSdk, CaseEvent, SearchImage }
     // The editor (073) writes CompareImage, Component, Condition (011 CompareText) and WaitingHTML for the same verifications.
     public enum VerifyType { ChangeImage, CompareVariable, ComponentDownload, DesktopScreenshot, Document, Frame, ImageMatch, TextMatch, WaitingHtml, WaitingPopup, WindowScreenshot, CompareImage = ImageMatch, Component = ComponentDownload, WaitingHTML = WaitingHtml, Condition = CompareVariable }
     public enum SystemCallType { ClosePopup, DeleteFile, ExecuteProcess, StopProcess }

@@ -8,7 +8,7 @@ using OpenQA.Selenium.Chrome;
 
 namespace net.beltero.selenium.TransactionCommand
 {
-    /// <summary>The operations on the page, the desktop windows and the user's input devices (mouse wheel, cache, windows, input block).</summary>
+    /// <summary>The operations on the page, the desktop windows and the user's input devices (mouse wheel and click, cache, windows, input block).</summary>
     public partial class TranCommandManager
     {
         /// <summary>
@@ -28,6 +28,12 @@ namespace net.beltero.selenium.TransactionCommand
             }
             if (lines != 0)
                 TranSelectWindow.XdoTool(string.Format("mousemove {0} {1} click --repeat {2} {3}", x, y, Math.Abs(lines), lines > 0 ? 4 : 5));
+        }
+
+        /// <summary>Clicks the left mouse button at (x, y) of the screen.</summary>
+        public void TranMouseClick(int x, int y)
+        {
+            TranSelectWindow.XdoTool(string.Format("mousemove {0} {1} click 1", x, y));
         }
 
         /// <summary>Empties the browser's cache of internet files and its cookies.</summary>
