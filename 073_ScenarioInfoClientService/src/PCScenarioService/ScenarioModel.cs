@@ -29,7 +29,7 @@ namespace ScenarioInfoClientService.PCScenarioService
         PLAY, PROCESS_RESTART, REPLAY, SOUNDSOURCEPLAY, SUCCESS, S_CONNECTION_END, ui_OBJECT_CLICK, ui_OBJECT_SELECTED_ITEM_NUMBER_SAVE,
         ui_SLEEP
     }
-    public enum OcrLibType { GoogleVisionAPI, Uix_Robot }
+    public enum OcrLibType { GoogleVisionAPI, Uix_Robot, EasyOCR }
     public enum CompareImageOperator { High }
     public enum ClickType { Left }
     public enum ClickMotionType { DownAndUP }

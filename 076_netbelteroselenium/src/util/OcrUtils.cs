@@ -5,6 +5,7 @@ using System.IO;
 using ImageProcess;
 using net.beltero.bsl.utils;
 using Newtonsoft.Json;
+using RestApiClient;
 
 namespace net.beltero.selenium.util
 {
@@ -12,7 +13,8 @@ namespace net.beltero.selenium.util
     {
         /// <summary>
         /// The text in the image: the filter (OCROptionProperties text) applied, enlarged magnification times, read
-        /// with Google Vision when ocrLib names Google, else with Tesseract. Special results: "NOT_FOUND_LANGUAGE"
+        /// with Google Vision when ocrLib names Google, with the center's EasyOCR (its URL in the server info, the PAM's
+        /// token) when it names EasyOCR, else with Tesseract. Special results: "NOT_FOUND_LANGUAGE"
         /// when Tesseract has no data for the language, "Google Credential is not available…" without a credential.
         /// </summary>
         public static string OcrTextProcoss(Bitmap image, string ocrLib, string lang, string filter, int stepIndex, int itemIndex,
@@ -32,6 +34,12 @@ namespace net.beltero.selenium.util
                             return "Google Credential is not available : " + googleCredentialPath;
                         List<string> hints = string.IsNullOrWhiteSpace(languageHintJson) ? null : JsonConvert.DeserializeObject<List<string>>(languageHintJson);
                         text = ocr.GetOcrTextWithUserCredential(source, 0, hints, googleCredentialPath);
+                    }
+                    else if (!string.IsNullOrEmpty(ocrLib) && ocrLib.IndexOf("EasyOCR", StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        string account = (string)MirelorRegistry.ReadMirelorReg("deviceAccount", "", UserEnvironment.SAM_SAVE_LOCATION);
+                        ocr.InitEasyOCR(UserEnvironment.GetServerInfo.EasyOCRUrl, ManagerApi.GetInstance.GetOauthToken(account, PamKeyManager.GetPamKey, false, false));
+                        text = ocr.GetOcrTextByEasyOCR(source);
                     }
                     else
                     {
