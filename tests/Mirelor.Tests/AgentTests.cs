@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -36,7 +37,7 @@ namespace Mirelor.Tests
             int port = Sandbox.FreePort();
             server = Sandbox.StartCenter(port, data);
             File.WriteAllText(Path.Combine(box.Home, ".mirelor-rpa-config.yaml"), $"- HostAlias: API2\n  ApiHost: http://127.0.0.1:{port}\n  PAMServiceHost: /api/PAM\n" +
-                $"  oauthHost: /oauth2\n  FileServiceHost: http://127.0.0.1:{port}\n  ErrorReportHost: http://127.0.0.1:{port}\n");
+                $"  oauthHost: /oauth2\n  FileServiceHost: http://127.0.0.1:{port}\n  ErrorReportHost: http://127.0.0.1:{port}\n  EasyOCRUrl: http://127.0.0.1:{port}\n");
             Script("var device = new UXRobotDevice { macAddress = \"" + Pam + "\", nickname = \"robot1\" }; string publicKey;\n" +
                 "ManagerAPIConverter.GetInstance.CheckPamAuth(\"robot@example.com\", \"pw1\", device.macAddress);\n" +
                 "ManagerAPIConverter.GetInstance.RegisterPAM(null, \"robot@example.com\", device, out publicKey); PamKeyManager.SetPamKey = device.macAddress;\n" +
@@ -250,6 +251,34 @@ namespace Mirelor.Tests
             Assert.True(Report() != null, output);
             Assert.Contains("\"status\": \"S\"", Report());
             Assert.True(output.Contains("LEFT=0|0"), output);
+        }
+
+        [Fact]
+        public void ReadImageTextWithTheEasyOcrEngineReadsThroughTheCenter()
+        {
+            bool ocrAsked = false;
+            server.OutputDataReceived += (s, e) => ocrAsked |= e.Data != null && e.Data.StartsWith("POST /ocr");
+            var picture = new Bitmap(400, 100);
+            using (var g = Graphics.FromImage(picture))
+            {
+                g.Clear(Color.White);
+                g.FillRectangle(Brushes.Black, 10, 30, 30, 30);
+                g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 20);
+            }
+            picture.Save(Path.Combine(box.Root, "picture.png"));
+            string images = Path.Combine(box.AppData, "MirelorRPAUxRobotAgent.V3", "Images"); // the agent's copies of the scenario's images
+            Directory.CreateDirectory(images);
+            picture.Clone(new Rectangle(5, 25, 40, 40), picture.PixelFormat).Save(Path.Combine(images, "marker.png"));
+            var read = Item(1, "Event", "eventType", "ReadImageText", "imageMatch", new { cropImageFileName = "marker.png", searchLocation = new Rectangle(0, 0, 1280, 1024),
+                ocrLocation = new Rectangle(45, -10, 300, 60), similarity = "90", ocrLib = "EasyOCR" }, 15000);
+            // The picture shown on the screen beside the agent's windows.
+            using (var shown = Process.Start("display", "-geometry +850+100 \"" + Path.Combine(box.Root, "picture.png") + "\""))
+            {
+                try { box.Run(agent, Ebot(Bot(read, Op(2, "SetVariable", "setVariable", new { valueFromType = "GlobalVariable", VariableText = "{{G.read}}" }), Dump(3)))); }
+                finally { shown.Kill(); }
+            }
+            Assert.Contains("\"HELLO42\"", File.ReadAllText(Written("allUserDefined.json").Single()));
+            Assert.True(ocrAsked);
         }
 
         public void Dispose()

@@ -10,9 +10,11 @@ using System.Windows.Forms;
 using net.beltero.bsl.utils;
 using net.beltero.CollectorManager;
 using net.beltero.ScenarioLoader;
+using net.beltero.selenium.util;
 using net.beltero.ServiceMeasure;
 using net.jalbevio.debugReport;
 using Newtonsoft.Json.Linq;
+using WindowsVaultLibrary;
 using Xunit;
 using static Mirelor.Tests.Bots;
 
@@ -65,6 +67,8 @@ namespace Mirelor.Tests
 
         public void Dispose()
         {
+            GlobalVariables.bOfflineMode = false;
+            GlobalVariables.TestRunScenarioPath = "none";
             listener.Stop();
             Directory.Delete(dir, true);
         }
@@ -80,8 +84,10 @@ namespace Mirelor.Tests
             Op(index, "SetVariable", "setVariable", new { valueFromType = from, textValue = value, VariableText = variableText });
         private static JObject Dump(int index) => Set(index, "{{G.dump}}", "Value", "{{Global.allUserVarJsonPath}}");
 
-        /// <summary>Runs one step of items; the values of group G it dumped (by name).</summary>
-        private Dictionary<string, string> Run(params JObject[] items)
+        private Dictionary<string, string> Run(params JObject[] items) => Run(true, items);
+
+        /// <summary>Runs one step of items, which succeeds or fails as told; the values of group G it dumped (by name).</summary>
+        private Dictionary<string, string> Run(bool succeeds, params JObject[] items)
         {
             string path = Path.Combine(dir, "s.bot");
             Bots.Write(path, Bot(new[] { Step(1, items) }));
@@ -90,8 +96,8 @@ namespace Mirelor.Tests
             string dump = UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json";
             File.Delete(dump);
             using (var run = new ScenarioRun(loader.GetFirstScenario, "7"))
-                Assert.True(run.Run(), TestResult.Content);
-            return JArray.Parse(File.ReadAllText(dump)).Where(v => (string)v["groupName"] == "G").ToDictionary(v => (string)v["variableName"], v => (string)v["value"]);
+                Assert.True(run.Run() == succeeds, TestResult.Content);
+            return !succeeds ? null : JArray.Parse(File.ReadAllText(dump)).Where(v => (string)v["groupName"] == "G").ToDictionary(v => (string)v["variableName"], v => (string)v["value"]);
         }
 
         private static void Pump()
@@ -149,12 +155,20 @@ namespace Mirelor.Tests
             }
         }
 
-        [Fact]
-        public void ReadImageTextReadsTheTextBesideTheImage()
+        /// <summary>The trained data where the tray (022, through 026) puts it, for reading text with Tesseract.</summary>
+        private static void TrainedData()
         {
             string tessdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tesseract trained data");
             Directory.CreateDirectory(tessdata);
             File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
+        }
+
+        /// <summary>
+        /// Shows a black square beside "HELLO 42" at the screen's top-left; the square (with a margin) is the scenario's
+        /// image marker.png, read offline beside the scenario.
+        /// </summary>
+        private Form ShowPicture()
+        {
             var picture = new Bitmap(400, 200);
             using (var g = Graphics.FromImage(picture))
             {
@@ -163,26 +177,102 @@ namespace Mirelor.Tests
                 g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 30);
             }
             picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat).Save(Path.Combine(dir, "marker.png"));
-            // Offline, the scenario's images are read beside it.
             GlobalVariables.bOfflineMode = true;
             GlobalVariables.TestRunScenarioPath = dir + "/";
+            var form = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture };
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        /// <summary>An item on marker.png: its text area right of it, its click point inside it.</summary>
+        private static JObject ImageItem(int index, string eventType, string ocrLib = "Tesseract") => Op(index, eventType, "imageMatch", new
+        {
+            cropImageFileName = "marker.png", searchLocation = new Rectangle(0, 0, 400, 200), ocrLocation = new Rectangle(45, -10, 300, 60), clickPoint = new Point(20, 20),
+            similarity = "90", ocrLib, ocrLang = "eng", googleVisionApiKeyFilePath = "{{G.keys}}/none.json",
+        });
+
+        [Fact]
+        public void ReadImageTextReadsTheTextBesideTheImage()
+        {
+            TrainedData();
+            using (ShowPicture())
+                Assert.StartsWith("HELLO", Run(ImageItem(1, "ReadImageText"), Set(2, "{{G.read}}", "GlobalVariable"), Dump(3))["read"]);
+        }
+
+        [Fact]
+        public void ReadImageTextWithGoogleFailsWithoutItsCredentialFile()
+        {
+            using (ShowPicture())
+                Run(false, Set(1, "{{G.keys}}", "Value", dir), ImageItem(2, "ReadImageText", "GoogleVisionAPI"));
+            Assert.Contains("Google Credential is not available : " + dir + "/none.json", TestResult.Content);
+        }
+
+        [Fact]
+        public void SearchImageClicksTheImageOnTheScreen_AndFailsWhenItIsAbsent()
+        {
+            using (Form form = ShowPicture())
+            {
+                Point clicked = Point.Empty;
+                form.MouseDown += (s, e) => clicked = e.Location;
+                Run(ImageItem(1, "SearchImage"), Dump(2));
+                Pump();
+                Assert.Equal(new Point(25, 55), clicked); // the image's top-left (5, 35) and its click point
+                form.Hide();
+                Pump();
+                Run(false, ImageItem(1, "SearchImage"));
+                Assert.Contains("marker.png is not on the screen", TestResult.Content);
+            }
+        }
+
+        /// <summary>The text the screen shows in the box, read by Tesseract.</summary>
+        private static string Shown(Control box)
+        {
+            Pump();
+            Rectangle area = box.RectangleToScreen(box.ClientRectangle);
+            using (var image = new Bitmap(area.Width, area.Height))
+            {
+                using (var g = Graphics.FromImage(image))
+                    g.CopyFromScreen(area.Location, Point.Empty, area.Size);
+                return OcrUtils.OcrTextProcoss(image, "Tesseract", "eng", null, 0, 0, 3, null, null, false, null);
+            }
+        }
+
+        [Fact]
+        public void AVaultValueIsAskedOnceAndHidden_ThenKeptForTheNextRun()
+        {
+            TrainedData();
+            string name = "pw" + Guid.NewGuid().ToString("N");
+            var shown = new List<string>(); // the value box on the screen: hidden, then with "hide value" unchecked
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<WindowsVaultInputForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                var value = (TextBox)form.Controls.Find("textBox_Value", true)[0];
+                value.Text = "HELLO42";
+                shown.Add(Shown(value));
+                ((CheckBox)form.Controls.Find("checkBox_Security", true)[0]).Checked = false;
+                shown.Add(Shown(value));
+                ((Button)form.Controls.Find("button_apply", true)[0]).PerformClick();
+                timer.Start();
+            };
+            timer.Start();
             try
             {
-                using (var form = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture })
-                {
-                    form.Show();
-                    Pump();
-                    var read = Op(1, "ReadImageText", "readImageText", new { delay = "0.2" });
-                    read["imageMatch"] = JObject.FromObject(new { cropImageFileName = "marker.png", searchLocation = new Rectangle(0, 0, 400, 200), ocrLocation = new Rectangle(45, -10, 300, 60), similarity = "90", ocrLib = "Tesseract", ocrLang = "eng" });
-                    var values = Run(read, Set(2, "{{G.read}}", "GlobalVariable"), Dump(3));
-                    Assert.StartsWith("HELLO", values["read"]);
-                }
+                var items = new[] { Set(1, "{{G.v}}", "Value", "{{W_Vault." + name + "}}"), Dump(2) };
+                Assert.Equal("HELLO42", Run(items)["v"]);
+                Assert.Equal("HELLO42", Run(items)["v"]);
             }
             finally
             {
-                GlobalVariables.bOfflineMode = false;
-                GlobalVariables.TestRunScenarioPath = "none";
+                timer.Dispose();
+                new WindowsVault().DeleteWindowsVault(name);
             }
+            Assert.Equal(2, shown.Count); // asked once
+            Assert.DoesNotContain("HELLO42", shown[0]);
+            Assert.Contains("HELLO42", shown[1]);
         }
 
         [Fact]
@@ -204,15 +294,17 @@ namespace Mirelor.Tests
             {
                 using (var form = new Form { Text = "Type here 7" })
                 {
-                    var box = new TextBox();
+                    var box = new TextBox { Multiline = true, AcceptsReturn = true, Height = 60 };
                     form.Controls.Add(box);
                     form.Show();
                     box.Focus();
                     Pump();
                     Cursor.Position = box.PointToScreen(new Point(5, 5)); // no window manager here: the keys go to the window under the pointer
-                    Run(Op(1, "TypeKeys", "typeKeys", new { keyCode = Keys.A, lshift = true }), Item(2, "DebugReport", "debugReportType", "Beep", "beep", new { beepSound = "Siren", duration = 1 }), Dump(3));
+                    Func<int, Keys, JObject> key = (index, code) => Op(index, "TypeKeys", "typeKeys", new { keyCode = code, lshift = index == 1 });
+                    Run(key(1, Keys.A), key(2, Keys.A), key(3, Keys.D5), key(4, Keys.D5), key(5, Keys.Back), key(6, Keys.Enter),
+                        Item(7, "DebugReport", "debugReportType", "Beep", "beep", new { beepSound = "Siren", duration = 1 }), Dump(8));
                     Pump();
-                    Assert.Equal("A", box.Text);
+                    Assert.Equal(new[] { "Aa5", "" }, box.Lines);
                 }
                 Assert.Contains("sound Siren 1", File.ReadAllLines(log));
 
