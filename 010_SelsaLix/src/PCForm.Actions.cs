@@ -54,7 +54,7 @@ namespace net.beltero.pc.scenarioeditor
             {
                 open.DropDownItems.Clear();
                 JToken list;
-                foreach (Scenario listed in ScenarioApi.listScenario(Program.loginUserInfo?.grantCompanyCodes?.FirstOrDefault() ?? scenario.company, out list).scenarioList)
+                foreach (Scenario listed in ScenarioApi.listScenario(loginCompany, out list).scenarioList)
                 {
                     string hashKey = listed.hashKey;
                     open.DropDownItems.Add(listed.name, null, (s2, e2) => { if (confirmDropChanges()) loadFromServer(hashKey); });
@@ -64,6 +64,9 @@ namespace net.beltero.pc.scenarioeditor
             tool.Items.Add(record);
             tool.Items.Add(server);
         }
+
+        /// <summary>The signed-in user's company (the ID login gives its codes, the web sign-in its companies); else the scenario's.</summary>
+        string loginCompany => Program.loginUserInfo?.grantCompanyCodes?.FirstOrDefault() ?? Program.loginUserInfo?.grantCompanyInfos?.FirstOrDefault()?.companyCode ?? scenario.company;
 
         int orderOf(int itemIndex) => currentStep.items.FindIndex(i => i.index == itemIndex) + 1;
         int indexOf(int itemOrder) => itemOrder > 0 && itemOrder <= currentStep.items.Count ? currentStep.items[itemOrder - 1].index : itemOrder;
@@ -247,9 +250,10 @@ namespace net.beltero.pc.scenarioeditor
             showScenario();
         }
 
-        /// <summary>Saves the scenario to the scenario service; a scenario the service does not know yet is registered and takes its new hash key.</summary>
+        /// <summary>Saves the scenario to the scenario service under the user's company; a scenario the service does not know yet is registered and takes its new hash key.</summary>
         public void saveToServer()
         {
+            scenario.company = loginCompany;
             if (string.IsNullOrEmpty(scenario.hashKey) || !ScenarioApi.checkScenarioHashKey(scenario.hashKey).isExist)
                 scenario.hashKey = ScenarioApi.registerNewScenario(scenario).hashKey;
             else

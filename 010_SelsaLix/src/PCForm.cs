@@ -262,8 +262,7 @@ namespace net.beltero.pc.scenarioeditor
 
         void editSiteVariables()
         {
-            string company = Program.loginUserInfo?.grantCompanyCodes?.FirstOrDefault() ?? scenario.company;
-            using (var form = new VariableValueControl(scenario.site_code ?? 0, company, scenario.hashKey))
+            using (var form = new VariableValueControl(scenario.site_code ?? 0, loginCompany, scenario.hashKey))
                 form.ShowDialog(this);
         }
     }

@@ -230,16 +230,16 @@ namespace Mirelor.Tests
             var server = Sandbox.StartCenter(port, data);
             try
             {
-                Options.STUServiceHost = "http://127.0.0.1:" + port;
+                Options.STUServiceHost = "http://127.0.0.1:" + port + "/api/STU";
                 using (var web = new WebClient { Headers = { [HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded" } })
-                    Options.accessToken = (string)JObject.Parse(web.UploadString(Options.STUServiceHost + "/oauth2/token", "grant_type=password&username=editor%40example.com&password=pw"))["access_token"];
-                SelsaLix.Program.loginUserInfo = new LoginUserInfo { grantCompanyCodes = new[] { "C7" } };
+                    Options.accessToken = (string)JObject.Parse(web.UploadString("http://127.0.0.1:" + port + "/oauth2/token", "grant_type=password&username=editor%40example.com&password=pw"))["access_token"];
+                // The web sign-in gives the user's companies (not their codes); the scenario is saved under the first.
+                SelsaLix.Program.loginUserInfo = new LoginUserInfo { grantCompanyInfos = new[] { new AppScenarioInfoClientService.ScenarioEditorService.CompanyInfo { companyCode = "C7" } } };
                 Ui.Show(owner =>
                 {
                     PCForm form = NewEditor();
                     form.scenario.hashKey = null;
                     form.scenario.name = "Order";
-                    form.scenario.company = "C7";
                     form.addItem("ClearCache|Event");
                     form.saveToServer();
                     string hashKey = form.scenario.hashKey;

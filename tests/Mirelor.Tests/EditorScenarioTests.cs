@@ -125,9 +125,9 @@ namespace Mirelor.Tests
             var server = Sandbox.StartCenter(port, data);
             try
             {
-                Options.STUServiceHost = "http://127.0.0.1:" + port;
+                Options.STUServiceHost = "http://127.0.0.1:" + port + "/api/STU";
                 using (var web = new WebClient { Headers = { [HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded" } })
-                    Options.accessToken = (string)JObject.Parse(web.UploadString(Options.STUServiceHost + "/oauth2/token", "grant_type=password&username=editor%40example.com&password=pw"))["access_token"];
+                    Options.accessToken = (string)JObject.Parse(web.UploadString("http://127.0.0.1:" + port + "/oauth2/token", "grant_type=password&username=editor%40example.com&password=pw"))["access_token"];
 
                 EdS.Scenario scenario = Build();
                 string hashKey = RestRequestClient.ScenarioApi.registerNewScenario(scenario).hashKey;

@@ -100,7 +100,7 @@ namespace Mirelor.Tests
             var server = Sandbox.StartCenter(port, data);
             try
             {
-                Options.STUServiceHost = "http://127.0.0.1:" + port;
+                Options.STUServiceHost = "http://127.0.0.1:" + port + "/api/STU";
                 SelsaLix.Program.initApp(false, null, new[] { "--ByLIcensed", "1.0:1.0", "" });
                 Ui.Show(owner =>
                 {

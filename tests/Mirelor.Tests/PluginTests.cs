@@ -42,7 +42,8 @@ namespace Mirelor.Tests
                 Options.accessToken = (string)JObject.Parse(web.UploadString(Host + "/oauth2/token", "grant_type=password&username=designer@example.com&password=pw1"))["access_token"];
             }
             Options.userId = "designer@example.com";
-            Options.apiHost = Options.STUServiceHost = Host;
+            Options.apiHost = Host;
+            Options.STUServiceHost = Host + "/api/STU";
             Options.oauthHost = Host + "/oauth2";
             Options.alabsPpmHost = Host + "/official/simple";
             Options.pluginSpecPath = Path.Combine(Data, "PluginSpec");

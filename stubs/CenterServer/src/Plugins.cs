@@ -6,7 +6,7 @@
 //                                         is_purchased}], "markets":[...], "repositories":[{repo_name, is_activate}]}
 // REST (Bearer token): GET /api/chief/plugins and /api/chief/markets (each entry gets detail:[{version}], newest first,
 // from the official repository), /api/chief/repositories (each gets repo_url <this server>/<repo>/simple),
-// /dumpspecs/<name>/<version> → {pluginData: dumpspec} of an official plug-in.
+// /api/STU/dumpspecs/<name>/<version> (under STUServiceHost) → {pluginData: dumpspec} of an official plug-in.
 // Package index pages: /<repo>/simple (projects), /<repo>/simple/<name> (files), /<repo>/packages ("All packages" and
 // every file name), /<repo>/files/<name>-<version>.json (the dumpspec).
 using System;
@@ -40,7 +40,7 @@ namespace CenterServer
                 {
                     Routes["GET /" + repo + "/files/" + file.name + "-" + file.version + ".json"] = r => new RawAnswer { ContentType = "application/json", Body = File.ReadAllBytes(file.path) };
                     if (repo == "official")
-                        Routes["GET /dumpspecs/" + file.name + "/" + file.version] = r => { AuthorizeAnyScheme(r); return new { pluginData = JObject.Parse(File.ReadAllText(file.path)) }; };
+                        Routes["GET /api/STU/dumpspecs/" + file.name + "/" + file.version] = r => { AuthorizeAnyScheme(r); return new { pluginData = JObject.Parse(File.ReadAllText(file.path)) }; };
                 }
             }
         }

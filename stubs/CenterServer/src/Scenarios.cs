@@ -1,5 +1,5 @@
-// The STU scenario service of the stand-in center for the editor's ScenarioApi (073), under /PCScenarioEditorService
-// (Options.STUServiceHost http://127.0.0.1:<port>), bearer token required. Scenarios are kept in the data folder:
+// The STU scenario service of the stand-in center for the editor's ScenarioApi (073), under /api/STU/PCScenarioEditorService
+// (Options.STUServiceHost http://127.0.0.1:<port>/api/STU, the default /api/STU after ApiHost), bearer token required. Scenarios are kept in the data folder:
 //   scenarios/<hashKey>.json    the scenario JSON as saved
 // Replies are {status, data}: saveScenario / registerNewScenario → {hashKey, siteCode}, loadScenario → {scenario,
 // hashKey, siteCode}, checkScenarioHashKey → {isExist, companyCode, name}, listScenario → {scenarioList} (of the company).
@@ -15,15 +15,15 @@ namespace CenterServer
     {
         static void AddScenarios()
         {
-            Routes["POST /PCScenarioEditorService/saveScenario"] = r => SaveScenario(r, false);
-            Routes["POST /PCScenarioEditorService/registerNewScenario"] = r => SaveScenario(r, true);
-            Routes["GET /PCScenarioEditorService/loadScenario"] = r =>
+            Routes["POST /api/STU/PCScenarioEditorService/saveScenario"] = r => SaveScenario(r, false);
+            Routes["POST /api/STU/PCScenarioEditorService/registerNewScenario"] = r => SaveScenario(r, true);
+            Routes["GET /api/STU/PCScenarioEditorService/loadScenario"] = r =>
             {
                 AuthorizeAnyScheme(r);
                 var scenario = LoadScenario(r.Param("scenarioHashKey")) ?? throw new ApiError(404, "not_found", "No scenario " + r.Param("scenarioHashKey"));
                 return new { status = 200, data = new { scenario, hashKey = (string)scenario["hashKey"], siteCode = (long?)scenario["siteCode"] ?? 0 } };
             };
-            Routes["GET /PCScenarioEditorService/listScenario"] = r =>
+            Routes["GET /api/STU/PCScenarioEditorService/listScenario"] = r =>
             {
                 AuthorizeAnyScheme(r);
                 string dir = PathOf("scenarios");
@@ -31,7 +31,7 @@ namespace CenterServer
                     .Where(s => (string)s["company"] == r.Param("companyCode")).ToList() : new List<JObject>();
                 return new { status = 200, data = new { scenarioList } };
             };
-            Routes["GET /PCScenarioEditorService/checkScenarioHashKey"] = r =>
+            Routes["GET /api/STU/PCScenarioEditorService/checkScenarioHashKey"] = r =>
             {
                 AuthorizeAnyScheme(r);
                 var scenario = LoadScenario(r.Param("scenarioHashKey"));

@@ -1,5 +1,6 @@
 // Stand-in for the center's PCScenarioEditorService (SOAP, 073's proxy): the site scenario variables the PC editor's
-// site-variable form (010 VariableValueControl) edits, and the company's devices. It answers from the data folder:
+// site-variable form (010 VariableValueControl) edits, and the company's devices, under STUServiceHost (/api/STU/services/…).
+// It answers from the data folder:
 //   devices/<companyCode>.json          equip_info[]                 (given) getCompanyDeviceList
 //   sitevars/<siteCode>.json            SiteScenarioVariable[]       get/inup/deleteSiteScenarioVariables
 //   sitevalues/<siteCode>.json          SiteScenarioVariableValue[]  get/add/deleteSiteScenarioVariableValues
@@ -14,7 +15,7 @@ namespace CenterServer
     static partial class Program
     {
         static void AddSiteVariables() =>
-            AddSoapService("PCScenarioEditorService.PCScenarioEditorServiceHttpSoap11Endpoint", typeof(PCScenarioEditorService), typeof(SiteVariableSoap));
+            Routes["POST /api/STU/services/PCScenarioEditorService.PCScenarioEditorServiceHttpSoap11Endpoint"] = r => SoapCall(r, typeof(PCScenarioEditorService), typeof(SiteVariableSoap));
 
         static class SiteVariableSoap
         {
