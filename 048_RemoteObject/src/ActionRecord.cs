@@ -131,6 +131,12 @@ namespace RemoteObject
         public void addHTMLActionData(ActionValue item)
         {
             ActionValue prevItem = getLastClickEvent();
+            // With no recorded click to complete, the browser's action is recorded as it came.
+            if (prevItem == null)
+            {
+                addActionList(item, true);
+                return;
+            }
             prevItem.attHref = item.attHref;
             prevItem.attName = item.attName;
             prevItem.tagName = item.tagName;

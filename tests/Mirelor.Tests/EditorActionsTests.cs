@@ -186,15 +186,16 @@ namespace Mirelor.Tests
                 PCForm form = NewEditor();
                 form.startRecording();
                 var client = new ArgosIpcClient();
-                client.addActionList(new ActionValue(ActionType.Navigate) { URL = "http://127.0.0.1/shop" }, true);
-                client.addActionList(new ActionValue(ActionType.SearchImage) { URL = "http://127.0.0.1/shop" }, true); // the click
-                client.addActionList(new ActionValue(ActionType.SearchImage) { recordType = RecordType.App }, true); // a click outside the browser
                 using (var http = new HttpClient())
                 {
-                    // The browser sends the clicked element to the recorder's web service.
-                    string json = new ActionValue(ActionType.HTMLAction) { tagName = "BUTTON", id = "buy" }.toJson();
-                    HttpResponseMessage reply = http.PostAsync("http://127.0.0.1:20000/AddHtmlAction", new StringContent(json)).Result;
+                    // The browser sends its actions to the recorder's web service: with no click recorded yet, the page it
+                    // opens is recorded as it is; after a click, the clicked element completes that click.
+                    Func<ActionValue, HttpResponseMessage> post = a => http.PostAsync("http://127.0.0.1:20000/AddHtmlAction", new StringContent(a.toJson())).Result;
+                    HttpResponseMessage reply = post(new ActionValue(ActionType.Navigate) { URL = "http://127.0.0.1/shop" });
                     Assert.True(reply.IsSuccessStatusCode, reply.StatusCode + " " + reply.Content.ReadAsStringAsync().Result);
+                    client.addActionList(new ActionValue(ActionType.SearchImage) { URL = "http://127.0.0.1/shop" }, true); // the click
+                    client.addActionList(new ActionValue(ActionType.SearchImage) { recordType = RecordType.App }, true); // a click outside the browser
+                    Assert.True(post(new ActionValue(ActionType.HTMLAction) { tagName = "BUTTON", id = "buy" }).IsSuccessStatusCode);
                 }
                 client.addActionList(new ActionValue(ActionType.TypeKeys) { keyCodeList = new List<KeyCodeItem> { new KeyCodeItem(false, false, false, false, false, false, false, false, Keys.Enter) } });
                 // The review dialog: a step divider above the keys, then Save.
