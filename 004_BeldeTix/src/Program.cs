@@ -160,6 +160,7 @@ namespace BeldeTix
                     Options.errorReportHost = serverUtil.getServerList()[serverIndex].ErrorReportHost;
                     Options.apiHost = serverUtil.getServerList()[serverIndex].ApiHost;
                     Options.STUServiceHost = serverUtil.getServerList()[serverIndex].STUServiceHost;
+                    Options.oauthHost = serverUtil.getServerList()[serverIndex].oauthHost;
                     Options.updateUrl = serverUtil.getServerList()[serverIndex].UpdateUrlStu;
                     Options.updateUrlPam = serverUtil.getServerList()[serverIndex].UpdateUrlPam;
                     Options.alabsPpmHost = serverUtil.getServerList()[serverIndex].alabsPpmHost;

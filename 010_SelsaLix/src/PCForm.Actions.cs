@@ -140,7 +140,7 @@ namespace net.beltero.pc.scenarioeditor
                 // A new plug-in operation handles success (0) and failure (1), each with the first action.
                 foreach (PluginResultAction action in item.pluginResultCodeHandlerList ?? new List<PluginResultAction> { new PluginResultAction { resultCode = 0, actionType = null }, new PluginResultAction { resultCode = 1, actionType = null } })
                 {
-                    var row = new PluginResultHandler(action.resultCode) { Width = 500 };
+                    var row = new PluginResultHandler(action.resultCode) { AutoSize = false, Width = 500 };
                     row.setResultActionType(pluginResultActions);
                     row.setDatabindStepComboBox(scenario.stepList);
                     c.Controls.Add(row);

@@ -52,7 +52,14 @@ namespace net.beltero.pc.scenarioeditor
             var pnl_Icons = new Panel { Dock = DockStyle.Left };
             pnl_Icons.Controls.Add(iconPanel);
             Controls.AddRange(new Control[] { pnl_Action, lst_Items, lst_Steps, pnl_Icons, tool });
-            iconPanel.setIconsDefault(pluginManager = new PlugInModule.PluginManager(null, null), null);
+            // The center's plug-ins may be listed after the palette is made: it is made again with them.
+            var ui = System.Threading.SynchronizationContext.Current;
+            iconPanel.setIconsDefault(pluginManager = new PlugInModule.PluginManager(null, list => ui.Post(_ =>
+            {
+                if (pluginManager == null) return;
+                iconPanel.setIconsDefault(pluginManager, null);
+                iconPanel.resetIcons(!iconPanel.isMoreState);
+            }, null)), null);
             iconPanel.isMoreState = Options.iconListBoxMoreState;
             iconPanel.iconDoubleClick += addItem;
             lst_Steps.SelectedIndexChanged += (s, e) => showItems();

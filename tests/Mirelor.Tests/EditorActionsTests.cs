@@ -150,6 +150,7 @@ namespace Mirelor.Tests
                     rows.Controls.OfType<PluginControlTextBox>().Single().setValue("/tmp/a|*|*|/tmp/b");
                     rows.Controls.OfType<PluginControlNumericBox>().Single().setValue("7");
                     PluginResultHandler failure = rows.Controls.OfType<PluginResultHandler>().Single(r => r.getResultCode == 1);
+                    Assert.True(failure.Width == 500 && failure.Height > 90, failure.Size.ToString()); // a row with room for its action and step
                     F<SSComboBox>(failure, "cbo_ResultCodeAction").SelectedItem = VerifyActionType.JUMP_STEP.GetStringValue();
                     F<SSComboBox>(failure, "cbo_ResultCodeJumpStep").SelectedIndex = 1;
                     form.storeActionControl();

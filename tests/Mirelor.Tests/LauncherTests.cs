@@ -212,8 +212,8 @@ namespace Mirelor.Tests
         {
             Servers($"http://127.0.0.1:{port}/login");
             string toolRuns = box.StandIn(Path.Combine(app, "MirelorSSUpdate.exe"));
-            string output = RunMain("", Up, "() => { Console.WriteLine(\"PPM=\" + net.beltero.pc.scenarioeditorUtils.Options.alabsPpmHost); return true; }");
-            Assert.Contains($"PPM=http://127.0.0.1:{port}/pypi-official/simple", output);
+            string output = RunMain("", Up, "() => { Console.WriteLine(\"PPM=\" + net.beltero.pc.scenarioeditorUtils.Options.alabsPpmHost + \" \" + net.beltero.pc.scenarioeditorUtils.Options.oauthHost); return true; }");
+            Assert.Contains($"PPM=http://127.0.0.1:{port}/pypi-official/simple http://127.0.0.1:{port}/oauth2", output);
             Assert.Equal($"http://127.0.0.1:{port}/patch/stu/SS.yaml|-c" + Environment.NewLine, File.ReadAllText(toolRuns));
             Assert.Contains(">BeldeTix.bot<", box.RegValues(false, @"Software\Classes\.bot"));
             Assert.Contains($">\"{Path.Combine(app, "csharp.exe")}\" \"%1\"<", box.RegValues(false, @"Software\Classes\BeldeTix.bot\shell\open\command").Replace("&quot;", "\""));

@@ -114,6 +114,20 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void EditorPaletteTakesTheCataloguesPluginsWhenTheyArrive()
+        {
+            Ui.Show(owner =>
+            {
+                var form = new net.beltero.pc.scenarioeditor.PCForm();
+                form.Show();
+                Func<IEnumerable<string>> listed = () => EditorControlsTests.F<ScenarioEditorControls.ItemIconManager>(form.iconPanel, "itemIconManager").getPluginTypeList(false).Select(p => p.plugin.display_name);
+                for (DateTime end = DateTime.Now.AddSeconds(60); !listed().Any() && DateTime.Now < end; ) Ui.Pump();
+                Assert.Contains("beep", listed());
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void ReadsADumpspecWithItsIconAndExclusiveGroups()
         {
             string icon;
