@@ -248,11 +248,14 @@ namespace net.beltero.pc.scenarioeditor
 
         void editUserVariables()
         {
-            using (var form = new UserVariableManagerForm())
+            using (var form = new UserVariableForm(null))
             {
-                form.SetVariableList(scenario.userVariableList.Select(u => new UserVariableInfo { VariableName = u.VariableName, groupName = u.GroupName, IsArray = u.IsArray }).ToList(), -1);
+                form.SetInitGroupList(scenario.userVariableGroupList);
+                form.SetInitVariable(scenario.userVariableList.Select(u => (UserStructer)u.Clone()).ToList());
                 if (form.ShowDialog(this) != DialogResult.OK) return;
-                scenario.userVariableList = form.GetVariableList().Select(v => new UserStructer(v.groupName, v.VariableName, v.IsArray, null)).ToList();
+                // A copy: the form empties its group list when it is finalized.
+                scenario.userVariableGroupList = form.groupNameList.ToList();
+                scenario.userVariableList = form.variableList;
                 isChanged = true;
             }
         }

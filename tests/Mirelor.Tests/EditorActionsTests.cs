@@ -132,6 +132,38 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void VariablesAreMadeInGroupsAndSavedWithTheUntouchedOnes()
+        {
+            string bot = Path.Combine(dir, "vars.bot");
+            Ui.Show(owner =>
+            {
+                PCForm form = NewEditor();
+                form.scenario.userVariableGroupList = new List<string> { "G" };
+                // In the editor's Variables: a vault group from the group manager and a variable in it; G's are left untouched.
+                UserVariableTests.OnDialog<UserVariableForm>(dialog =>
+                {
+                    UserVariableTests.OnDialog<GroupManagerForm>(groups =>
+                    {
+                        F<RadTextBox>(groups, "txt_GroupName").Text = "W_Vault";
+                        F<RadButton>(groups, "btn_Add").PerformClick();
+                        F<RadButton>(groups, "btn_OK").PerformClick();
+                    });
+                    F<RadButton>(dialog, "btn_GroupManager").PerformClick();
+                    F<SSComboBox>(dialog, "combo_groupName").SelectedItem = "W_Vault";
+                    F<RadTextBox>(dialog, "txt_variableName").Text = "password";
+                    F<RadButton>(dialog, "btn_AddVariable").PerformClick();
+                    F<RadButton>(dialog, "btn_OK").PerformClick();
+                });
+                form.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(t => t.Text == Resource.TextLib.Variables).PerformClick();
+                form.saveToFile(bot);
+                form.loadFromFileWithCheckChangeScenario(bot, false);
+                Assert.Equal(new[] { "G", "W_Vault" }, form.scenario.userVariableGroupList);
+                Assert.Equal(new[] { "G.name", "G.code", "W_Vault.password" }, form.scenario.userVariableList.Select(v => v.GroupName + "." + v.VariableName));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void PluginOperationTakesTheCataloguesSpecAndItsParameterAndResultRows()
         {
             string official = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "official.json");

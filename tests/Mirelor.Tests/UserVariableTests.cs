@@ -17,7 +17,7 @@ namespace Mirelor.Tests
         private static T F<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
         /// <summary>Acts on the next shown dialog of type T (from a timer of the UI thread while it is modal).</summary>
-        private static void OnDialog<T>(Action<T> act) where T : Form
+        internal static void OnDialog<T>(Action<T> act) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
