@@ -52,7 +52,14 @@ namespace net.beltero.pc.scenarioeditor
             var pnl_Icons = new Panel { Dock = DockStyle.Left };
             pnl_Icons.Controls.Add(iconPanel);
             Controls.AddRange(new Control[] { pnl_Action, lst_Items, lst_Steps, pnl_Icons, tool });
-            iconPanel.setIconsDefault(pluginManager = new PlugInModule.PluginManager(null, null), null);
+            // The center's plug-ins may be listed after the palette is made: it is made again with them.
+            var ui = System.Threading.SynchronizationContext.Current;
+            iconPanel.setIconsDefault(pluginManager = new PlugInModule.PluginManager(null, list => ui.Post(_ =>
+            {
+                if (pluginManager == null) return;
+                iconPanel.setIconsDefault(pluginManager, null);
+                iconPanel.resetIcons(!iconPanel.isMoreState);
+            }, null)), null);
             iconPanel.isMoreState = Options.iconListBoxMoreState;
             iconPanel.iconDoubleClick += addItem;
             lst_Steps.SelectedIndexChanged += (s, e) => showItems();
@@ -241,11 +248,14 @@ namespace net.beltero.pc.scenarioeditor
 
         void editUserVariables()
         {
-            using (var form = new UserVariableManagerForm())
+            using (var form = new UserVariableForm(null))
             {
-                form.SetVariableList(scenario.userVariableList.Select(u => new UserVariableInfo { VariableName = u.VariableName, groupName = u.GroupName, IsArray = u.IsArray }).ToList(), -1);
+                form.SetInitGroupList(scenario.userVariableGroupList);
+                form.SetInitVariable(scenario.userVariableList.Select(u => (UserStructer)u.Clone()).ToList());
                 if (form.ShowDialog(this) != DialogResult.OK) return;
-                scenario.userVariableList = form.GetVariableList().Select(v => new UserStructer(v.groupName, v.VariableName, v.IsArray, null)).ToList();
+                // A copy: the form empties its group list when it is finalized.
+                scenario.userVariableGroupList = form.groupNameList.ToList();
+                scenario.userVariableList = form.variableList;
                 isChanged = true;
             }
         }
@@ -262,8 +272,7 @@ namespace net.beltero.pc.scenarioeditor
 
         void editSiteVariables()
         {
-            string company = Program.loginUserInfo?.grantCompanyCodes?.FirstOrDefault() ?? scenario.company;
-            using (var form = new VariableValueControl(scenario.site_code ?? 0, company, scenario.hashKey))
+            using (var form = new VariableValueControl(scenario.site_code ?? 0, loginCompany, scenario.hashKey))
                 form.ShowDialog(this);
         }
     }

@@ -132,6 +132,38 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void VariablesAreMadeInGroupsAndSavedWithTheUntouchedOnes()
+        {
+            string bot = Path.Combine(dir, "vars.bot");
+            Ui.Show(owner =>
+            {
+                PCForm form = NewEditor();
+                form.scenario.userVariableGroupList = new List<string> { "G" };
+                // In the editor's Variables: a vault group from the group manager and a variable in it; G's are left untouched.
+                UserVariableTests.OnDialog<UserVariableForm>(dialog =>
+                {
+                    UserVariableTests.OnDialog<GroupManagerForm>(groups =>
+                    {
+                        F<RadTextBox>(groups, "txt_GroupName").Text = "W_Vault";
+                        F<RadButton>(groups, "btn_Add").PerformClick();
+                        F<RadButton>(groups, "btn_OK").PerformClick();
+                    });
+                    F<RadButton>(dialog, "btn_GroupManager").PerformClick();
+                    F<SSComboBox>(dialog, "combo_groupName").SelectedItem = "W_Vault";
+                    F<RadTextBox>(dialog, "txt_variableName").Text = "password";
+                    F<RadButton>(dialog, "btn_AddVariable").PerformClick();
+                    F<RadButton>(dialog, "btn_OK").PerformClick();
+                });
+                form.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(t => t.Text == Resource.TextLib.Variables).PerformClick();
+                form.saveToFile(bot);
+                form.loadFromFileWithCheckChangeScenario(bot, false);
+                Assert.Equal(new[] { "G", "W_Vault" }, form.scenario.userVariableGroupList);
+                Assert.Equal(new[] { "G.name", "G.code", "W_Vault.password" }, form.scenario.userVariableList.Select(v => v.GroupName + "." + v.VariableName));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void PluginOperationTakesTheCataloguesSpecAndItsParameterAndResultRows()
         {
             string official = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "official.json");
@@ -150,6 +182,7 @@ namespace Mirelor.Tests
                     rows.Controls.OfType<PluginControlTextBox>().Single().setValue("/tmp/a|*|*|/tmp/b");
                     rows.Controls.OfType<PluginControlNumericBox>().Single().setValue("7");
                     PluginResultHandler failure = rows.Controls.OfType<PluginResultHandler>().Single(r => r.getResultCode == 1);
+                    Assert.True(failure.Width == 500 && failure.Height > 90, failure.Size.ToString()); // a row with room for its action and step
                     F<SSComboBox>(failure, "cbo_ResultCodeAction").SelectedItem = VerifyActionType.JUMP_STEP.GetStringValue();
                     F<SSComboBox>(failure, "cbo_ResultCodeJumpStep").SelectedIndex = 1;
                     form.storeActionControl();
@@ -186,15 +219,16 @@ namespace Mirelor.Tests
                 PCForm form = NewEditor();
                 form.startRecording();
                 var client = new ArgosIpcClient();
-                client.addActionList(new ActionValue(ActionType.Navigate) { URL = "http://127.0.0.1/shop" }, true);
-                client.addActionList(new ActionValue(ActionType.SearchImage) { URL = "http://127.0.0.1/shop" }, true); // the click
-                client.addActionList(new ActionValue(ActionType.SearchImage) { recordType = RecordType.App }, true); // a click outside the browser
                 using (var http = new HttpClient())
                 {
-                    // The browser sends the clicked element to the recorder's web service.
-                    string json = new ActionValue(ActionType.HTMLAction) { tagName = "BUTTON", id = "buy" }.toJson();
-                    HttpResponseMessage reply = http.PostAsync("http://127.0.0.1:20000/AddHtmlAction", new StringContent(json)).Result;
+                    // The browser sends its actions to the recorder's web service: with no click recorded yet, the page it
+                    // opens is recorded as it is; after a click, the clicked element completes that click.
+                    Func<ActionValue, HttpResponseMessage> post = a => http.PostAsync("http://127.0.0.1:20000/AddHtmlAction", new StringContent(a.toJson())).Result;
+                    HttpResponseMessage reply = post(new ActionValue(ActionType.Navigate) { URL = "http://127.0.0.1/shop" });
                     Assert.True(reply.IsSuccessStatusCode, reply.StatusCode + " " + reply.Content.ReadAsStringAsync().Result);
+                    client.addActionList(new ActionValue(ActionType.SearchImage) { URL = "http://127.0.0.1/shop" }, true); // the click
+                    client.addActionList(new ActionValue(ActionType.SearchImage) { recordType = RecordType.App }, true); // a click outside the browser
+                    Assert.True(post(new ActionValue(ActionType.HTMLAction) { tagName = "BUTTON", id = "buy" }).IsSuccessStatusCode);
                 }
                 client.addActionList(new ActionValue(ActionType.TypeKeys) { keyCodeList = new List<KeyCodeItem> { new KeyCodeItem(false, false, false, false, false, false, false, false, Keys.Enter) } });
                 // The review dialog: a step divider above the keys, then Save.
@@ -230,16 +264,16 @@ namespace Mirelor.Tests
             var server = Sandbox.StartCenter(port, data);
             try
             {
-                Options.STUServiceHost = "http://127.0.0.1:" + port;
+                Options.STUServiceHost = "http://127.0.0.1:" + port + "/api/STU";
                 using (var web = new WebClient { Headers = { [HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded" } })
-                    Options.accessToken = (string)JObject.Parse(web.UploadString(Options.STUServiceHost + "/oauth2/token", "grant_type=password&username=editor%40example.com&password=pw"))["access_token"];
-                SelsaLix.Program.loginUserInfo = new LoginUserInfo { grantCompanyCodes = new[] { "C7" } };
+                    Options.accessToken = (string)JObject.Parse(web.UploadString("http://127.0.0.1:" + port + "/oauth2/token", "grant_type=password&username=editor%40example.com&password=pw"))["access_token"];
+                // The web sign-in gives the user's companies (not their codes); the scenario is saved under the first.
+                SelsaLix.Program.loginUserInfo = new LoginUserInfo { grantCompanyInfos = new[] { new AppScenarioInfoClientService.ScenarioEditorService.CompanyInfo { companyCode = "C7" } } };
                 Ui.Show(owner =>
                 {
                     PCForm form = NewEditor();
                     form.scenario.hashKey = null;
                     form.scenario.name = "Order";
-                    form.scenario.company = "C7";
                     form.addItem("ClearCache|Event");
                     form.saveToServer();
                     string hashKey = form.scenario.hashKey;

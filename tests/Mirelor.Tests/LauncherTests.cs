@@ -212,10 +212,10 @@ namespace Mirelor.Tests
             // Other programs start and end all the while: the start's process lists pass over those that have ended.
             using (var others = Process.Start("sh", "-c 'while :; do /bin/true; done'"))
             {
-                try { output = RunMain("", Up, "() => { Console.WriteLine(\"PPM=\" + net.beltero.pc.scenarioeditorUtils.Options.alabsPpmHost); return true; }"); }
+                try { output = RunMain("", Up, "() => { Console.WriteLine(\"PPM=\" + net.beltero.pc.scenarioeditorUtils.Options.alabsPpmHost + \" \" + net.beltero.pc.scenarioeditorUtils.Options.oauthHost); return true; }"); }
                 finally { others.Kill(); }
             }
-            Assert.Contains($"PPM=http://127.0.0.1:{port}/pypi-official/simple", output);
+            Assert.Contains($"PPM=http://127.0.0.1:{port}/pypi-official/simple http://127.0.0.1:{port}/oauth2", output);
             Assert.Equal($"http://127.0.0.1:{port}/patch/stu/SS.yaml|-c" + Environment.NewLine, File.ReadAllText(toolRuns));
             Assert.Contains(">BeldeTix.bot<", box.RegValues(false, @"Software\Classes\.bot"));
             Assert.Contains($">\"{Path.Combine(app, "csharp.exe")}\" \"%1\"<", box.RegValues(false, @"Software\Classes\BeldeTix.bot\shell\open\command").Replace("&quot;", "\""));

@@ -42,7 +42,8 @@ namespace Mirelor.Tests
                 Options.accessToken = (string)JObject.Parse(web.UploadString(Host + "/oauth2/token", "grant_type=password&username=designer@example.com&password=pw1"))["access_token"];
             }
             Options.userId = "designer@example.com";
-            Options.apiHost = Options.STUServiceHost = Host;
+            Options.apiHost = Host;
+            Options.STUServiceHost = Host + "/api/STU";
             Options.oauthHost = Host + "/oauth2";
             Options.alabsPpmHost = Host + "/official/simple";
             Options.pluginSpecPath = Path.Combine(Data, "PluginSpec");
@@ -110,6 +111,20 @@ namespace Mirelor.Tests
                 Options.alabsPpmHost = host;
                 File.Delete(official);
             }
+        }
+
+        [Fact]
+        public void EditorPaletteTakesTheCataloguesPluginsWhenTheyArrive()
+        {
+            Ui.Show(owner =>
+            {
+                var form = new net.beltero.pc.scenarioeditor.PCForm();
+                form.Show();
+                Func<IEnumerable<string>> listed = () => EditorControlsTests.F<ScenarioEditorControls.ItemIconManager>(form.iconPanel, "itemIconManager").getPluginTypeList(false).Select(p => p.plugin.display_name);
+                for (DateTime end = DateTime.Now.AddSeconds(60); !listed().Any() && DateTime.Now < end; ) Ui.Pump();
+                Assert.Contains("beep", listed());
+                form.Dispose();
+            });
         }
 
         [Fact]
