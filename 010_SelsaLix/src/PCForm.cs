@@ -166,6 +166,16 @@ namespace net.beltero.pc.scenarioeditor
 
         static readonly object[] nextActions = { "Go", "Error", "Jump", "BackJump", "Goto", "StepJump" };
 
+        ScenarioStep stepOf(int stepIndex) => scenario.stepList.Find(s => s.index == stepIndex);
+
+        /// <summary>Shows the field of a next action's target: the item number (Goto), the count (Jump) or the step list (StepJump).</summary>
+        void showNextActionTarget(string action, Action gotoUI, Action jumpUI, Action<object[]> jumpStepUI)
+        {
+            if (action == "Goto") gotoUI();
+            else if (action == "Jump") jumpUI();
+            else if (action == "StepJump") jumpStepUI(scenario.stepList.ToArray());
+        }
+
         /// <summary>Shows the action control of the selected operation's kind, filled from the operation.</summary>
         void showActionControl()
         {
@@ -179,7 +189,9 @@ namespace net.beltero.pc.scenarioeditor
                 c.SetLocaleText();
                 c.setSoundsItems(new object[] { "Beep", "Siren" });
                 c.setNextActionItems(nextActions);
+                c.NextActionComboboxChanged += (s, e) => showNextActionTarget(((BeepControl.MyEventArgs)e).value, c.setGotoUI, c.setJumpUI, c.setJumpStepUI);
                 c.InitializeControl();
+                if (item.beep != null) item.beep.step = stepOf(item.beep.stepNum);
                 if (item.beep != null) c.setInputData(item.beep);
                 actionControl = c;
             }
@@ -188,8 +200,15 @@ namespace net.beltero.pc.scenarioeditor
                 var c = new PopupInteractionAction();
                 c.setButton2Items(nextActions);
                 c.setButton3Items(new object[] { "Not-in-Use" }.Concat(nextActions).ToArray());
+                c.SecondButtonActionComboboxChanged += (s, e) => showNextActionTarget(((PopupInteractionAction.MyEventArgs)e).value, c.setSecondGotoUI, c.setSecondJumpUI, c.setSecondJumpStepUI);
+                c.ThirdButtonActionComboboxChanged += (s, e) => showNextActionTarget(((PopupInteractionAction.MyEventArgs)e).value, c.setThirdGotoUI, c.setThirdJumpUI, c.setThirdJumpStepUI);
                 c.InitializeControl("Go");
-                if (item.popupInteraction != null) c.setInputData(item.popupInteraction);
+                if (item.popupInteraction != null)
+                {
+                    item.popupInteraction.secondButtonStep = stepOf(item.popupInteraction.secondButtonStepNum);
+                    item.popupInteraction.thirdButtonStep = stepOf(item.popupInteraction.thirdButtonStepNum);
+                    c.setInputData(item.popupInteraction);
+                }
                 actionControl = c;
             }
             else if (item.debugReportType == DebugReportType.UserInputPopup.ToString())
@@ -230,8 +249,17 @@ namespace net.beltero.pc.scenarioeditor
             var item = lst_Items.selectedScenarioItem;
             if (item == null) return;
             if (storeActionControlOf(item)) { isChanged = true; return; }
-            if (actionControl is BeepControl beep) item.beep = beep.getInputData();
-            else if (actionControl is PopupInteractionAction popup) item.popupInteraction = popup.getInputData();
+            if (actionControl is BeepControl beep)
+            {
+                item.beep = beep.getInputData();
+                item.beep.stepNum = (item.beep.step as ScenarioStep)?.index ?? -1;
+            }
+            else if (actionControl is PopupInteractionAction popup)
+            {
+                item.popupInteraction = popup.getInputData();
+                item.popupInteraction.secondButtonStepNum = (item.popupInteraction.secondButtonStep as ScenarioStep)?.index ?? -1;
+                item.popupInteraction.thirdButtonStepNum = (item.popupInteraction.thirdButtonStep as ScenarioStep)?.index ?? -1;
+            }
             else if (actionControl is UserInputPopupControl input) item.userInputs = input.getInputData();
             else if (actionControl is CsvActionControl.CsvActionForm csv) item.csv = csv.getInputData();
             else if (actionControl is ExcelActionControl.ExcelActionForm excel) item.excel = excel.getInputData();

@@ -89,6 +89,37 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void NextActionTargets_OfBeepAndPopupButtons_AreShownAndSaved()
+        {
+            Ui.Show(owner =>
+            {
+                var form = new PCForm();
+                form.Show();
+                form.scenario.stepList.Add(new ScenarioStep { index = 4, order = 1, name = "retry" });
+                form.addItem("Beep|DebugReport");
+                var beep = (BeepControl)form.actionControl;
+                F<SSComboBox>(beep, "cbo_NextAction").SelectedItem = "Goto";
+                Assert.True(F<Panel>(beep, "pnl_SuccessActionValue").Visible);
+                F<SSTextBox>(beep, "txt_SuccessActionValue").Text = "3";
+                form.storeActionControl();
+                form.addItem("PopupInteraction|DebugReport");
+                var popup = (PopupInteractionAction)form.actionControl;
+                F<SSComboBox>(popup, "cbo_ThirdButtonAction").SelectedItem = "StepJump";
+                popup.cbo_ThirdButtonActionJumpStep.SelectedIndex = 1;
+                form.storeActionControl();
+
+                var items = form.scenario.stepList[0].items;
+                Assert.Equal(("Goto", "3"), (items[0].beep.nextActionType, items[0].beep.nextActionValue));
+                Assert.Equal(("StepJump", 4), (items[1].popupInteraction.thirdButtonAction, items[1].popupInteraction.thirdButtonStepNum));
+                form.lst_Items.SelectedIndex = 0;
+                form.lst_Items.SelectedIndex = 1;
+                Assert.Equal("retry", ((ScenarioStep)((PopupInteractionAction)form.actionControl).cbo_ThirdButtonActionJumpStep.SelectedItem).name);
+                form.isChanged = false;
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void SiteVariables_AreLoadedFromAndSavedToTheCenter()
         {
             string data = Path.Combine(dir, "center");
