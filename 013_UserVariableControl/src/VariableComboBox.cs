@@ -26,6 +26,8 @@ namespace UserVariableControl
             Padding = new Padding(1);
             Controls.Add(cbo_Variable);
             Height = cbo_Variable.Height + 2;
+            // The filling box gives no preferred height: a host that sizes the picker to its content keeps this one.
+            MinimumSize = new Size(0, Height);
         }
 
         /// <summary>

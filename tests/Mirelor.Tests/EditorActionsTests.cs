@@ -132,6 +132,24 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void CaseDecisionVariableIsLaidOutToBeChosen()
+        {
+            Ui.Show(owner =>
+            {
+                PCForm form = NewEditor();
+                form.addItem("CaseEvent|Event");
+                Ui.Pump();
+                var picker = F<VariableComboBox>(form.actionControl, "var_CaseDecision");
+                Assert.True(picker.Height >= 20, "picker height " + picker.Height);
+                F<MyRadMultiColumnComboBox>(picker, "cbo_Variable").SelectedIndex = 1;
+                form.storeActionControl();
+                Assert.Equal("{{G.code}}", form.scenario.stepList[0].items[0].caseAction.variable.VariableText);
+                form.isChanged = false;
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void PluginOperationTakesTheCataloguesSpecAndItsParameterAndResultRows()
         {
             string official = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "official.json");
