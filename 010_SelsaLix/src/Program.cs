@@ -31,12 +31,22 @@ namespace SelsaLix
             PCScenarioEditorServiceClient.SetPCScenarioEditorService(Options.STUServiceHost);
         }
 
-        /// <summary>Shows the editor with the .bot file given last, if any; runs its own message loop when asked.</summary>
+        /// <summary>Shows the editor with the .bot file given last, if any (a file it cannot read is reported); runs its own message loop when asked.</summary>
         public static void startForm(bool runMessageLoop, Form launcher, string[] args)
         {
             pcForm = new PCForm();
             string bot = args.Length > 2 ? args[args.Length - 1] : null;
-            if (!string.IsNullOrEmpty(bot) && File.Exists(bot)) pcForm.loadFromFile(bot);
+            try
+            {
+                if (!string.IsNullOrEmpty(bot) && File.Exists(bot)) pcForm.loadFromFile(bot);
+            }
+            catch (Exception e)
+            {
+                // A file that is not a scenario: its error is shown and the editor opens on a new scenario.
+                MessageBox.Show(bot + Environment.NewLine + e.Message, Resource.TextLib.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                pcForm.Dispose();
+                pcForm = new PCForm();
+            }
             if (runMessageLoop) Application.Run(pcForm);
             else pcForm.Show();
         }

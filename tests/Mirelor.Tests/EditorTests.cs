@@ -89,6 +89,23 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void Editor_GivenABrokenBot_ShowsItsErrorAndOpensOnANewScenario()
+        {
+            string bot = Path.Combine(dir, "broken.bot");
+            File.WriteAllText(bot, "not a scenario");
+            Ui.Show(launcher =>
+            {
+                string message = null;
+                EditorControlsTests.OnForm(EditorControlsTests.IsMessageBox, box => { message = F<string>(box, "msgbox_text"); box.Close(); });
+                SelsaLix.Program.startForm(false, launcher, new[] { "--ByLIcensed", "1.0:1.0", bot });
+                Assert.StartsWith(bot, message);
+                Assert.True(SelsaLix.Program.pcForm.Visible);
+                Assert.Equal("Step 1", SelsaLix.Program.pcForm.scenario.stepList.Single().name);
+                SelsaLix.Program.pcForm.Dispose();
+            });
+        }
+
+        [Fact]
         public void NextActionTargets_OfBeepAndPopupButtons_AreShownAndSaved()
         {
             Ui.Show(owner =>
