@@ -9,6 +9,7 @@ using net.beltero.pc.scenarioeditorUtils;
 using Newtonsoft.Json;
 using PopupInteractionActionControl;
 using ScenarioEditorControls;
+using ScenarioInfoClientService;
 using ScenarioInfoClientService.PCScenarioService;
 using SelsaLix;
 using UserInputPopupActionControl;
@@ -32,6 +33,8 @@ namespace net.beltero.pc.scenarioeditor
         public StepListBox lst_Items = new StepListBox { Dock = DockStyle.Left, Width = 200, DisplayMember = "displayName" };
         public IconPanel iconPanel = new IconPanel { Dock = DockStyle.Fill };
         public Panel pnl_Action = new Panel { Dock = DockStyle.Fill };
+        /// <summary>The failure handler the selected item takes when it fails (kept with OK).</summary>
+        public ComboBox cbo_FailureHandler = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "failureHandlerName" };
         public Control actionControl;
 
         public PCForm()
@@ -45,6 +48,9 @@ namespace net.beltero.pc.scenarioeditor
             tool.Items.Add("Site " + Resource.TextLib.Variables, null, (s, e) => editSiteVariables());
             tool.Items.Add(Resource.TextLib.FailureHandler, null, (s, e) => editFailureHandlers());
             addToolItems(tool);
+            var pnl_FailureHandler = new Panel { Dock = DockStyle.Bottom, Height = 24 };
+            pnl_FailureHandler.Controls.AddRange(new Control[] { cbo_FailureHandler, new Label { Text = Resource.TextLib.FailureHandler, Dock = DockStyle.Left, Width = 120 } });
+            pnl_Action.Controls.Add(pnl_FailureHandler);
             var apply = new Button { Text = "OK", Dock = DockStyle.Bottom };
             apply.Click += (s, e) => storeActionControl();
             pnl_Action.Controls.Add(apply);
@@ -182,6 +188,7 @@ namespace net.beltero.pc.scenarioeditor
             if (actionControl != null) { pnl_Action.Controls.Remove(actionControl); actionControl.Dispose(); actionControl = null; }
             var item = lst_Items.SelectedItem as ScenarioItem;
             lst_Items.selectedScenarioItem = item;
+            showFailureHandlers(item);
             if (item == null) return;
             if (item.debugReportType == DebugReportType.Beep.ToString())
             {
@@ -248,6 +255,8 @@ namespace net.beltero.pc.scenarioeditor
         {
             var item = lst_Items.selectedScenarioItem;
             if (item == null) return;
+            int handler = ((FailureHandler)cbo_FailureHandler.SelectedItem).index;
+            if (handler != item.failureHandlerIndex) { item.failureHandlerIndex = handler; isChanged = true; }
             if (storeActionControlOf(item)) { isChanged = true; return; }
             if (actionControl is BeepControl beep)
             {
@@ -286,6 +295,15 @@ namespace net.beltero.pc.scenarioeditor
                 scenario.failureHandlerList = form.getFailureHandlerList();
                 isChanged = true;
             }
+            showFailureHandlers(lst_Items.selectedScenarioItem);
+        }
+
+        /// <summary>Lists the scenario's failure handlers, after "-" for none, with the item's own chosen.</summary>
+        void showFailureHandlers(ScenarioItem item)
+        {
+            var none = new FailureHandler { index = -1, failureHandlerName = "-" };
+            cbo_FailureHandler.DataSource = new[] { none }.Concat(scenario.failureHandlerList).ToList();
+            cbo_FailureHandler.SelectedItem = scenario.failureHandlerList.Find(f => f.index == item?.failureHandlerIndex) ?? none;
         }
 
         void editSiteVariables()

@@ -144,6 +144,7 @@ namespace ScenarioInfoClientService
         }
 
         public delegate string MakeActionSentence(FailureHandler failureHandler);
+        [JsonIgnore]
         public MakeActionSentence makeActionSentence;
     }
 }

@@ -150,6 +150,38 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void FailureHandlerIsSavedAndChosenByAnItem()
+        {
+            string bot = Path.Combine(dir, "handled.bot");
+            Ui.Show(owner =>
+            {
+                PCForm form = NewEditor();
+                form.scenario.stepList.Add(new ScenarioStep { index = 1, order = 1, name = "Recover" });
+                form.addItem("ClearCache|Event");
+                EditorControlsTests.OnForm(f => f is FailureHandlerForm, f =>
+                {
+                    F<Button>(f, "btn_Add").PerformClick();
+                    F<SSTextBox>(f, "txt_FailureHandlerName").Text = "recover";
+                    F<SSCheckBox>(f, "chk_ResumeOrGoto").Checked = true;
+                    F<RadioButton>(f, "rdo_ResumeOrGotoGoto").Checked = true;
+                    F<SSComboBox>(f, "cbo_ResumeOrGotoGotoStep").SelectedIndex = 1;
+                    EditorControlsTests.Call(f, "pnl_FailureHandlerRight_Leave", f, EventArgs.Empty);
+                    f.Close();
+                });
+                form.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(t => t.Text == Resource.TextLib.FailureHandler).PerformClick();
+                form.cbo_FailureHandler.SelectedIndex = 1;
+                form.storeActionControl();
+                form.saveToFile(bot);
+                form.Dispose();
+            });
+            var loader = new ScenarioLoader();
+            Assert.True(loader.IsScenarioOpen(bot));
+            var handler = loader.GetFirstScenario.failureHandlerList.Single();
+            Assert.Equal(("recover", 1, true, 1), (handler.failureHandlerName, handler.index, handler.actionResumeOrGoto, handler.goToStepNum));
+            Assert.Equal(1, loader.GetFirstScenario.stepList[0].items.Single().failureHandlerIndex);
+        }
+
+        [Fact]
         public void PluginOperationTakesTheCataloguesSpecAndItsParameterAndResultRows()
         {
             string official = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "official.json");
