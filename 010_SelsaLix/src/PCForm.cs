@@ -36,6 +36,8 @@ namespace net.beltero.pc.scenarioeditor
         /// <summary>The failure handler the selected item takes when it fails (kept with OK).</summary>
         public ComboBox cbo_FailureHandler = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "failureHandlerName" };
         public Control actionControl;
+        /// <summary>Marks the fields the action control lists as faults when OK is pressed.</summary>
+        public ErrorProvider faultMarks = new ErrorProvider();
 
         public PCForm()
         {
@@ -185,6 +187,7 @@ namespace net.beltero.pc.scenarioeditor
         /// <summary>Shows the action control of the selected operation's kind, filled from the operation.</summary>
         void showActionControl()
         {
+            faultMarks.Clear();
             if (actionControl != null) { pnl_Action.Controls.Remove(actionControl); actionControl.Dispose(); actionControl = null; }
             var item = lst_Items.SelectedItem as ScenarioItem;
             lst_Items.selectedScenarioItem = item;
@@ -255,6 +258,17 @@ namespace net.beltero.pc.scenarioeditor
         {
             var item = lst_Items.selectedScenarioItem;
             if (item == null) return;
+            // A control that lists faults has them marked and leaves the item unstored; so does an Excel range read into a plain variable.
+            faultMarks.Clear();
+            List<Control> faults = (actionControl as CsvActionControl.CsvActionForm)?.isValidate() ?? (actionControl as ExcelActionControl.ExcelActionForm)?.isValidate() ?? (actionControl as UserInputPopupControl)?.IsValidate() ?? new List<Control>();
+            foreach (Control fault in faults)
+            {
+                faultMarks.SetIconAlignment(fault, ErrorIconAlignment.MiddleLeft);
+                faultMarks.SetError(fault, "Enter a value.");
+            }
+            string mismatch = (actionControl as ExcelActionControl.ExcelActionForm)?.isMatchingCellRangeAndVariable();
+            if (!string.IsNullOrEmpty(mismatch)) MessageBox.Show(this, mismatch, Resource.TextLib.Warning);
+            if (faults.Count > 0 || !string.IsNullOrEmpty(mismatch)) return;
             int handler = ((FailureHandler)cbo_FailureHandler.SelectedItem).index;
             if (handler != item.failureHandlerIndex) { item.failureHandlerIndex = handler; isChanged = true; }
             if (storeActionControlOf(item)) { isChanged = true; return; }

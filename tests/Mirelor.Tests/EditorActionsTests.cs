@@ -182,6 +182,27 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void AControlListingFaultsMarksThemAndLeavesTheItemUnstored()
+        {
+            Ui.Show(owner =>
+            {
+                PCForm form = NewEditor();
+                form.addItem("CSV|Event");
+                var fileName = F<Control>(form.actionControl, "txt_FileName");
+                form.storeActionControl();
+                Assert.NotEqual("", form.faultMarks.GetError(fileName));
+                Assert.Null(form.scenario.stepList[0].items[0].csv);
+                fileName.Text = "/tmp/a.csv";
+                F<Control>(form.actionControl, "txt_VariableGroupName").Text = "G";
+                form.storeActionControl();
+                Assert.Equal("", form.faultMarks.GetError(fileName));
+                Assert.Equal("/tmp/a.csv", form.scenario.stepList[0].items[0].csv.fileName);
+                form.isChanged = false;
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void PluginOperationTakesTheCataloguesSpecAndItsParameterAndResultRows()
         {
             string official = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "official.json");
