@@ -9,6 +9,7 @@ using net.beltero.pc.scenarioeditorUtils;
 using Newtonsoft.Json;
 using PopupInteractionActionControl;
 using ScenarioEditorControls;
+using ScenarioInfoClientService;
 using ScenarioInfoClientService.PCScenarioService;
 using SelsaLix;
 using UserInputPopupActionControl;
@@ -32,7 +33,11 @@ namespace net.beltero.pc.scenarioeditor
         public StepListBox lst_Items = new StepListBox { Dock = DockStyle.Left, Width = 200, DisplayMember = "displayName" };
         public IconPanel iconPanel = new IconPanel { Dock = DockStyle.Fill };
         public Panel pnl_Action = new Panel { Dock = DockStyle.Fill };
+        /// <summary>The failure handler the selected item takes when it fails (kept with OK).</summary>
+        public ComboBox cbo_FailureHandler = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "failureHandlerName" };
         public Control actionControl;
+        /// <summary>Marks the fields the action control lists as faults when OK is pressed.</summary>
+        public ErrorProvider faultMarks = new ErrorProvider();
 
         public PCForm()
         {
@@ -45,6 +50,9 @@ namespace net.beltero.pc.scenarioeditor
             tool.Items.Add("Site " + Resource.TextLib.Variables, null, (s, e) => editSiteVariables());
             tool.Items.Add(Resource.TextLib.FailureHandler, null, (s, e) => editFailureHandlers());
             addToolItems(tool);
+            var pnl_FailureHandler = new Panel { Dock = DockStyle.Bottom, Height = 24 };
+            pnl_FailureHandler.Controls.AddRange(new Control[] { cbo_FailureHandler, new Label { Text = Resource.TextLib.FailureHandler, Dock = DockStyle.Left, Width = 120 } });
+            pnl_Action.Controls.Add(pnl_FailureHandler);
             var apply = new Button { Text = "OK", Dock = DockStyle.Bottom };
             apply.Click += (s, e) => storeActionControl();
             pnl_Action.Controls.Add(apply);
@@ -173,12 +181,24 @@ namespace net.beltero.pc.scenarioeditor
 
         static readonly object[] nextActions = { "Go", "Error", "Jump", "BackJump", "Goto", "StepJump" };
 
+        ScenarioStep stepOf(int stepIndex) => scenario.stepList.Find(s => s.index == stepIndex);
+
+        /// <summary>Shows the field of a next action's target: the item number (Goto), the count (Jump) or the step list (StepJump).</summary>
+        void showNextActionTarget(string action, Action gotoUI, Action jumpUI, Action<object[]> jumpStepUI)
+        {
+            if (action == "Goto") gotoUI();
+            else if (action == "Jump") jumpUI();
+            else if (action == "StepJump") jumpStepUI(scenario.stepList.ToArray());
+        }
+
         /// <summary>Shows the action control of the selected operation's kind, filled from the operation.</summary>
         void showActionControl()
         {
+            faultMarks.Clear();
             if (actionControl != null) { pnl_Action.Controls.Remove(actionControl); actionControl.Dispose(); actionControl = null; }
             var item = lst_Items.SelectedItem as ScenarioItem;
             lst_Items.selectedScenarioItem = item;
+            showFailureHandlers(item);
             if (item == null) return;
             if (item.debugReportType == DebugReportType.Beep.ToString())
             {
@@ -186,7 +206,9 @@ namespace net.beltero.pc.scenarioeditor
                 c.SetLocaleText();
                 c.setSoundsItems(new object[] { "Beep", "Siren" });
                 c.setNextActionItems(nextActions);
+                c.NextActionComboboxChanged += (s, e) => showNextActionTarget(((BeepControl.MyEventArgs)e).value, c.setGotoUI, c.setJumpUI, c.setJumpStepUI);
                 c.InitializeControl();
+                if (item.beep != null) item.beep.step = stepOf(item.beep.stepNum);
                 if (item.beep != null) c.setInputData(item.beep);
                 actionControl = c;
             }
@@ -195,8 +217,15 @@ namespace net.beltero.pc.scenarioeditor
                 var c = new PopupInteractionAction();
                 c.setButton2Items(nextActions);
                 c.setButton3Items(new object[] { "Not-in-Use" }.Concat(nextActions).ToArray());
+                c.SecondButtonActionComboboxChanged += (s, e) => showNextActionTarget(((PopupInteractionAction.MyEventArgs)e).value, c.setSecondGotoUI, c.setSecondJumpUI, c.setSecondJumpStepUI);
+                c.ThirdButtonActionComboboxChanged += (s, e) => showNextActionTarget(((PopupInteractionAction.MyEventArgs)e).value, c.setThirdGotoUI, c.setThirdJumpUI, c.setThirdJumpStepUI);
                 c.InitializeControl("Go");
-                if (item.popupInteraction != null) c.setInputData(item.popupInteraction);
+                if (item.popupInteraction != null)
+                {
+                    item.popupInteraction.secondButtonStep = stepOf(item.popupInteraction.secondButtonStepNum);
+                    item.popupInteraction.thirdButtonStep = stepOf(item.popupInteraction.thirdButtonStepNum);
+                    c.setInputData(item.popupInteraction);
+                }
                 actionControl = c;
             }
             else if (item.debugReportType == DebugReportType.UserInputPopup.ToString())
@@ -236,9 +265,31 @@ namespace net.beltero.pc.scenarioeditor
         {
             var item = lst_Items.selectedScenarioItem;
             if (item == null) return;
+            // A control that lists faults has them marked and leaves the item unstored; so does an Excel range read into a plain variable.
+            faultMarks.Clear();
+            List<Control> faults = (actionControl as CsvActionControl.CsvActionForm)?.isValidate() ?? (actionControl as ExcelActionControl.ExcelActionForm)?.isValidate() ?? (actionControl as UserInputPopupControl)?.IsValidate() ?? new List<Control>();
+            foreach (Control fault in faults)
+            {
+                faultMarks.SetIconAlignment(fault, ErrorIconAlignment.MiddleLeft);
+                faultMarks.SetError(fault, "Enter a value.");
+            }
+            string mismatch = (actionControl as ExcelActionControl.ExcelActionForm)?.isMatchingCellRangeAndVariable();
+            if (!string.IsNullOrEmpty(mismatch)) MessageBox.Show(this, mismatch, Resource.TextLib.Warning);
+            if (faults.Count > 0 || !string.IsNullOrEmpty(mismatch)) return;
+            int handler = ((FailureHandler)cbo_FailureHandler.SelectedItem).index;
+            if (handler != item.failureHandlerIndex) { item.failureHandlerIndex = handler; isChanged = true; }
             if (storeActionControlOf(item)) { isChanged = true; return; }
-            if (actionControl is BeepControl beep) item.beep = beep.getInputData();
-            else if (actionControl is PopupInteractionAction popup) item.popupInteraction = popup.getInputData();
+            if (actionControl is BeepControl beep)
+            {
+                item.beep = beep.getInputData();
+                item.beep.stepNum = (item.beep.step as ScenarioStep)?.index ?? -1;
+            }
+            else if (actionControl is PopupInteractionAction popup)
+            {
+                item.popupInteraction = popup.getInputData();
+                item.popupInteraction.secondButtonStepNum = (item.popupInteraction.secondButtonStep as ScenarioStep)?.index ?? -1;
+                item.popupInteraction.thirdButtonStepNum = (item.popupInteraction.thirdButtonStep as ScenarioStep)?.index ?? -1;
+            }
             else if (actionControl is UserInputPopupControl input) item.userInputs = input.getInputData();
             else if (actionControl is CsvActionControl.CsvActionForm csv) item.csv = csv.getInputData();
             else if (actionControl is ExcelActionControl.ExcelActionForm excel) item.excel = excel.getInputData();
@@ -268,6 +319,15 @@ namespace net.beltero.pc.scenarioeditor
                 scenario.failureHandlerList = form.getFailureHandlerList();
                 isChanged = true;
             }
+            showFailureHandlers(lst_Items.selectedScenarioItem);
+        }
+
+        /// <summary>Lists the scenario's failure handlers, after "-" for none, with the item's own chosen.</summary>
+        void showFailureHandlers(ScenarioItem item)
+        {
+            var none = new FailureHandler { index = -1, failureHandlerName = "-" };
+            cbo_FailureHandler.DataSource = new[] { none }.Concat(scenario.failureHandlerList).ToList();
+            cbo_FailureHandler.SelectedItem = scenario.failureHandlerList.Find(f => f.index == item?.failureHandlerIndex) ?? none;
         }
 
         void editSiteVariables()
