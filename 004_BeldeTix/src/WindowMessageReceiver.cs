@@ -18,6 +18,9 @@ namespace BeldeTix {
         /// </summary>
         public static void Start() {
             try {
+                // Mono's X11 driver reads one display connection for every message loop: a second loop takes the
+                // events another thread waits for (a scrolled panel then hangs), so there the launcher's loop serves it.
+                if(Type.GetType("Mono.Runtime") != null) { new WindowMessageReceiver().Show(); return; }
                 t.SetApartmentState(ApartmentState.STA);
                 t.IsBackground = true;
                 t.Start();

@@ -282,6 +282,22 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void EditorPalette_ScrollsToItsLowerSections_WhoseIconsAreAdded()
+        {
+            Servers($"http://127.0.0.1:{port}/login");
+            box.StandIn(Path.Combine(app, "MirelorSSUpdate.exe"));
+            // The editor at its own size with every operation in the palette, scrolled down and up as the scroll bar does.
+            string output = RunMain(WebLogin, EditorUp, "() => { var p = S.Get<Control>(S.Open(\"PCForm\"), \"iconPanel\"); p.GetType().GetProperty(\"isMoreState\").SetValue(p, true);" +
+                " var list = S.Get<Panel>(p, \"pnl_IconList\"); for (int i = 0; i < 60; i++) list.VerticalScroll.Value = i % 2 == 0 ? list.VerticalScroll.Maximum - list.VerticalScroll.LargeChange + 1 : 0;" +
+                " list.VerticalScroll.Value = list.VerticalScroll.Maximum - list.VerticalScroll.LargeChange + 1; var icon = S.Get<Control>(p, \"grp_DebugReport\").Controls[4];" +
+                " Console.WriteLine(\"SHOWN=\" + list.ClientRectangle.Contains(list.RectangleToClient(icon.RectangleToScreen(icon.ClientRectangle))));" +
+                " typeof(Control).GetMethod(\"OnMouseDoubleClick\", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(icon.Controls[0], new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });" +
+                " Console.WriteLine(\"ADDED=\" + S.Get<ListBox>(S.Open(\"PCForm\"), \"lst_Items\").Text); return true; }");
+            Assert.Contains("SHOWN=True", output);
+            Assert.Contains("ADDED=ViewVariables", output);
+        }
+
+        [Fact]
         public void Crash_SendsTheErrorReport()
         {
             Servers($"http://127.0.0.1:{port}/login");

@@ -104,9 +104,9 @@ namespace Mirelor.Tests
             using (var p = started)
             {
                 var err = p.StandardError.ReadToEndAsync();
-                string output = p.StandardOutput.ReadToEnd();
+                var output = p.StandardOutput.ReadToEndAsync();
                 if (!p.WaitForExit(120000)) { p.Kill(); throw new TimeoutException(exe); }
-                return (p.ExitCode, output + err.Result);
+                return (p.ExitCode, output.Result + err.Result);
             }
         }
 
