@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClearCacheActionControl;
+using CommonComponent;
 using CompareText;
 using EventBlockUserInputActionControl;
 using EventCaseHandler;
+using ModuleCustomizeForm;
 using net.beltero.bsl.utils;
+using net.beltero.pc.scenarioeditorUtils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PlugInModule;
@@ -33,6 +39,16 @@ namespace net.beltero.pc.scenarioeditor
         Plugin editedPlugin;
         static ArgosIpcServer recordServer;
         BrowserWebService recorder;
+        /// <summary>The variable an image-text operation's text goes to, shown with the operation's data.</summary>
+        VariableComboBox editedVariable;
+
+        /// <summary>The data types of the kinds whose data is not named after them (the others: ScenarioItem's member of the kind's type).</summary>
+        static readonly Dictionary<string, string> dataTypeOfKind = new Dictionary<string, string>
+        {
+            ["InputKey"] = "TypeText", ["Scroll"] = "MouseScroll", ["OtherWindow"] = "SelectWindow", ["ReadMessageFinal"] = "ReadMessage", ["RunScenario"] = "ExecuteScenario",
+            ["Goto"] = "GotoAction", ["GotoStep"] = "GotoAction", ["ReadImageText"] = "ImageMatch", ["SearchImage"] = "ImageMatch", ["CompareImage"] = "ImageMatch",
+            ["TextMatch"] = "ImageMatch", ["ImageCount"] = "ImageMatch", ["CropImageEvent"] = "ImageMatch",
+        };
 
         static readonly object[] pluginResultActions = new[]
         {
@@ -61,8 +77,26 @@ namespace net.beltero.pc.scenarioeditor
                 }
             };
             server.DropDownItems.Add(open);
+            // The scenario's browser and working folder (RunScenario's relative names), and the signed-in user's Google OCR credential.
+            var settings = new ToolStripDropDownButton("Settings");
+            settings.DropDownItems.Add("Browser", null, (s, e) =>
+            {
+                using (var form = new BrowserTypeForm(scenario.browserType))
+                    if (form.ShowDialog(this) == DialogResult.OK) { scenario.browserType = form.getBrowserType(); isChanged = true; }
+            });
+            settings.DropDownItems.Add("Working directory", null, (s, e) =>
+            {
+                using (var form = new ScenarioWorkingDirectoryForm(scenario.workingDirectory))
+                    if (form.ShowDialog(this) == DialogResult.OK) { scenario.workingDirectory = form.getValue(); isChanged = true; }
+            });
+            settings.DropDownItems.Add("Google Cloud Vision credential", null, (s, e) =>
+            {
+                using (var form = new GoogleCloudVisionCredentialForm((string)Options.getOptionValueByUserToRegistry(Options.userId, "Google Cloud Vision API credential path", ""), Options.userId))
+                    form.ShowDialog(this);
+            });
             tool.Items.Add(record);
             tool.Items.Add(server);
+            tool.Items.Add(settings);
         }
 
         int orderOf(int itemIndex) => currentStep.items.FindIndex(i => i.index == itemIndex) + 1;
@@ -72,6 +106,7 @@ namespace net.beltero.pc.scenarioeditor
         Control actionControlOf(ScenarioItem item)
         {
             editedPlugin = null;
+            editedVariable = null;
             if (item.eventType == EventType.CaseEvent.ToString())
             {
                 var c = new CaseHandlerControl();
@@ -146,7 +181,60 @@ namespace net.beltero.pc.scenarioeditor
                 }
                 return c;
             }
-            return null;
+            if (item.eventType == EventType.UserModule.ToString() || item.eventType == EventType.RunModule.ToString())
+            {
+                var c = new UserModuleForm();
+                if (item.moduleInfo != null) c.SetSelectUserModule(item.moduleInfo);
+                return c;
+            }
+            return dataControlOf(item);
+        }
+
+        /// <summary>
+        /// The data of the other kinds in the property grid (made when the operation has none yet); for an image kind, above it
+        /// the image (a click takes it from a file) and the Advanced line that shows the grid, and for the image-text kind its
+        /// engine and variable. Null for a kind without data.
+        /// </summary>
+        Control dataControlOf(ScenarioItem item)
+        {
+            string type;
+            if (!dataTypeOfKind.TryGetValue(item.itemNameEx ?? "", out type)) type = item.itemNameEx;
+            PropertyInfo member = typeof(ScenarioItem).GetProperties().FirstOrDefault(p => p.PropertyType.Name == type);
+            if (member == null) return null;
+            object data = member.GetValue(item) ?? (type == "ImageMatch" ? new ImageMatch((ItemDivisionType)Enum.Parse(typeof(ItemDivisionType), item.itemDivisionType)) : Activator.CreateInstance(member.PropertyType));
+            member.SetValue(item, data);
+            var panel = new Panel();
+            var grid = new ReadOnlyPropertyGrid(new Container()) { Dock = DockStyle.Fill, ReadOnly = false, SelectedObject = data };
+            grid.PropertyValueChanged += (s, e) => isChanged = true;
+            panel.Controls.Add(grid);
+            var match = data as ImageMatch;
+            if (match == null) return panel;
+            // Docked controls added later lie above: each label goes above its control.
+            Action<Control, string> addTop = (c, text) => { c.Dock = DockStyle.Top; panel.Controls.Add(c); panel.Controls.Add(new Label { Text = text, Dock = DockStyle.Top, Height = 18 }); };
+            var advanced = new AdvencedLine { Dock = DockStyle.Top, Title = "Advanced", IsOpen = grid.Visible = match.isShownAdv };
+            advanced.isOpenChanged += open => grid.Visible = match.isShownAdv = open;
+            panel.Controls.Add(advanced);
+            if (item.eventType == EventType.ReadImageText.ToString())
+            {
+                editedVariable = new VariableComboBox { HowToUseVariables = VariableComboBox.ComboBoxType.WriteToVar };
+                editedVariable.SetUserVariableList(scenario.userVariableList);
+                editedVariable.setSelectedData(match.variable);
+                addTop(editedVariable, "Variable");
+                var engine = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                engine.Items.AddRange(Enum.GetNames(typeof(OcrLibType)));
+                engine.SelectedItem = match.ocrLib;
+                engine.SelectedIndexChanged += (s, e) => { match.ocrLib = (string)engine.SelectedItem; isChanged = true; grid.Refresh(); };
+                addTop(engine, "Engine");
+            }
+            var picture = new ImageChagneEventPictureBox { Height = 120, SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle, Image = match.getCropImage(Options.imagePath) };
+            picture.setOnImageChageCallback((s, e) => { match.saveCropImage((Bitmap)picture.Image, Options.imagePath, Guid.NewGuid().ToString("N") + "_CropImage.png"); isChanged = true; grid.Refresh(); });
+            picture.Click += (s, e) =>
+            {
+                using (var open = new OpenFileDialog { Filter = "Image (*.png;*.bmp;*.jpg)|*.png;*.bmp;*.jpg" })
+                    if (open.ShowDialog(this) == DialogResult.OK) picture.Image = new Bitmap(open.FileName);
+            };
+            addTop(picture, "Image (click to choose a file)");
+            return panel;
         }
 
         /// <summary>One row per argument of the spec: a number box for int arguments, a text box for the others.</summary>
@@ -195,6 +283,8 @@ namespace net.beltero.pc.scenarioeditor
                 item.setVariable = value;
             }
             else if (actionControl is CompareTextControl compare) item.compareText = compare.getInputDate();
+            else if (actionControl is UserModuleForm module) item.moduleInfo = module.GetModuleInfo();
+            else if (editedVariable != null) item.imageMatch.variable = editedVariable.getSelectedData();
             else if (actionControl is TypeKeyCodeForm keys)
             {
                 item.typeKeys = keys.checkBoxList.FirstOrDefault();

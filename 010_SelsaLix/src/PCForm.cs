@@ -147,13 +147,15 @@ namespace net.beltero.pc.scenarioeditor
             string[] parts = icon.Split('|');
             // The palette names its groups Verify and DebugAndReport; an operation is kept as Verification or DebugReport.
             var item = new ScenarioItem { itemDivisionType = parts[1] == ItemDivisionType.Verify.ToString() ? ItemDivisionType.Verification.ToString() : parts[1] == ItemDivisionType.DebugAndReport.ToString() ? ItemDivisionType.DebugReport.ToString() : parts[1] };
-            if (parts[1] == ItemDivisionType.Event.ToString()) item.eventType = parts[0];
+            // The palette's OCR operation is kept as ReadImageText, the kind the runner reads the text beside an image with.
+            if (parts[1] == ItemDivisionType.Event.ToString()) item.eventType = parts[0] == EventType.OCR.ToString() ? EventType.ReadImageText.ToString() : parts[0];
             else if (parts[1] == ItemDivisionType.SystemCall.ToString()) item.systemCallType = parts[0];
             else if (parts[1] == ItemDivisionType.Plugin.ToString()) setPlugin(item, parts[0]);
             else if (parts[1] == ItemDivisionType.Verification.ToString() || parts[1] == ItemDivisionType.Verify.ToString()) item.verifyType = parts[0];
             else item.debugReportType = parts[0];
             item.index = nextItemIndex();
             item.order = currentStep.items.Count;
+            item.timeOut = Options.itemTimeOut; // what a new operation waits for, as the editor's options set it
             currentStep.items.Add(item);
             isChanged = true;
             showItems();

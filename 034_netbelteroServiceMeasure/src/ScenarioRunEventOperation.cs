@@ -61,7 +61,7 @@ namespace net.beltero.ServiceMeasure
 
         /// <summary>
         /// ReadImageText: after its delay (seconds), finds the item's image on the screen and reads the text in its OCR
-        /// area, until some is read or the item's timeout ends.
+        /// area, until some is read or the item's timeout ends; the text goes to the item's variable, when it names one.
         /// </summary>
         private bool ReadImageTextRun(ScenarioItem item)
         {
@@ -88,6 +88,8 @@ namespace net.beltero.ServiceMeasure
                         if (!string.IsNullOrWhiteSpace(text))
                         {
                             globalTextValue = text;
+                            if (match.variable != null)
+                                SetVariableByVariableText(match.variable.VariableText, text);
                             return true;
                         }
                     }

@@ -168,7 +168,8 @@ namespace ScenarioInfoClientService
             if (bitmap != null)
             {
                 this.cropImageFileName = fileName;
-                bitmap.Save(imagePath + "\\" + this.cropImageFileName);
+                // Through a file stream: Mono maps the path's backslashes there, where GDI+ would take them into the name.
+                using (FileStream file = File.Create(imagePath + "\\" + this.cropImageFileName)) bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
                 this.cropImageFileChecksum = net.beltero.pc.scenarioeditorUtils.ImageUtilities.GetChecksum(imagePath + "\\" + this.cropImageFileName);
             }
             else

@@ -1,13 +1,24 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CommonComponent;
+using ModuleCustomizeForm;
+using net.beltero.bsl.utils;
+using net.beltero.CollectorManager;
 using net.beltero.pc.scenarioeditor;
 using net.beltero.pc.scenarioeditorUtils;
 using net.beltero.ScenarioLoader;
+using net.beltero.ServiceMeasure;
+using Newtonsoft.Json.Linq;
 using ScenarioEditorControls;
+using Telerik.WinControls.UI;
+using UserVariableControl;
 using Xunit;
+using static Mirelor.Tests.Bots;
 using Run = ScenarioEditorInfo;
 
 namespace Mirelor.Tests
@@ -60,6 +71,146 @@ namespace Mirelor.Tests
             Assert.Equal(new object[] { Run.ItemDivisionType.Verification, Run.VerifyType.TextMatch, Run.ItemDivisionType.DebugReport, Run.DebugReportType.Beep },
                 new object[] { Enum.Parse(typeof(Run.ItemDivisionType), items[0].itemDivisionType), Enum.Parse(typeof(Run.VerifyType), items[0].verifyType),
                     Enum.Parse(typeof(Run.ItemDivisionType), items[1].itemDivisionType), Enum.Parse(typeof(Run.DebugReportType), items[1].debugReportType) });
+        }
+        private static T Find<T>(Control panel) => panel.Controls.OfType<T>().First();
+
+        /// <summary>Sets a member of the data the operation's property grid shows.</summary>
+        private static void SetInGrid(PCForm form, string member, object value)
+        {
+            object data = Find<ReadOnlyPropertyGrid>(form.actionControl).SelectedObject;
+            TypeDescriptor.GetProperties(data)[member].SetValue(data, value);
+        }
+
+        [Fact]
+        public void DelayReadImageTextAndSearchImage_AreSetInTheirGridAndImage_SavedReopenedAndRun()
+        {
+            string savedImages = Options.imagePath, bot = Path.Combine(dir, "i.bot");
+            var picture = new Bitmap(400, 200);
+            using (var g = Graphics.FromImage(picture))
+            {
+                g.Clear(Color.White);
+                g.FillRectangle(Brushes.Black, 10, 40, 30, 30);
+                g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 30);
+            }
+            Options.imagePath = Path.Combine(dir, "images");
+            try
+            {
+                Ui.Show(owner =>
+                {
+                    using (var form = new PCForm())
+                    {
+                        form.Show();
+                        form.scenario.userVariableGroupList.Add("G");
+                        form.scenario.userVariableList.Add(new UserStructer("G", "read", false, ""));
+                        form.addItem("Delay|Event");
+                        SetInGrid(form, "delay", "1");
+                        form.addItem("OCR|Event"); // kept as ReadImageText
+                        Find<ImageChagneEventPictureBox>(form.actionControl).Image = picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat);
+                        Find<ComboBox>(form.actionControl).SelectedItem = "Uix_Robot";
+                        Find<VariableComboBox>(form.actionControl).setSelectedData(new UserStructer("G", "read"));
+                        SetInGrid(form, "searchLocation", new Rectangle(0, 0, 400, 200));
+                        SetInGrid(form, "ocrLocation", new Rectangle(45, -10, 300, 60));
+                        SetInGrid(form, "ocrLang", "eng");
+                        form.storeActionControl();
+                        form.addItem("SearchImage|Event");
+                        Find<ImageChagneEventPictureBox>(form.actionControl).Image = new Bitmap(8, 8);
+                        SetInGrid(form, "clickPoint", new Point(5, 6));
+                        form.saveToFile(bot);
+                        form.loadFromFileWithCheckChangeScenario(bot, false);
+                        form.lst_Items.SelectedIndex = 1;
+                        Ui.Pump();
+                        Assert.Equal(new Size(40, 40), Find<ImageChagneEventPictureBox>(form.actionControl).Image.Size);
+                        Assert.Equal("{{G.read}}", Find<VariableComboBox>(form.actionControl).getSelectedData().VariableText);
+                        form.lst_Items.SelectedIndex = 2;
+                        Ui.Pump();
+                        Assert.Equal(new Point(5, 6), ((ScenarioInfoClientService.ImageMatch)Find<ReadOnlyPropertyGrid>(form.actionControl).SelectedObject).clickPoint);
+                    }
+                });
+                // Run as the agent runs it, its images offline beside it; the runner's Search Image is not in this branch (issue 26).
+                var saved = JObject.Parse(File.ReadAllText(bot));
+                var items = (JArray)saved["stepList"][0]["items"];
+                items[2].Replace(Dump(3));
+                Bots.Write(bot, saved);
+                GlobalVariables.bOfflineMode = true;
+                GlobalVariables.TestRunScenarioPath = Options.imagePath + "\\";
+                string tessdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tesseract trained data");
+                Directory.CreateDirectory(tessdata);
+                File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
+                Ui.Show(owner =>
+                {
+                    using (var screen = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture })
+                    {
+                        screen.Show();
+                        Ui.Pump(500);
+                        var loader = new ScenarioLoader();
+                        Assert.True(loader.IsScenarioOpen(bot));
+                        var watch = Stopwatch.StartNew();
+                        using (var run = new ScenarioRun(loader.GetFirstScenario, "7"))
+                            Assert.True(run.Run(), TestResult.Content);
+                        Assert.True(watch.ElapsedMilliseconds >= 1000);
+                    }
+                });
+                var read = JArray.Parse(File.ReadAllText(UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json")).First(v => (string)v["variableName"] == "read");
+                Assert.StartsWith("HELLO", (string)read["value"]);
+            }
+            finally
+            {
+                Options.imagePath = savedImages;
+                GlobalVariables.bOfflineMode = false;
+                GlobalVariables.TestRunScenarioPath = "none";
+            }
+        }
+
+        [Fact]
+        public void UserModuleItem_OpensTheModuleFormAndKeepsItsModule()
+        {
+            string bot = Path.Combine(dir, "m.bot");
+            Ui.Show(owner =>
+            {
+                using (var form = new PCForm())
+                {
+                    form.Show();
+                    form.addItem("UserModule|Event");
+                    // As choosing a module of module.data does.
+                    Assert.IsType<UserModuleForm>(form.actionControl).SetUserModuleData(new ModuleCustomizeForm.ModuleInfo { moduleName = "crawl", propertyList = { new ModuleProperty { name = "url", type = "String", value = "http://a" } } });
+                    form.storeActionControl();
+                    form.saveToFile(bot);
+                    form.loadFromFileWithCheckChangeScenario(bot, false);
+                    Ui.Pump();
+                    ModuleCustomizeForm.ModuleInfo kept = Assert.IsType<UserModuleForm>(form.actionControl).GetModuleInfo();
+                    Assert.Equal("crawl:http://a", kept.moduleName + ":" + kept.propertyList.Single().value);
+                }
+            });
+        }
+
+        [Fact]
+        public void BrowserAndWorkingDirectory_SetInTheEditor_AreSaved_AndARelativeRunScenarioIsTakenFromTheFolder()
+        {
+            string bot = Path.Combine(dir, "w.bot"), file = Path.Combine(dir, "gone.txt");
+            File.WriteAllText(file, "x");
+            var child = new JObject { ["name"] = "child", ["browserType"] = "chrome", ["stepList"] = new JArray(Step(1, Item(1, "SystemCall", "systemCallType", "DeleteFile", "deleteFile", new { filePath = file }))) };
+            Bots.Write(Path.Combine(dir, "child.bot"), child);
+            Ui.Show(owner =>
+            {
+                using (var form = new PCForm())
+                {
+                    form.Show();
+                    var settings = form.Controls.OfType<ToolStrip>().Single().Items.OfType<ToolStripDropDownButton>().Single(b => b.Text == "Settings");
+                    EditorControlsTests.OnForm(f => f is BrowserTypeForm, f => { EditorControlsTests.F<RadRadioButton>(f, "radRadioButton_Chrome").IsChecked = true; EditorControlsTests.Call(f, "ssButton_Ok_Click", null, EventArgs.Empty); });
+                    settings.DropDownItems[0].PerformClick();
+                    EditorControlsTests.OnForm(f => f is ScenarioWorkingDirectoryForm, f => { EditorControlsTests.F<SSTextBox>(f, "ssTextBox1").Text = dir; EditorControlsTests.Call(f, "ssButton2_Click", null, EventArgs.Empty); });
+                    settings.DropDownItems[1].PerformClick();
+                    form.addItem("RunScenario|Event");
+                    SetInGrid(form, "scenarioName", "child");
+                    form.saveToFile(bot);
+                }
+            });
+            var loader = new ScenarioLoader();
+            Assert.True(loader.IsScenarioOpen(bot));
+            Assert.Equal(("chrome", dir), (loader.GetFirstScenario.browserType, loader.GetFirstScenario.workingDirectory));
+            using (var run = new ScenarioRun(loader.GetFirstScenario, "7"))
+                Assert.True(run.Run(), TestResult.Content);
+            Assert.False(File.Exists(file));
         }
     }
 

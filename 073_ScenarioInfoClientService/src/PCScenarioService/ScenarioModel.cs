@@ -169,6 +169,8 @@ namespace ScenarioInfoClientService.PCScenarioService
         public CsvActionControl.CsvAction csv { get; set; }
         public ExcelActionControl.ExcelAction excel { get; set; }
         public SendEmail sendEmail { get; set; }
+        /// <summary>The module of a UserModule or RunModule operation, with its settings (067's UserModuleForm).</summary>
+        public ModuleCustomizeForm.ModuleInfo moduleInfo { get; set; }
 
         public string pluginType { get; set; }
         public string pluginDumpspec { get; set; }
@@ -221,6 +223,7 @@ namespace ScenarioInfoClientService.PCScenarioService
             item.setVariable = (SetVariable)setVariable?.Clone();
             item.csv = (CsvActionControl.CsvAction)csv?.Clone();
             item.excel = (ExcelActionControl.ExcelAction)excel?.Clone();
+            item.moduleInfo = (ModuleCustomizeForm.ModuleInfo)moduleInfo?.Clone();
             if (pluginResultCodeHandlerList != null)
             {
                 item.pluginResultCodeHandlerList = new List<PluginResultAction>(pluginResultCodeHandlerList);
