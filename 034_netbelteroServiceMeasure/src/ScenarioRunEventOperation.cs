@@ -61,8 +61,8 @@ namespace net.beltero.ServiceMeasure
 
         /// <summary>
         /// ReadImageText: after its delay (seconds), finds the item's image on the screen and reads the text in its OCR
-        /// area, until some is read or the item's timeout ends; fails at once without the OCR's language data or its
-        /// Google credential (the path taken as TextMatch takes it).
+        /// area, until some is read or the item's timeout ends (the text goes to the item's variable, when it names one);
+        /// fails at once without the OCR's language data or its Google credential (the path taken as TextMatch takes it).
         /// </summary>
         private bool ReadImageTextRun(ScenarioItem item)
         {
@@ -86,6 +86,8 @@ namespace net.beltero.ServiceMeasure
                     if (string.IsNullOrWhiteSpace(text))
                         return null;
                     globalTextValue = text;
+                    if (match.variable != null)
+                        SetVariableByVariableText(match.variable.VariableText, text);
                     return true;
                 }
             });
