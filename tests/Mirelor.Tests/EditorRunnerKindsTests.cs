@@ -113,7 +113,8 @@ namespace Mirelor.Tests
                         SetInGrid(form, "ocrLang", "eng");
                         form.storeActionControl();
                         form.addItem("SearchImage|Event");
-                        Find<ImageChagneEventPictureBox>(form.actionControl).Image = new Bitmap(8, 8);
+                        Find<ImageChagneEventPictureBox>(form.actionControl).Image = picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat);
+                        SetInGrid(form, "searchLocation", new Rectangle(0, 0, 400, 200));
                         SetInGrid(form, "clickPoint", new Point(5, 6));
                         form.saveToFile(bot);
                         form.loadFromFileWithCheckChangeScenario(bot, false);
@@ -126,10 +127,9 @@ namespace Mirelor.Tests
                         Assert.Equal(new Point(5, 6), ((ScenarioInfoClientService.ImageMatch)Find<ReadOnlyPropertyGrid>(form.actionControl).SelectedObject).clickPoint);
                     }
                 });
-                // Run as the agent runs it, its images offline beside it; the runner's Search Image is not in this branch (issue 26).
+                // Run as the agent runs it, its images offline beside it.
                 var saved = JObject.Parse(File.ReadAllText(bot));
-                var items = (JArray)saved["stepList"][0]["items"];
-                items[2].Replace(Dump(3));
+                ((JArray)saved["stepList"][0]["items"]).Add(Dump(4));
                 Bots.Write(bot, saved);
                 GlobalVariables.bOfflineMode = true;
                 GlobalVariables.TestRunScenarioPath = Options.imagePath + "\\";
@@ -140,6 +140,8 @@ namespace Mirelor.Tests
                 {
                     using (var screen = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture })
                     {
+                        Point? clicked = null;
+                        screen.MouseClick += (s, e) => clicked = e.Location;
                         screen.Show();
                         Ui.Pump(500);
                         var loader = new ScenarioLoader();
@@ -148,6 +150,8 @@ namespace Mirelor.Tests
                         using (var run = new ScenarioRun(loader.GetFirstScenario, "7"))
                             Assert.True(run.Run(), TestResult.Content);
                         Assert.True(watch.ElapsedMilliseconds >= 1000);
+                        Ui.Pump(500);
+                        Assert.Equal(new Point(10, 41), clicked); // the image's place plus its click point
                     }
                 });
                 var read = JArray.Parse(File.ReadAllText(UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json")).First(v => (string)v["variableName"] == "read");
