@@ -279,7 +279,7 @@ namespace Mirelor.Tests
             File.WriteAllText(Path.Combine(data, "bots", "102.json"), new JObject { ["botId"] = 102, ["text"] = failing.ToString(Formatting.None), ["modifyTime"] = 1700000000000 }.ToString());
             File.WriteAllText(Path.Combine(data, "schedules", Pam + ".json"), "{\"taskScheduleList\":[{\"botId\":101,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}," +
                 "{\"botId\":102,\"cronText\":\"* * * * *\",\"startTime\":1700000000999,\"endTime\":1900000000000,\"updateTs\":1700000000000}]}");
-            File.Copy(Path.Combine(Sandbox.Out, "stubs", "GetAppdataPath.exe"), Path.Combine(win, "GetAppdataPath.exe"));
+            File.Copy(Path.Combine(Sandbox.Out, "stubs", "GetAppdataPath.exe"), Path.Combine(win, "GetAppdataPath.exe"), true); // also where the README had it copied
             // The manager's queue server, command handling and one minute pass as ProgramMain joins them, one minute
             // early (FAKE_MINUTE_TIME -1) so the every-minute schedule is due at once; it waits for the agent's report.
             string output = Script("Environment.SetEnvironmentVariable(\"IS_DEBUG\", \"False\"); MirelorRegistry.WriteMirelorReg(\"bTestMode\", 0, RegistryValueKind.DWord);\n" +

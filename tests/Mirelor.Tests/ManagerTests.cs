@@ -39,7 +39,7 @@ namespace Mirelor.Tests
                 "MirelorRegistry.WriteMirelorReg(\"deviceAccount\", \"robot@example.com\", RegistryValueKind.String, UserEnvironment.SAM_SAVE_LOCATION);\n" +
                 "MirelorRegistry.WriteMirelorReg(\"pamPublicKey\", publicKey, RegistryValueKind.String, UserEnvironment.SAM_SAVE_LOCATION);");
             win = box.CopyWin();
-            File.Copy(Path.Combine(Sandbox.Out, "stubs", "GetAppdataPath.exe"), Path.Combine(win, "GetAppdataPath.exe"));
+            File.Copy(Path.Combine(Sandbox.Out, "stubs", "GetAppdataPath.exe"), Path.Combine(win, "GetAppdataPath.exe"), true); // also where the README had it copied
             agentArgs = box.StandIn(Path.Combine(win, "MirelorRPAUxRobotAgent.V3.exe"));
         }
 
