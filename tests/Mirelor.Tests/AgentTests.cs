@@ -322,17 +322,11 @@ namespace Mirelor.Tests
         {
             bool ocrAsked = false;
             server.OutputDataReceived += (s, e) => ocrAsked |= e.Data != null && e.Data.StartsWith("POST /ocr");
-            var picture = new Bitmap(400, 100);
-            using (var g = Graphics.FromImage(picture))
-            {
-                g.Clear(Color.White);
-                g.FillRectangle(Brushes.Black, 10, 30, 30, 30);
-                g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 20);
-            }
+            var picture = MarkedPicture();
             picture.Save(Path.Combine(box.Root, "picture.png"));
             string images = Path.Combine(box.AppData, "MirelorRPAUxRobotAgent.V3", "Images"); // the agent's copies of the scenario's images
             Directory.CreateDirectory(images);
-            picture.Clone(new Rectangle(5, 25, 40, 40), picture.PixelFormat).Save(Path.Combine(images, "marker.png"));
+            Marker(picture).Save(Path.Combine(images, "marker.png"));
             var read = Item(1, "Event", "eventType", "ReadImageText", "imageMatch", new { cropImageFileName = "marker.png", searchLocation = new Rectangle(0, 0, 1280, 1024),
                 ocrLocation = new Rectangle(45, -10, 300, 60), similarity = "90", ocrLib = "EasyOCR" }, 15000);
             // The picture shown on the screen beside the agent's windows.

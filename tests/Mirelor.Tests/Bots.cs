@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Text;
 using Newtonsoft.Json;
@@ -30,6 +31,22 @@ namespace Mirelor.Tests
             ["userVariableGroupList"] = new JArray("G"), ["stepList"] = new JArray(steps), ["functionList"] = new JArray(functions ?? new JObject[0]),
             ["failureHandlerList"] = JToken.FromObject(failureHandlers ?? new object[0]),
         };
+
+        /// <summary>A picture for the image items: a black square beside "HELLO 42".</summary>
+        public static Bitmap MarkedPicture()
+        {
+            var picture = new Bitmap(400, 200);
+            using (var g = Graphics.FromImage(picture))
+            {
+                g.Clear(Color.White);
+                g.FillRectangle(Brushes.Black, 10, 40, 30, 30);
+                g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 30);
+            }
+            return picture;
+        }
+
+        /// <summary>The square of a MarkedPicture with a margin: the image the image items look for.</summary>
+        public static Bitmap Marker(Bitmap picture) => picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat);
 
         /// <summary>Writes the scenario as a .bot file: one line, UTF-16 with its byte-order mark.</summary>
         public static void Write(string path, JObject scenario) =>

@@ -85,13 +85,7 @@ namespace Mirelor.Tests
         public void DelayReadImageTextAndSearchImage_AreSetInTheirGridAndImage_SavedReopenedAndRun()
         {
             string savedImages = Options.imagePath, bot = Path.Combine(dir, "i.bot");
-            var picture = new Bitmap(400, 200);
-            using (var g = Graphics.FromImage(picture))
-            {
-                g.Clear(Color.White);
-                g.FillRectangle(Brushes.Black, 10, 40, 30, 30);
-                g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 30);
-            }
+            var picture = MarkedPicture();
             Options.imagePath = Path.Combine(dir, "images");
             try
             {
@@ -105,7 +99,7 @@ namespace Mirelor.Tests
                         form.addItem("Delay|Event");
                         SetInGrid(form, "delay", "1");
                         form.addItem("OCR|Event"); // kept as ReadImageText
-                        Find<ImageChagneEventPictureBox>(form.actionControl).Image = picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat);
+                        Find<ImageChagneEventPictureBox>(form.actionControl).Image = Marker(picture);
                         Find<ComboBox>(form.actionControl).SelectedItem = "Uix_Robot";
                         Find<VariableComboBox>(form.actionControl).setSelectedData(new UserStructer("G", "read"));
                         SetInGrid(form, "searchLocation", new Rectangle(0, 0, 400, 200));
@@ -113,7 +107,7 @@ namespace Mirelor.Tests
                         SetInGrid(form, "ocrLang", "eng");
                         form.storeActionControl();
                         form.addItem("SearchImage|Event");
-                        Find<ImageChagneEventPictureBox>(form.actionControl).Image = picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat);
+                        Find<ImageChagneEventPictureBox>(form.actionControl).Image = Marker(picture);
                         SetInGrid(form, "searchLocation", new Rectangle(0, 0, 400, 200));
                         SetInGrid(form, "clickPoint", new Point(5, 6));
                         form.saveToFile(bot);

@@ -169,14 +169,8 @@ namespace Mirelor.Tests
         /// </summary>
         private Form ShowPicture()
         {
-            var picture = new Bitmap(400, 200);
-            using (var g = Graphics.FromImage(picture))
-            {
-                g.Clear(Color.White);
-                g.FillRectangle(Brushes.Black, 10, 40, 30, 30);
-                g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 30);
-            }
-            picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat).Save(Path.Combine(dir, "marker.png"));
+            var picture = MarkedPicture();
+            Marker(picture).Save(Path.Combine(dir, "marker.png"));
             GlobalVariables.bOfflineMode = true;
             GlobalVariables.TestRunScenarioPath = dir + "/";
             var form = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture };

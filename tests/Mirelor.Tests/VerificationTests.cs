@@ -70,13 +70,13 @@ namespace Mirelor.Tests
             File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
             var vm = new VerifyManager();
             string text = "";
-            using (Show(Picture(g => { g.FillRectangle(Brushes.Black, 10, 40, 30, 30); g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 30); })))
+            using (Show(Bots.MarkedPicture()))
             using (var screen = ScreenCaptureUtil.GetScreenCaptureDesktop())
             {
                 var option = new OcrOption { ocrLanguage = "eng", ocrLibrary = "Tesseract", ocrLocation = new Rectangle(45, -10, 300, 60), filterOption = "", findText = "HELLO*" };
-                Assert.True(vm.CheckTextMatch(new Rectangle(0, 0, 400, 200), screen.Clone(new Rectangle(5, 35, 40, 40), screen.PixelFormat), 10000, "90", K_ScreenCaptureMode.Desktop, 1, 1, ref text, option, 1), text);
+                Assert.True(vm.CheckTextMatch(new Rectangle(0, 0, 400, 200), Bots.Marker(screen), 10000, "90", K_ScreenCaptureMode.Desktop, 1, 1, ref text, option, 1), text);
                 option.findText = "GOODBYE*";
-                Assert.False(vm.CheckTextMatch(new Rectangle(0, 0, 400, 200), screen.Clone(new Rectangle(5, 35, 40, 40), screen.PixelFormat), 3000, "90", K_ScreenCaptureMode.Desktop, 1, 1, ref text, option, 1));
+                Assert.False(vm.CheckTextMatch(new Rectangle(0, 0, 400, 200), Bots.Marker(screen), 3000, "90", K_ScreenCaptureMode.Desktop, 1, 1, ref text, option, 1));
             }
         }
 

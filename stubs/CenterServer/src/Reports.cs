@@ -26,9 +26,12 @@ namespace CenterServer
 
         const string NoUser = "anonymous";
 
+        static string KeyOf(JObject body, string keyField, string keyWhenMissing) =>
+            string.IsNullOrWhiteSpace((string)body[keyField]) ? keyWhenMissing : (string)body[keyField];
+
         static object StoreReport(Request r, string kind, string keyField, JObject body, string keyWhenMissing = null)
         {
-            string key = string.IsNullOrWhiteSpace((string)body[keyField]) ? keyWhenMissing : (string)body[keyField];
+            string key = KeyOf(body, keyField, keyWhenMissing);
             if (string.IsNullOrWhiteSpace(key) || key.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                 throw new ApiError(400, "invalid_request", keyField + " is required");
             var query = new JObject();
@@ -53,7 +56,7 @@ namespace CenterServer
             var answer = StoreReport(r, "error", "userId", fields, NoUser);
             foreach (var file in fileNames)
             {
-                string path = PathOf("reports", "error", "files", string.IsNullOrWhiteSpace((string)fields["userId"]) ? NoUser : (string)fields["userId"], file.Value);
+                string path = PathOf("reports", "error", "files", KeyOf(fields, "userId", NoUser), file.Value);
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
                 File.WriteAllBytes(path, parts[file.Key]);
             }
