@@ -20,6 +20,11 @@ namespace Mirelor.Tests
             {
                 try
                 {
+                    // Mono posts every WinForms SynchronizationContext callback to one control, made on the first thread that made
+                    // a control; each test has its own UI thread, so that control is made again on this one.
+                    var posts = new Control();
+                    posts.CreateControl();
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, posts);
                     using (var form = new Form { Width = 400, Height = 300 })
                     {
                         form.Show();
