@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -47,6 +48,14 @@ namespace Mirelor.Tests
 
         /// <summary>The square of a MarkedPicture with a margin: the image the image items look for.</summary>
         public static Bitmap Marker(Bitmap picture) => picture.Clone(new Rectangle(5, 35, 40, 40), picture.PixelFormat);
+
+        /// <summary>The English trained data where the tray (022, through 026) puts it, for reading text with Tesseract.</summary>
+        public static void TrainedData()
+        {
+            string tessdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tesseract trained data");
+            Directory.CreateDirectory(tessdata);
+            File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
+        }
 
         /// <summary>Writes the scenario as a .bot file: one line, UTF-16 with its byte-order mark.</summary>
         public static void Write(string path, JObject scenario) =>

@@ -127,9 +127,7 @@ namespace Mirelor.Tests
                 Bots.Write(bot, saved);
                 GlobalVariables.bOfflineMode = true;
                 GlobalVariables.TestRunScenarioPath = Options.imagePath + "\\";
-                string tessdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tesseract trained data");
-                Directory.CreateDirectory(tessdata);
-                File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
+                TrainedData();
                 Ui.Show(owner =>
                 {
                     using (var screen = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture })

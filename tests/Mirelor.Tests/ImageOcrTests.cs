@@ -57,10 +57,7 @@ namespace Mirelor.Tests
         [Fact]
         public void RenderedTextIsReadByEachEngine()
         {
-            // The trained data where the tray (022, through 026) puts it.
-            string tessdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tesseract trained data");
-            Directory.CreateDirectory(tessdata);
-            File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
+            Bots.TrainedData();
             var ocr = new OCRUtil(null);
             using (var image = Text("HELLO 42 World"))
             {

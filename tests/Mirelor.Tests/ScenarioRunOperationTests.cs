@@ -155,14 +155,6 @@ namespace Mirelor.Tests
             }
         }
 
-        /// <summary>The trained data where the tray (022, through 026) puts it, for reading text with Tesseract.</summary>
-        private static void TrainedData()
-        {
-            string tessdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tesseract trained data");
-            Directory.CreateDirectory(tessdata);
-            File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
-        }
-
         /// <summary>
         /// Shows a black square beside "HELLO 42" at the screen's top-left; the square (with a margin) is the scenario's
         /// image marker.png, read offline beside the scenario.

@@ -65,9 +65,7 @@ namespace Mirelor.Tests
         [Fact]
         public void TextMatchReadsTheTextBesideTheFoundImage()
         {
-            string tessdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tesseract trained data");
-            Directory.CreateDirectory(tessdata);
-            File.Copy("/usr/share/tesseract-ocr/5/tessdata/eng.traineddata", Path.Combine(tessdata, "eng.traineddata"), true);
+            Bots.TrainedData();
             var vm = new VerifyManager();
             string text = "";
             using (Show(Bots.MarkedPicture()))
