@@ -180,12 +180,13 @@ namespace net.beltero.ServiceMeasure
                     bFailureHandlerForRepeatOutCheck = false;
                     bFailureHandlerForRepeatOutDecreaseCount = false;
 
-                    // A goto to this step (or one that brought the run here) continues at its item.
+                    // A goto to this step (or one that brought the run here) continues at its item, or at the step's first
+                    // item when the item is not in it (a handler's "go to step" with no item picked has item 0).
                     if (bGotoAction)
                     {
                         if (moveStepIndex != -1 && moveStepIndex != step.index)
                             return;
-                        int gotoOrder = GetItemOrderByIndex(moveItemIndex);
+                        int gotoOrder = Math.Max(GetItemOrderByIndex(moveItemIndex), 1);
                         if (bRepeatUse && (gotoOrder <= repeatStartOrder || gotoOrder > repeatEndItemOrder))
                             SetRepeatOutAfterBranch(false, false);
                         opIdx = gotoOrder - 2;

@@ -318,25 +318,27 @@ namespace Mirelor.Tests
         }
 
         [Fact]
-        public void ReadImageTextWithTheEasyOcrEngineReadsThroughTheCenter()
+        public void ReadImageTextWithTheEasyOcrEngineReadsThroughTheCenter_AndTesseractLeavesNoTemporaryImage()
         {
             bool ocrAsked = false;
             server.OutputDataReceived += (s, e) => ocrAsked |= e.Data != null && e.Data.StartsWith("POST /ocr");
+            TrainedData();
             var picture = MarkedPicture();
-            picture.Save(Path.Combine(box.Root, "picture.png"));
             string images = Path.Combine(box.AppData, "MirelorRPAUxRobotAgent.V3", "Images"); // the agent's copies of the scenario's images
             Directory.CreateDirectory(images);
             Marker(picture).Save(Path.Combine(images, "marker.png"));
-            var read = Item(1, "Event", "eventType", "ReadImageText", "imageMatch", new { cropImageFileName = "marker.png", searchLocation = new Rectangle(0, 0, 1280, 1024),
-                ocrLocation = new Rectangle(45, -10, 300, 60), similarity = "90", ocrLib = "EasyOCR" }, 15000);
+            JObject Read(int index, string engine) => Item(index, "Event", "eventType", "ReadImageText", "imageMatch", new { cropImageFileName = "marker.png", searchLocation = new Rectangle(0, 0, 1280, 1024),
+                ocrLocation = new Rectangle(45, -10, 300, 60), similarity = "90", ocrLib = engine, ocrLang = "eng" }, 15000);
+            JObject Keep(int index, string variable) => Op(index, "SetVariable", "setVariable", new { valueFromType = "GlobalVariable", VariableText = variable });
             // The picture shown on the screen beside the agent's windows.
-            using (var shown = Process.Start("display", "-geometry +850+100 \"" + Path.Combine(box.Root, "picture.png") + "\""))
-            {
-                try { box.Run(agent, Ebot(Bot(read, Op(2, "SetVariable", "setVariable", new { valueFromType = "GlobalVariable", VariableText = "{{G.read}}" }), Dump(3)))); }
-                finally { shown.Kill(); }
-            }
-            Assert.Contains("\"HELLO42\"", File.ReadAllText(Written("allUserDefined.json").Single()));
+            using (ShowOnScreen(picture, new Point(850, 100)))
+                box.Run(agent, Ebot(Bot(Read(1, "EasyOCR"), Keep(2, "{{G.read}}"), Read(3, "Tesseract"), Keep(4, "{{G.tesseract}}"), Dump(5))));
+            string dumped = File.ReadAllText(Written("allUserDefined.json").Single());
+            Assert.Contains("\"read\",\"isArray\":false,\"value\":\"HELLO42\"", dumped);
+            Assert.Contains("\"tesseract\",\"isArray\":false,\"value\":\"HELLO42\"", dumped);
             Assert.True(ocrAsked);
+            // Tesseract's temporary image is gone from the working folder and TEMP (both the sandbox's own folder).
+            Assert.Empty(Directory.GetFiles(box.Root, "*_tmp.png", SearchOption.AllDirectories));
         }
 
         public void Dispose()

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -44,6 +45,15 @@ namespace Mirelor.Tests
                 g.DrawString("HELLO 42", new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 60, 30);
             }
             return picture;
+        }
+
+        /// <summary>Shows the picture on the screen in a borderless window of this process, its top left at the point given.</summary>
+        public static Form ShowOnScreen(Bitmap picture, Point at = default, string title = "shown")
+        {
+            var form = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = at, ClientSize = picture.Size, BackgroundImage = picture, Text = title };
+            form.Show();
+            Ui.Pump(500);
+            return form;
         }
 
         /// <summary>The square of a MarkedPicture with a margin: the image the image items look for.</summary>

@@ -91,6 +91,7 @@ namespace Mirelor.Tests
             psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(Root, "registry");
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["DESKTOP_SESSION"] = "kde";
+            psi.EnvironmentVariables["TEMP"] = Root + "/"; // the user's own, as on Windows
             psi.EnvironmentVariables["PATH"] = StubCommands + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
             return Process.Start(psi);
         }

@@ -165,10 +165,7 @@ namespace Mirelor.Tests
             Marker(picture).Save(Path.Combine(dir, "marker.png"));
             GlobalVariables.bOfflineMode = true;
             GlobalVariables.TestRunScenarioPath = dir + "/";
-            var form = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture };
-            form.Show();
-            Pump();
-            return form;
+            return ShowOnScreen(picture);
         }
 
         /// <summary>An item on marker.png: its text area right of it, its click point inside it.</summary>

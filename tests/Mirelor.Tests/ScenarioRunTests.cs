@@ -125,6 +125,18 @@ namespace Mirelor.Tests
         }
 
         [Fact]
+        public void AFailureHandlersGoToAStepWithNoItemStartsThatStepAtItsFirstItem()
+        {
+            // The editor's failure handler form keeps "no item" as item 0.
+            var failing = Op(1, "CSV", "csv", new { actionType = "Read", fileName = Path.Combine(dir, "none.csv"), groupName = "G" });
+            failing["failureHandlerIndex"] = 1;
+            var handler = new[] { new { index = 1, failureHandlerName = "to totals", actionResumeOrGoto = true, actionResumeOrGotoType = 1, goToStepNum = 2, goToItemNum = 0 } };
+            Assert.True(Run(new[] { Step(1, failing, Set(2, "{{G.skipped}}", "yes")), Step(2, Set(1, "{{G.total}}", "10"), Dump(2)) }, null, handler), TestResult.Content);
+            Assert.Equal("10", (string)Dumped("total"));
+            Assert.Equal(0, JArray.Parse(File.ReadAllText(UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json")).Count(x => (string)x["variableName"] == "skipped"));
+        }
+
+        [Fact]
         public void UserVariablesAreSetSubstitutedAndDumped()
         {
             System.Windows.Forms.Clipboard.SetText("copied\r\n");

@@ -25,14 +25,6 @@ namespace Mirelor.Tests
             new TranCommandManager(true);
         }
 
-        private static Form Show(Bitmap image, string title = "shown")
-        {
-            var form = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = image.Size, BackgroundImage = image, Text = title };
-            form.Show();
-            Pump();
-            return form;
-        }
-
         private static void Pump()
         {
             for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(25); }
@@ -50,7 +42,7 @@ namespace Mirelor.Tests
         {
             var vm = new VerifyManager();
             string text = ""; long end = 0;
-            using (var form = Show(Picture(g => { g.FillEllipse(Brushes.Red, 120, 60, 50, 30); g.FillRectangle(Brushes.Black, 135, 70, 20, 10); })))
+            using (var form = Bots.ShowOnScreen(Picture(g => { g.FillEllipse(Brushes.Red, 120, 60, 50, 30); g.FillRectangle(Brushes.Black, 135, 70, 20, 10); })))
             using (var screen = ScreenCaptureUtil.GetScreenCaptureDesktop())
             using (var template = screen.Clone(new Rectangle(115, 55, 60, 40), screen.PixelFormat))
             {
@@ -68,7 +60,7 @@ namespace Mirelor.Tests
             Bots.TrainedData();
             var vm = new VerifyManager();
             string text = "";
-            using (Show(Bots.MarkedPicture()))
+            using (Bots.ShowOnScreen(Bots.MarkedPicture()))
             using (var screen = ScreenCaptureUtil.GetScreenCaptureDesktop())
             {
                 var option = new OcrOption { ocrLanguage = "eng", ocrLibrary = "Tesseract", ocrLocation = new Rectangle(45, -10, 300, 60), filterOption = "", findText = "HELLO*" };
@@ -129,7 +121,7 @@ namespace Mirelor.Tests
         public void PopupWindowIsFoundByTitleWhileItIsOpen()
         {
             var vm = new VerifyManager();
-            using (var form = Show(new Bitmap(50, 50), "Popup Check 123"))
+            using (var form = Bots.ShowOnScreen(new Bitmap(50, 50), Point.Empty, "Popup Check 123"))
             {
                 Assert.True(vm.CheckActiveX("", "Popup Check", "", 5000));
                 form.Close();

@@ -306,7 +306,7 @@ namespace ImageProcess
                 // the same tick write to the same path. The file is deleted in finally on every
                 // path.
                 exifOCRImagePath = Environment.GetEnvironmentVariable("TEMP") + "\\" + curTime + "_tmp.png";
-                origin.Save(exifOCRImagePath);
+                using (FileStream file = File.Create(exifOCRImagePath)) origin.Save(file, System.Drawing.Imaging.ImageFormat.Png); // a path mapped as the delete maps it
 
                 // Set before recognition, because GetOcrResultText draws its word boxes onto this
                 // image.
