@@ -263,6 +263,7 @@ namespace net.jalbevio.debugReport
 			this.radButton_resume.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.radButton_resume.Location = new System.Drawing.Point(124, 6);
 			this.radButton_resume.Name = "radButton_resume";
+			this.radButton_resume.Text = "Resume";
 			this.radButton_resume.Size = new System.Drawing.Size(70, 25);
 			this.radButton_resume.TabIndex = 1;
 			this.radButton_resume.TabStop = false;

@@ -142,6 +142,7 @@ namespace ScenarioRecorder
             this.btn_Save.FlatAppearance.BorderSize = 0;
             this.btn_Save.Location = new System.Drawing.Point(159, 10);
             this.btn_Save.Name = "btn_Save";
+            this.btn_Save.Text = "Save";
             this.btn_Save.Size = new System.Drawing.Size(70, 32);
             this.btn_Save.TabIndex = 7;
             this.btn_Save.UseVisualStyleBackColor = false;
@@ -199,6 +200,7 @@ namespace ScenarioRecorder
             this.btn_Cancel.FlatAppearance.BorderSize = 0;
             this.btn_Cancel.Location = new System.Drawing.Point(289, 10);
             this.btn_Cancel.Name = "btn_Cancel";
+            this.btn_Cancel.Text = "Cancel";
             this.btn_Cancel.Size = new System.Drawing.Size(83, 32);
             this.btn_Cancel.TabIndex = 8;
             this.btn_Cancel.UseVisualStyleBackColor = false;

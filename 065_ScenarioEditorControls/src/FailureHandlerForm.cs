@@ -927,6 +927,7 @@ namespace ScenarioEditorControls
             this.btn_Add.invalidate = false;
             this.btn_Add.Location = new Point(637, 10);
             this.btn_Add.Name = "btn_Add";
+            this.btn_Add.Text = "Add";
             this.btn_Add.Normal = null;
             this.btn_Add.Over = null;
             this.btn_Add.Size = new Size(38, 37);

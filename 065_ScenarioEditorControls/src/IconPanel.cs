@@ -1867,6 +1867,8 @@ namespace ScenarioEditorControls
             this.btn_Save.FlatAppearance.BorderSize = 0;
             this.btn_Save.Location = new System.Drawing.Point(42, 10);
             this.btn_Save.Name = "btn_Save";
+            this.btn_Save.AutoSize = true;
+            this.btn_Save.Text = "Save";
             this.btn_Save.Size = new System.Drawing.Size(32, 32);
             this.btn_Save.TabIndex = 22;
             this.btn_Save.Visible = false;
@@ -1888,6 +1890,8 @@ namespace ScenarioEditorControls
             this.btn_Setting.Location = new System.Drawing.Point(10, 10);
             this.btn_Setting.Margin = new System.Windows.Forms.Padding(0);
             this.btn_Setting.Name = "btn_Setting";
+            this.btn_Setting.AutoSize = true;
+            this.btn_Setting.Text = "Settings";
             this.btn_Setting.Size = new System.Drawing.Size(32, 32);
             this.btn_Setting.TabIndex = 20;
             this.btn_Setting.UseVisualStyleBackColor = false;

@@ -81,7 +81,12 @@ namespace Mirelor.Tests
                 Assert.Equal(4, list.Items.Count);
                 list.SelectedIndex = 3;
                 Click(dialog, "btn_Move_Click", "btn_MoveTop");
-                Click(dialog, "btn_Save_Click", "btn_Save");
+                // Save, pressed where the screen shows its word.
+                var save = F<Panel>(dialog, "pnl_Buttons").Controls.OfType<Button>().Single(b => b.Text == "Save");
+                var at = save.PointToScreen(new System.Drawing.Point(save.Width / 2, save.Height / 2));
+                System.Diagnostics.Process.Start("xdotool", $"mousemove {at.X} {at.Y} click 1").WaitForExit();
+                Ui.Pump();
+                Assert.False(dialog.Visible);
                 Assert.Equal("TypeText,Navigate,StepDivide,MouseClick", string.Join(",", dialog.getActionValues().Select(a => a.actionType)));
             });
         }

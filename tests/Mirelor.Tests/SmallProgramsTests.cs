@@ -112,6 +112,8 @@ namespace Mirelor.Tests
                 // The tray and the agent it registers are the built ones, beside PamVer in out/Win.
                 Assert.Contains(">" + Path.Combine(Sandbox.Out, "Win", "MirelorRPAUxRobotTray.exe") + "<", box.RegValues(true, @"software\microsoft\windows\currentversion\run"));
                 Assert.Contains("MirelorPAM.ebot", box.RegValues(false, @"software\classes\.ebot"));
+                Assert.Contains(">" + Path.Combine(Sandbox.Out, "Win", "PAM-icon.ico") + "<", box.RegValues(false, @"software\classes\MirelorPAM.ebot\DefaultIcon"));
+                Assert.True(File.Exists(Path.Combine(Sandbox.Out, "Win", "PAM-icon.ico")));
                 Assert.Contains("&quot;" + Path.Combine(Sandbox.Out, "Win", "MirelorRPAUxRobotAgent.V3.exe") + "&quot;", box.RegValues(false, @"software\classes\MirelorPAM.ofb\shell\open\command"));
                 Assert.False(File.Exists(Path.Combine(info, "a.venvInfo")));
             }
