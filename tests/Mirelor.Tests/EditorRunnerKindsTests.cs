@@ -130,12 +130,10 @@ namespace Mirelor.Tests
                 TrainedData();
                 Ui.Show(owner =>
                 {
-                    using (var screen = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = picture.Size, BackgroundImage = picture })
+                    using (var screen = ShowOnScreen(picture))
                     {
                         Point? clicked = null;
                         screen.MouseClick += (s, e) => clicked = e.Location;
-                        screen.Show();
-                        Ui.Pump(500);
                         var loader = new ScenarioLoader();
                         Assert.True(loader.IsScenarioOpen(bot));
                         var watch = Stopwatch.StartNew();
