@@ -10,6 +10,9 @@ namespace net.beltero.bsl.utils
     {
         public const string DefaultSubKey = "Software\\MIRELOR LABS\\UxRobotForRPA";
 
+        // Reads and writes take turns: Mono's file-backed registry loses a value one thread reads while another closes the same key.
+        private static readonly object registryLock = new object();
+
         /// <summary>
         /// The value, or defaultValue when the key or the value is missing.
         /// </summary>
@@ -17,6 +20,7 @@ namespace net.beltero.bsl.utils
         {
             try
             {
+                lock (registryLock)
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(subKey))
                 {
                     return key == null ? defaultValue : key.GetValue(name, defaultValue);
@@ -34,6 +38,7 @@ namespace net.beltero.bsl.utils
             if (kind == RegistryValueKind.DWord && value is bool)
                 value = (bool)value ? 1 : 0;
 
+            lock (registryLock)
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(subKey))
             {
                 key.SetValue(name, value, kind);
