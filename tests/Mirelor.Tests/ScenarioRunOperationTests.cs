@@ -100,11 +100,6 @@ namespace Mirelor.Tests
             return !succeeds ? null : JArray.Parse(File.ReadAllText(dump)).Where(v => (string)v["groupName"] == "G").ToDictionary(v => (string)v["variableName"], v => (string)v["value"]);
         }
 
-        private static void Pump()
-        {
-            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(25); }
-        }
-
         [Fact]
         public void ScrollRollsThePageUnderThePoint()
         {
@@ -146,9 +141,9 @@ namespace Mirelor.Tests
                 bool clicked = false;
                 form.MouseDown += (s, e) => clicked = e.X > 10 && e.X < 30 && e.Y > 10 && e.Y < 30;
                 form.Show();
-                Pump();
+                Ui.Pump(500);
                 Run(Op(1, "OtherWindow", "selectWindow", new { title = "Select window 7", IsMove = true, MoveLocationX = 150, MoveLocationY = 100, IsChange = true, ChangeWidth = 300, ChangeHeight = 220, isClick = true, clickPointX = 20, clickPointY = 20 }), Dump(2));
-                Pump();
+                Ui.Pump(500);
                 Assert.Equal(new Point(150, 100), form.Location);
                 Assert.Equal(new Size(300, 220), form.ClientSize);
                 Assert.True(clicked);
@@ -199,10 +194,10 @@ namespace Mirelor.Tests
                 Point clicked = Point.Empty;
                 form.MouseDown += (s, e) => clicked = e.Location;
                 Run(ImageItem(1, "SearchImage"), Dump(2));
-                Pump();
+                Ui.Pump(500);
                 Assert.Equal(new Point(25, 55), clicked); // the image's top-left (5, 35) and its click point
                 form.Hide();
-                Pump();
+                Ui.Pump(500);
                 Run(false, ImageItem(1, "SearchImage"));
                 Assert.Contains("marker.png is not on the screen", TestResult.Content);
             }
@@ -211,7 +206,7 @@ namespace Mirelor.Tests
         /// <summary>The text the screen shows in the box, read by Tesseract.</summary>
         private static string Shown(Control box)
         {
-            Pump();
+            Ui.Pump(500);
             Rectangle area = box.RectangleToScreen(box.ClientRectangle);
             using (var image = new Bitmap(area.Width, area.Height))
             {
@@ -281,12 +276,12 @@ namespace Mirelor.Tests
                     form.Controls.Add(box);
                     form.Show();
                     box.Focus();
-                    Pump();
+                    Ui.Pump(500);
                     Cursor.Position = box.PointToScreen(new Point(5, 5)); // no window manager here: the keys go to the window under the pointer
                     Func<int, Keys, JObject> key = (index, code) => Op(index, "TypeKeys", "typeKeys", new { keyCode = code, lshift = index == 1 });
                     Run(key(1, Keys.A), key(2, Keys.A), key(3, Keys.D5), key(4, Keys.D5), key(5, Keys.Back), key(6, Keys.Enter),
                         Item(7, "DebugReport", "debugReportType", "Beep", "beep", new { beepSound = "Siren", duration = 1 }), Dump(8));
-                    Pump();
+                    Ui.Pump(500);
                     Assert.Equal(new[] { "Aa5", "" }, box.Lines);
                 }
                 Assert.Contains("sound Siren 1", File.ReadAllLines(log));

@@ -25,11 +25,6 @@ namespace Mirelor.Tests
             new TranCommandManager(true);
         }
 
-        private static void Pump()
-        {
-            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(25); }
-        }
-
         private static Bitmap Picture(Action<Graphics> draw)
         {
             var bmp = new Bitmap(400, 200);
@@ -49,7 +44,7 @@ namespace Mirelor.Tests
                 Assert.True(vm.CheckCompareImageCompleted(new Rectangle(0, 0, 400, 200), template, 5000, "90", K_ScreenCaptureMode.Desktop, 1, 1, ref text, ref end), text);
                 form.BackgroundImage = Picture(g => g.FillRectangle(Brushes.Green, 40, 120, 90, 30));
                 form.Invalidate();
-                Pump();
+                Ui.Pump(500);
                 Assert.False(vm.CheckCompareImageCompleted(new Rectangle(0, 0, 400, 200), template, 1500, "90", K_ScreenCaptureMode.Desktop, 1, 1, ref text, ref end));
             }
         }
@@ -125,7 +120,7 @@ namespace Mirelor.Tests
             {
                 Assert.True(vm.CheckActiveX("", "Popup Check", "", 5000));
                 form.Close();
-                Pump();
+                Ui.Pump(500);
                 Assert.False(vm.CheckActiveX("", "Popup Check", "", 1000));
             }
         }
