@@ -271,8 +271,9 @@ namespace galmevik
             p.RedirectStandardOutput = true;
             p.RedirectStandardError = true;
             Process proc = Process.Start(p);
+            Task<string> errTask = proc.StandardError.ReadToEndAsync();
             string outputData = proc.StandardOutput.ReadToEnd();
-            string errData = proc.StandardError.ReadToEnd();
+            string errData = errTask.Result;
             proc.WaitForExit();
             proc.Close();
             return new string[]{outputData,errData};
