@@ -178,6 +178,7 @@ namespace AppScenarioInfoClientService.ScenarioEditorService {
             catch (System.Exception ex)
             {
                 net.beltero.bsl.utils.Logger.Info("err => {0}", ex.ToString());
+                throw;
             }
 
             response.Headers.GetValues(AppScenarioEditorService.XARGOS_AUTH_API_RES_STATUS);
