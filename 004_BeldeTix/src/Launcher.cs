@@ -1754,6 +1754,11 @@ namespace BeldeTix
                 }
             }
 
+            if (loginUserInfo == null)
+            {
+                return;
+            }
+
             if (isStartingEditor)
             {
                 pbox_Min_Click();
