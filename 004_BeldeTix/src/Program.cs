@@ -267,13 +267,21 @@ namespace BeldeTix
                 {
                     if (proc.ProcessName == "MirelorSSUpdateManager")
                     {
+                        string moduleFileName = null;
+                        try
+                        {
+                            moduleFileName = proc.MainModule.FileName;
+                        }
+                        catch (Exception e)
+                        {
+                            Logger.Info("Cannot read MirelorSSUpdateManager module path : {0}", e.ToString());
+                        }
                         Logger.Info(proc.ProcessName);
-                        Logger.Info(proc.MainModule.FileName);
+                        Logger.Info(moduleFileName ?? string.Empty);
                         Logger.Info(patcherFilePath);
 
-                        // This null check comes after MainModule has already been read for
-                        // logging, so it does not protect those logging lines.
-                        if (proc.MainModule != null && proc.MainModule.FileName == patcherFilePath)
+                        // A manager whose module path cannot be read is left running.
+                        if (moduleFileName != null && moduleFileName == patcherFilePath)
                         {
                             try
                             {
