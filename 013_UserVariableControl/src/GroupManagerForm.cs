@@ -44,11 +44,11 @@ namespace UserVariableControl
 
         ~GroupManagerForm()
         {
-            groupList.Clear();
-            GroupRemoveList.Clear();
-            GroupAddList.Clear();
-            GroupEditOldList.Clear();
-            GroupEditNewList.Clear();
+            groupList = null;
+            GroupRemoveList = null;
+            GroupAddList = null;
+            GroupEditOldList = null;
+            GroupEditNewList = null;
         }
         
         private void SetLocaleText()
@@ -116,7 +116,10 @@ namespace UserVariableControl
             string inputString = e.Row.Cells[0].Value == null ? null : e.Row.Cells[0].Value.ToString().Trim();
 
             if (beforeString.Equals(inputString))   // 변경점이 없으면 넘어가자.
+            {
+                e.Row.Cells[0].Value = beforeString;
                 return;
+            }
 
             if (string.IsNullOrWhiteSpace(inputString))   // 빈 문자면 리롤하자.
             {
@@ -130,6 +133,7 @@ namespace UserVariableControl
             {
                 groupList.Remove(beforeString);
                 groupList.Add(inputString);
+                e.Row.Cells[0].Value = inputString;
                 SetNotifyMessage(beforeString + " to " + inputString + " has been changed.");
 
                 GroupEditOldList.Add(beforeString);
