@@ -172,6 +172,7 @@ namespace UserVariableControl
         public void SetUserVariable(List<UserStructer> userVariables)
         {
             var_Variable.SetUserVariableList(userVariables);
+            userVariableList = userVariables;
         }
 
         /// <summary>
