@@ -75,7 +75,7 @@ namespace UserVariableControl
         
         /// <summary>
         /// Rows are reused, not created, so every earlier value is cleared before one is shown. If
-        /// all sixteen are visible this returns null, hides the add button and the entry is
+        /// all sixteen are visible this returns null, disables the add button and the entry is
         /// dropped.
         /// </summary>
         private SetVariableControlPlusRow addRow()
@@ -85,7 +85,7 @@ namespace UserVariableControl
             // 다 차 있는 경우
             if (row == null)
             {
-                btn_Add.Visible = false;
+                btn_Add.Enabled = false;
                 return null;
             }
 
