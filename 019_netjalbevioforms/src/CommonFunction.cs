@@ -18,11 +18,11 @@ namespace net.jalbevio.forms
 			// repeatedly for one control stacks several tooltips on it.
 			ToolTip tools = new ToolTip();
 			string newString = text;
-			// Non-short-circuit OR: an explicit text is discarded and replaced by the control's
-			// own Text whenever useNewLine is true.
+			// Non-short-circuit OR: the control's own Text is used only when no text is given,
+			// and the chosen text is split into lines.
 			if (string.IsNullOrEmpty(text) | useNewLine)
 			{
-				newString = GetNewLineString(c.Text);
+				newString = GetNewLineString(string.IsNullOrEmpty(text) ? c.Text : text);
 			}
 			tools.OwnerDraw = true;
 			tools.Draw += new DrawToolTipEventHandler(Tooltip_Draw);
