@@ -71,6 +71,11 @@ namespace net.jalbevio.forms
             {
                 StopButtonClick(null, null);
             }
+
+            if (taskbarTimer != null)
+            {
+                taskbarTimer.Stop();
+            }
         }
 
         /// <summary>
@@ -116,6 +121,15 @@ namespace net.jalbevio.forms
 
         private void PamStatusForm_Load(object sender, EventArgs e)
         {
+            if (bEndProcess)
+            {
+                this.BeginInvoke(new MethodInvoker(delegate ()
+                {
+                    this.Close();
+                }));
+                return;
+            }
+
             // The window is pushed to the bottom of the Z-order and shown without activation so it
             // does not take focus from the parent.
             WinApi.SetBottomMost(this.Handle);
