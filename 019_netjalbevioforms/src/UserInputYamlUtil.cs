@@ -76,8 +76,8 @@ namespace net.jalbevio.forms
         }
 
         /// <summary>
-        /// Removes the entry from variables only; its name stays in checker, so adding the same
-        /// pair again updates nothing and no entry is added back.
+        /// Removes the entry from variables and its name from checker, so the same pair can be
+        /// added again.
         /// </summary>
         public void RemoveVariable(string groupName, string variableName)
         {
@@ -86,6 +86,7 @@ namespace net.jalbevio.forms
             {
                 VariableInfo vi = variables.Single(o => o.group_name == groupName && o.variable_name == variableName);
                 variables.Remove(vi);
+                checker[groupName].Remove(variableName);
             }
         }
 
