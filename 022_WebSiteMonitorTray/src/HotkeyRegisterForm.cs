@@ -8,8 +8,8 @@ namespace WebSiteMonitorTray
   public partial class HotkeyRegisterForm : Form
   {
     /// <summary>
-    /// Stays empty until a key goes down in txt_hotkey, so registering without one writes an empty
-    /// StopHotKey.
+    /// Stays empty until a key goes down in txt_hotkey; registering without one leaves the stored
+    /// StopHotKey as it is.
     /// </summary>
     private string hotkeyString = "";
 
@@ -86,7 +86,10 @@ namespace WebSiteMonitorTray
 
     private void btn_regist_Click(object sender, EventArgs e)
     {
-      RegistHotkeyString(hotkeyString);
+      if (!string.IsNullOrEmpty(hotkeyString))
+      {
+        RegistHotkeyString(hotkeyString);
+      }
       Close();
     }
 
