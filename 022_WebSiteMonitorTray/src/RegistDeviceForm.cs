@@ -818,8 +818,8 @@ namespace WebSiteMonitorTray
             bool bNotUsed = false;
 
             // This keeps generating random 12-character keys until the server reports one as
-            // unused. Only OAuth or internal-server errors end the loop with "". Other exceptions
-            // are swallowed and another key is tried.
+            // unused. Any exception ends the loop with "". OAuth or internal-server errors report
+            // an invalid account, and other exceptions report a failed server connection.
             while (!bNotUsed)
             {
                 newKey = PamKeyManager.GetNewKey(12);
@@ -842,6 +842,16 @@ namespace WebSiteMonitorTray
                         MirelorMessageBox.ShowDialog(Resources.String_Regist_Invalid_Account);
                         return "";
                     }
+
+                    Logger.Info("GetNewPamKey Exception : {0}", e.Message);
+                    if (bCmdLine)
+                    {
+                        SendCompletedMessageByCmd(K_PamCommandType.RegistPAM, Resources.String_Regist_ServerConnect_failed);
+                        return "";
+                    }
+
+                    MirelorMessageBox.ShowDialog(Resources.String_Regist_ServerConnect_failed);
+                    return "";
                 }
             }
 
