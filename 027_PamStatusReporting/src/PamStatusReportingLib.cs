@@ -80,6 +80,7 @@ namespace PamStatusReporting
 
         ~PamStautsReporting()
         {
+            if (!Environment.HasShutdownStarted) return;
             if (tmAgent != null)
             {
                 tmAgent.Close();
@@ -149,7 +150,7 @@ namespace PamStatusReporting
         // 1. for common!
         public static void SetPamStatusReportingHost(string apiHost, string pamKey, string runStatus="")
         {
-            if (client == null)
+            if (client == null || pamStatusReportData == null)
             {
                 InitPamStatusReporting(apiHost);
                 string tId = string.Format("{0}_{1}", Guid.NewGuid().ToString(), Process.GetCurrentProcess().Id);
