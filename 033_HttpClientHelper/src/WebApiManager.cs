@@ -116,8 +116,8 @@ namespace HttpClientHelper
             {
                 Logger.Error("WebApiManager : validation fail.. ");
                 // On validation failure no request is sent; the caller gets an unsent response
-                // carrying the exception message as its body, with the default status code.
-                return new HttpResponseMessage() { Content = new StringContent(e.Message) };
+                // carrying the exception message as its body, with status code BadRequest.
+                return new HttpResponseMessage(System.Net.HttpStatusCode.BadRequest) { Content = new StringContent(e.Message) };
             }
 
             HttpContent data = null;
