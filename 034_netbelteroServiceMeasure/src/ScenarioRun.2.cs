@@ -383,6 +383,7 @@ namespace net.beltero.ServiceMeasure
                             catch (Exception ex)
                             {
                                 Logger.Info("CompareVariable Exception : {0}", ex.ToString());
+                                bRet = false;
                             }
                             break;
                         case VerifyType.ChangeImage:
@@ -876,6 +877,10 @@ namespace net.beltero.ServiceMeasure
                                 excuteFileName += vt[ii];
                                 if (!Excute.Contains(excuteFileName))
                                 {
+                                    if (EnvironmentPath.Length >= Excute.Length)
+                                    {
+                                        break;
+                                    }
                                     EnvironmentPath += " ";
                                     ii -= 1;
                                     excuteFileName = EnvironmentPath;
