@@ -195,6 +195,10 @@ namespace net.beltero.ServiceMeasure
                     {
                         string optionName = option.name;
                         bool isPassword = !string.IsNullOrWhiteSpace(option.input_method) && option.input_method.Equals("password");
+                        if (!string.IsNullOrEmpty(option.value) && option.value.Contains("{{W_Vault."))
+                        {
+                            isPassword = true;
+                        }
                         string optionValue = GetUserVariableAppliedString(option.value, isPassword);
                         if (!string.IsNullOrWhiteSpace(option.input_method) && option.input_method.Equals("base64") && !string.IsNullOrEmpty(optionValue))
                         {
@@ -401,21 +405,14 @@ namespace net.beltero.ServiceMeasure
                             if (!string.IsNullOrWhiteSpace(pluginOpt))
                             {
                                 pluginExecOpt = pluginExecOpt + pluginOpt;
-                                bool bPasswd = (!string.IsNullOrWhiteSpace(option.input_method) && option.input_method.Equals("password"));
 
-                                // This checks the whole accumulated string, not just this option.
-                                // Once any earlier argument references W_Vault, every later option
-                                // takes the masking path.
-                                if (!string.IsNullOrEmpty(pluginExecOpt) && pluginExecOpt.Contains("{{W_Vault."))
+                                // isPassword also holds for a W_Vault reference in the option's own
+                                // value, checked above before variables are resolved.
+                                if (isPassword && !string.IsNullOrWhiteSpace(optionValue))
                                 {
-                                    bPasswd = true;
-                                }
-
-                                if (bPasswd)
-                                {
-                                    // optionValue can be empty here, for example in the count
-                                    // branch. Replace with an empty search string throws, so this
-                                    // path relies on a non-empty value.
+                                    // optionValue can be blank here, for example an empty password
+                                    // option. Replace with an empty search string throws, so this
+                                    // path is taken only for a non-blank value.
                                     pluginExecHideInputOpt = pluginExecHideInputOpt + pluginOpt.Replace(optionValue.Trim(), GetPasswordString(optionValue));
                                 }
                                 else
