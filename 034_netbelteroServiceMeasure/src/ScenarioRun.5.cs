@@ -274,9 +274,9 @@ namespace net.beltero.ServiceMeasure
                         if (bRepeatLastItem == true && bFailureHandlerForRepeatOutDecreaseCount == false)
                             CancelRepeatIncreasement();
 
-                        // functionRunInfo is null here when main-flow state was compared, so the
-                        // main-flow flags are cleared instead.
-                        if(functionRunInfo == null)
+                        // When main-flow state was compared, the main-flow flags are cleared
+                        // instead.
+                        if(!(useFunctionCounter > 0 && bFunction))
                         {
                             bRepeatUse = false;
                             bRepeatUseIndex = false;
