@@ -116,6 +116,9 @@ namespace net.beltero.ServiceMeasure
                preFixIndex = content.LastIndexOf(prefixStr, content.Length);
                posFixIndex = content.IndexOf(postfixStr, preFixIndex);
 
+               if (posFixIndex == -1)
+                  return "";
+
                string originStr = content.Substring(preFixIndex, posFixIndex + prefixStr.Length - 1 - preFixIndex + 1);
 
                if (originStr.Contains(delimiter))
@@ -267,9 +270,9 @@ namespace net.beltero.ServiceMeasure
                      (bPassword || bIncludeID) ? GetPasswordString(variableValue):variableValue);
                   withUserVariableText = withUserVariableText.Replace(usedVariableInContents, variableValue);
 
-                  // A value equal to its own token leaves the text unchanged, so that token would
-                  // be found forever; the loop stops here.
-                  if(usedVariableInContents.Equals(variableValue))
+                  // A value that holds its own token brings that token back after the replace, so
+                  // it would be found forever; the loop stops here.
+                  if(variableValue != null && variableValue.Contains(usedVariableInContents))
                   {
                      Logger.Info("Invalid value. The variable text and variable value are the same. {0} / {1}", usedVariableInContents, variableValue);
                      break;
