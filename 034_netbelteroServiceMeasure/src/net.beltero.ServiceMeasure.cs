@@ -100,7 +100,7 @@ namespace net.beltero.ServiceMeasure
                 List<string> value = (List<string>)group.GetVariableValue(variableName, workerIndex);
                 if (value == null)
                     Logger.Info("The value of the variable is not set. : {0}", variableName);
-                foreach (string s in value)
+                foreach (string s in value ?? new List<string>())
                 {
                     Logger.Info("Set Variable Value Check(Array): {0} -- {1} -- {2}", groupName, variableName, s);
                 }
@@ -190,7 +190,7 @@ namespace net.beltero.ServiceMeasure
                 List<string> value = (List<string>)group.GetVariableValue(variableName, workerIndex, CheckVariableInVariableIndex(variableText));
                 if (value == null)
                     Logger.Info("The value of the variable is not set. : {0}", variableName);
-                foreach (string s in value)
+                foreach (string s in value ?? new List<string>())
                 {
                     Logger.Info("SetVariableValue() : Set Variable Value Check(Array): {0} -- {1} -- {2}", groupName, variableName, s);
                 }
@@ -405,7 +405,10 @@ namespace net.beltero.ServiceMeasure
             using (var process = Process.Start(info))
             {
                 if (bWaitExit)
+                {
+                    process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
+                }
             }
         }
 
@@ -748,7 +751,7 @@ namespace net.beltero.ServiceMeasure
             }
 
             // Saved text가 아닌 것들을 처리한다
-            string setRegExp = "{{" + string.Format(@"(.*)([:])?([-,|,,0-9]*)?") + "}}";
+            string setRegExp = "{{" + string.Format(@"([^{{}}]*)([:])?([-,|,,0-9]*)?") + "}}";
             foreach (Match match in Regex.Matches(retVal, setRegExp))
             {
                 if (match.Success)
@@ -782,11 +785,12 @@ namespace net.beltero.ServiceMeasure
                 if (siteVariableValue != null)
                 {
                     string variableCode = valueName;
+                    int parsedCode;
                     foreach (SiteScenarioVariableValue s in siteVariableValue)
                     {
                         if (s.equipCode == Convert.ToInt32(equipcode))
                         {
-                            if ((s.variableCode == Convert.ToInt32(variableCode)) || (s.variableName.Equals(valueName)))
+                            if ((int.TryParse(variableCode, out parsedCode) && s.variableCode == parsedCode) || (s.variableName.Equals(valueName)))
                             {
                                 value = s.variableValue;
                                 break;
@@ -846,6 +850,8 @@ namespace net.beltero.ServiceMeasure
                 // A start of 0 or below is treated as the first character.
                 if (startIndex < 0)
                     startIndex = 0;
+                if (startIndex >= origin.Length)
+                    continue;
                 int length = 1;
                 if (ss.Length > 1 && false == string.IsNullOrWhiteSpace(ss[1]))
                 {
