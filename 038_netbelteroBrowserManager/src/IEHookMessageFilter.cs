@@ -213,11 +213,15 @@ namespace net.beltero.BrowserManager
 
         /// <summary>
         /// Searches open shell windows for one whose location equals the URL; returns null when
-        /// none matches. new Uri throws if the URL isn't absolute.
+        /// none matches or the URL isn't absolute.
         /// </summary>
         private SHDocVw.InternetExplorer FindIE(string url)
         {
-            Uri uri = new Uri(url);
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+            {
+                return null;
+            }
             Type shellWindowType = Type.GetTypeFromCLSID(new Guid("9BA05972-F6A8-11CF-A442-00A0C90A8F39"));
 
             object shellWindows = Activator.CreateInstance(shellWindowType);
@@ -225,7 +229,8 @@ namespace net.beltero.BrowserManager
             foreach (SHDocVw.InternetExplorer ie in (SHDocVw.ShellWindows)shellWindows)
             {
                 //Browser found!
-                if (new Uri(ie.LocationURL).Equals(uri))
+                Uri ieUri;
+                if (Uri.TryCreate(ie.LocationURL, UriKind.Absolute, out ieUri) && ieUri.Equals(uri))
                 {
                     return ie;
                 }
