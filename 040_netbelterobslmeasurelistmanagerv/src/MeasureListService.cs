@@ -35,6 +35,7 @@ namespace net.beltero.bsl.measurelistmanager.v3
         List<CollectSiteWithTransactionV2> m_TestMeasureScenarioList = new List<CollectSiteWithTransactionV2>(4);
 
         string m_OndemandScenarioName = "";
+        readonly object m_ScenarioLock = new object();
         Queue<WebCollectedResult> m_MeasureResultQueue = new Queue<WebCollectedResult>(256);
         Queue<CommandItem> m_CommandQueue = new Queue<CommandItem>(4);
 
@@ -216,26 +217,32 @@ namespace net.beltero.bsl.measurelistmanager.v3
 
             Logger.Info("Add Execute Scenario to Top: {0}", scenario.site.site_code);
 
-            m_MeasureScenarioList.Insert(0, scenario);
+            lock (m_ScenarioLock)
+            {
+                m_MeasureScenarioList.Insert(0, scenario);
+            }
         }
 
         public bool SetScenarioMostTopRetry(CollectSiteWithTransactionV2 scenario)
         {
-            var exist = m_MeasureScenarioList.Find(o=>o.site.site_code == scenario.site.site_code);
-            if(exist != null)
+            lock (m_ScenarioLock)
             {
-                Logger.Info("Add Retry Scenario to Top, Exist Scenario! Not Add: {0}", exist.site.site_code);
-                return false;
+                var exist = m_MeasureScenarioList.Find(o=>o.site.site_code == scenario.site.site_code);
+                if(exist != null)
+                {
+                    Logger.Info("Add Retry Scenario to Top, Exist Scenario! Not Add: {0}", exist.site.site_code);
+                    return false;
+                }
+
+                ScenarioDefaultSet(scenario);
+                scenario.site.measure_priority_lv = (int)Priority.top;
+                scenario.site.measure_priority_lvSpecified = true;
+
+                Logger.Info("Add Retry Scenario to Top: {0}", scenario.site.site_code);
+
+                m_MeasureScenarioList.Insert(0, scenario);
+                return true;
             }
-
-            ScenarioDefaultSet(scenario);
-            scenario.site.measure_priority_lv = (int)Priority.top;
-            scenario.site.measure_priority_lvSpecified = true;
-
-            Logger.Info("Add Retry Scenario to Top: {0}", scenario.site.site_code);
-
-            m_MeasureScenarioList.Insert(0, scenario);
-            return true;
         }
 
         public void SetScenarioQueue(int site_code, string measureType = "ondemand", string insertType = "ADD",string openApiInfo = "")
@@ -253,17 +260,20 @@ namespace net.beltero.bsl.measurelistmanager.v3
 
             ScenarioDefaultSet(scenario);
 
-            if (insertType.ToLower().Equals("add"))
+            lock (m_ScenarioLock)
             {
-                m_MeasureScenarioList.Insert(0, scenario);
-            }
-            else if (insertType.ToLower().Equals("append"))
-            {
-                m_MeasureScenarioList.Add(scenario);
-            }
-            else
-            {
-                return;
+                if (insertType.ToLower().Equals("add"))
+                {
+                    m_MeasureScenarioList.Insert(0, scenario);
+                }
+                else if (insertType.ToLower().Equals("append"))
+                {
+                    m_MeasureScenarioList.Add(scenario);
+                }
+                else
+                {
+                    return;
+                }
             }
 
             Logger.Info("SetScenarioQueue - Add Scenario : siteCode({0}) / measureType({1}) / insertType({2})", scenario.site.site_code, measureType, insertType);
@@ -272,19 +282,28 @@ namespace net.beltero.bsl.measurelistmanager.v3
         public void SetScenario(CollectSiteWithTransactionV2 scenario)
         {
             ScenarioDefaultSet(scenario);
-            m_MeasureScenarioList.Add(scenario);
+            lock (m_ScenarioLock)
+            {
+                m_MeasureScenarioList.Add(scenario);
+            }
         }
 
         public void SetRetryScenario(CollectSiteWithTransactionV2 scenario)
         {
             ScenarioDefaultSet(scenario);
-            m_RetryMeasureScenarioList.Add(scenario);
+            lock (m_ScenarioLock)
+            {
+                m_RetryMeasureScenarioList.Add(scenario);
+            }
         }
 
         public void SetDualScenario(CollectSiteWithTransactionV2 scenario)
         {
             ScenarioDefaultSet(scenario);
-            m_DualMeasureScenarioList.Add(scenario);
+            lock (m_ScenarioLock)
+            {
+                m_DualMeasureScenarioList.Add(scenario);
+            }
         }
 
         public CollectSiteWithTransactionV2 PeekScenario()
@@ -294,37 +313,40 @@ namespace net.beltero.bsl.measurelistmanager.v3
         
         public CollectSiteWithTransactionV2 GetScenario(string scenario_version)
         {
-            CollectSiteWithTransactionV2 cscenario = null;
-            List<CollectSiteWithTransactionV2> list = null;
-            if (m_DualMeasureScenarioList.Count > 0)
+            lock (m_ScenarioLock)
             {
-                cscenario = m_DualMeasureScenarioList.First();
-                list = m_DualMeasureScenarioList;
-            }
-            else if (m_RetryMeasureScenarioList.Count > 0)
-            {
-                cscenario = m_RetryMeasureScenarioList.First();
-                list = m_RetryMeasureScenarioList;
-            }
-            else if (m_MeasureScenarioList.Count > 0 && TestRunList.instance.GetTestRunCount() == 0)
-            {
-                cscenario = m_MeasureScenarioList.OrderBy(x => (((x.site != null && x.site.measure_priority_lv != 0) ? x.site.measure_priority_lv * 10000 : 10000000)  + (((x.site != null && x.site.measure_priority_lv != 2) ? x.CreatedTime.AddMinutes(x.site != null ? x.site.collect_period : 10).Subtract(DateTime.Now).TotalSeconds: 0)))).First();
-                list = m_MeasureScenarioList;
-            }
-            
-            if (cscenario != null)
-            {
-                if (scenario_version == "PEEK")
+                CollectSiteWithTransactionV2 cscenario = null;
+                List<CollectSiteWithTransactionV2> list = null;
+                if (m_DualMeasureScenarioList.Count > 0)
                 {
-                    return cscenario;
+                    cscenario = m_DualMeasureScenarioList.First();
+                    list = m_DualMeasureScenarioList;
                 }
+                else if (m_RetryMeasureScenarioList.Count > 0)
+                {
+                    cscenario = m_RetryMeasureScenarioList.First();
+                    list = m_RetryMeasureScenarioList;
+                }
+                else if (m_MeasureScenarioList.Count > 0 && TestRunList.instance.GetTestRunCount() == 0)
+                {
+                    cscenario = m_MeasureScenarioList.OrderBy(x => (((x.site != null && x.site.measure_priority_lv != 0) ? x.site.measure_priority_lv * 10000 : 10000000)  + (((x.site != null && x.site.measure_priority_lv != 2) ? x.CreatedTime.AddMinutes(x.site != null ? x.site.collect_period : 10).Subtract(DateTime.Now).TotalSeconds: 0)))).First();
+                    list = m_MeasureScenarioList;
+                }
+                
+                if (cscenario != null)
+                {
+                    if (scenario_version == "PEEK")
+                    {
+                        return cscenario;
+                    }
 
-                if (scenario_version != "FORCE" && cscenario.site.scenario_version != scenario_version)
-                    return null;
+                    if (scenario_version != "FORCE" && cscenario.site.scenario_version != scenario_version)
+                        return null;
 
-                list.Remove(cscenario);
+                    list.Remove(cscenario);
+                }
+                return cscenario;
             }
-            return cscenario;
         }
 
         public int GetCurrentScenarioCount { get; set; }
