@@ -196,7 +196,7 @@ namespace net.beltero.bsl.utils
                     WinApis.DeleteDC(hSrcDC);
 
                 if (hDesktopDC != IntPtr.Zero)
-                    WinApis.ReleaseDC(WinApis.GetDesktopWindow(), hDesktopDC);
+                    WinApis.ReleaseDC(hMainWnd, hDesktopDC);
 
                 if (newBMP != IntPtr.Zero)
                     WinApis.DeleteObject(newBMP);
@@ -251,7 +251,7 @@ namespace net.beltero.bsl.utils
                     WinApis.DeleteDC(hSrcDC);
 
                 if (hDesktopDC != IntPtr.Zero)
-                    WinApis.ReleaseDC(WinApis.GetDesktopWindow(), hDesktopDC);
+                    WinApis.ReleaseDC(hWnd, hDesktopDC);
 
                 if (newBMP != IntPtr.Zero)
                     WinApis.DeleteObject(newBMP);
