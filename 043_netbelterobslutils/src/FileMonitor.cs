@@ -21,6 +21,7 @@ namespace net.beltero.bsl.utils
 
         FileSystemWatcher watcher = null;
         Timer timeoutChecker = null;
+        readonly object finishLock = new object();
         public DateTime doneTime = DateTime.MinValue;
         public FileInfo resultFileInfo = null;
 
@@ -60,7 +61,7 @@ namespace net.beltero.bsl.utils
             watcher = new FileSystemWatcher(path);
             // The leading * matches any file whose name ends with FileName.
             watcher.Filter = "*" + FileName;
-            watcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.CreationTime;
+            watcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite | NotifyFilters.CreationTime;
             watcher.Created += new FileSystemEventHandler(watcher_Created);
             watcher.Changed += new FileSystemEventHandler(watcher_Changed);
             watcher.IncludeSubdirectories = false;
@@ -99,14 +100,31 @@ namespace net.beltero.bsl.utils
         /// </summary>
         void timeout_CallBack(Object state)
         {
+            if (!TryStopClear())
+            {
+                return;
+            }
+
             doneTime = DateTime.Now;
 
             if (watcher != null)
             {
                 Logger.Info("Size Monitor Completed : {0}, {1}", watcher.Path, watcher.Filter);
             }
-            StopClear();
             doneCallBack?.Invoke(false, doneTime, this);
+        }
+
+        private bool TryStopClear()
+        {
+            lock (finishLock)
+            {
+                if (!isStartMonitor)
+                {
+                    return false;
+                }
+                StopClear();
+                return true;
+            }
         }
 
         void StopClear()
@@ -134,13 +152,11 @@ namespace net.beltero.bsl.utils
             {
                 // The size must be strictly greater than leastFileSize; events arriving with no
                 // subscriber are ignored and keep the watch going.
-                if ((info.Length > (long)leastFileSize) && (doneCallBack != null))
+                if ((info.Length > (long)leastFileSize) && (doneCallBack != null) && TryStopClear())
                 {
                     doneTime = DateTime.Now;
 
                     Logger.Info("Size Monitor Completed : {0}, {1}, {2}", info.FullName, info.Length, leastFileSize);
-
-                    StopClear();
 
                     resultFileInfo = info;
 
@@ -155,13 +171,11 @@ namespace net.beltero.bsl.utils
         void watcher_Created(object sender, FileSystemEventArgs e)
         {
             FileInfo info = new FileInfo(e.FullPath);
-            if (doneCallBack != null)
+            if (doneCallBack != null && TryStopClear())
             {
                 doneTime = DateTime.Now;
 
                 Logger.Info("Size Monitor Completed : {0}, {1}, {2}", info.FullName, info.Length, leastFileSize);
-
-                StopClear();
 
                 resultFileInfo = info;
 
