@@ -51,7 +51,7 @@ namespace net.beltero.bsl.utils
         {
             // The new writer is used only while no log writer is set through SetLogStream or
             // SetConsoleStream, because WriteLog checks LogWriter first.
-            writer = new StreamWriter(newStream);
+            writer = new StreamWriter(newStream) { AutoFlush = true };
         }
 
         public static void SetLogPath(String logPath)
@@ -61,7 +61,7 @@ namespace net.beltero.bsl.utils
 
         public static void SetLogStream(Stream logStream)
         {
-            LogWriter = new StreamWriter(logStream);
+            LogWriter = TextWriter.Synchronized(new StreamWriter(logStream));
         }
 
         public static void SetConsoleStream()
@@ -320,6 +320,11 @@ namespace net.beltero.bsl.utils
                 else
                 {
                     logString = "";
+                    if (logLevel == LOG_LEVEL.ERROR && SentryLogOn == true)
+                    {
+                        doSentry = true;
+                        sentryMsg = string.Format(format, argv);
+                    }
                 }
 
                 logString = DateTime.Now.ToString("HHmmss.fff") + " |" + GetProcessIDString() + logString + " " + string.Format(format, argv);
@@ -369,9 +374,16 @@ namespace net.beltero.bsl.utils
             {
                 // Failures are written to the Windows event log with the app domain name as the
                 // source, so a logging error never reaches the caller.
-                System.Diagnostics.EventLog.WriteEvent(AppDomain.CurrentDomain.ToString(),
-                    new EventInstance(Process.GetCurrentProcess().Id, 0),
-                new object[] { ex.ToString() });
+                try
+                {
+                    System.Diagnostics.EventLog.WriteEvent(AppDomain.CurrentDomain.ToString(),
+                        new EventInstance(Process.GetCurrentProcess().Id, 0),
+                    new object[] { ex.ToString() });
+                }
+                catch (Exception eventEx)
+                {
+                    System.Diagnostics.Debug.WriteLine(eventEx);
+                }
             }
         }
 
@@ -495,9 +507,16 @@ namespace net.beltero.bsl.utils
             }
             catch (Exception ex)
             {
-                System.Diagnostics.EventLog.WriteEvent(AppDomain.CurrentDomain.ToString(),
-                    new EventInstance(Process.GetCurrentProcess().Id, 0),
-                new object[] { ex.ToString() });
+                try
+                {
+                    System.Diagnostics.EventLog.WriteEvent(AppDomain.CurrentDomain.ToString(),
+                        new EventInstance(Process.GetCurrentProcess().Id, 0),
+                    new object[] { ex.ToString() });
+                }
+                catch (Exception eventEx)
+                {
+                    System.Diagnostics.Debug.WriteLine(eventEx);
+                }
             }
         }
     }
