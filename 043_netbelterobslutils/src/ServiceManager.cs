@@ -267,7 +267,7 @@ namespace net.beltero.bsl.utils
         /// SDDL descriptor applied through sc sdset.
         /// </summary>
         public string AclStringForNormalUser //NT AUTHORITY\SYSTEM, 로컬 관리자 그룹, login user
-            => "D:AR(A;;CCDCLCSWRPWPDTLOCRSDRCWDWO;;;SY)(A;;CCDCLCSWRPWPDTLOCRSDRCWDWO;;;BA)(A;;CCLCSWLOCRRC;;;IU)(A;;RPWPDTRC;;;BU)S:AU;FA;CCDCLCSWRPWPDTLOCRSDRCWDWO;;;WD)";
+            => "D:AR(A;;CCDCLCSWRPWPDTLOCRSDRCWDWO;;;SY)(A;;CCDCLCSWRPWPDTLOCRSDRCWDWO;;;BA)(A;;CCLCSWLOCRRC;;;IU)(A;;RPWPDTRC;;;BU)S:(AU;FA;CCDCLCSWRPWPDTLOCRSDRCWDWO;;;WD)";
 
         public bool CheckServiceAclForNormalUser(string serviceName)
         {
@@ -280,6 +280,12 @@ namespace net.beltero.bsl.utils
                 // Pause is used as a probe of the pause/continue right; any success means the
                 // right is granted.
                 service.Pause(); //SERVICE_PAUSE_CONTINUE 권한 체크
+                // A running service paused by the probe is continued, so the check leaves it running.
+                if (status == ServiceControllerStatus.Running)
+                {
+                    service.WaitForStatus(ServiceControllerStatus.Paused, TimeSpan.FromMilliseconds(20000));
+                    service.Continue();
+                }
 
                 return true;
             }

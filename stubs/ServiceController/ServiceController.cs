@@ -66,6 +66,18 @@ namespace net.beltero.bsl.utils
         public void Start() { Control("start"); }
         public void Stop() { Control("stop"); }
         public void Pause() { Control("pause"); }
+        public void Continue() { Control("continue"); }
+
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+        {
+            DateTime end = DateTime.UtcNow + timeout;
+            while (Status != desiredStatus)
+            {
+                if (DateTime.UtcNow > end)
+                    throw new System.ServiceProcess.TimeoutException();
+                System.Threading.Thread.Sleep(250);
+            }
+        }
 
         private void Control(string command)
         {
