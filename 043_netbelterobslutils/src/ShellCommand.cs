@@ -32,6 +32,10 @@ namespace net.beltero.bsl.utils
             outputString = new StringBuilder();
             using (Process ps = new Process())
             {
+                lock (this)
+                {
+                    currentOutputProcess = ps;
+                }
                 ps.StartInfo.FileName = "cmd.exe";
                 ProcessManager.NoUIConsole(ps.StartInfo);
                 if (path != null) { ps.StartInfo.WorkingDirectory = path; }
@@ -66,7 +70,11 @@ namespace net.beltero.bsl.utils
                         ps.CloseMainWindow();
                     }
                     catch (Exception) { }
-                    return outputString.ToString();
+                    lock (this)
+                    {
+                        currentOutputProcess = null;
+                        return outputString.ToString();
+                    }
                 }
                 finally
                 {
@@ -80,13 +88,14 @@ namespace net.beltero.bsl.utils
 
         private byte[] buffer = new byte[4096 * 2];
         private StringBuilder outputString = new StringBuilder(4096);
+        private Process currentOutputProcess;
         public ShellCommand() { }
 
         private void ps_OutputDataReceived(Process ps, char[] data, int len)
         {
             lock (this)
             {
-                if (data != null && data.Length != 0)
+                if (data != null && data.Length != 0 && ps == currentOutputProcess)
                 {
                     outputString.Append(data, 0, len);
                 }
