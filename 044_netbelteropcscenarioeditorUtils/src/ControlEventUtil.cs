@@ -98,8 +98,8 @@ namespace net.beltero.pc.scenarioeditorUtils
             drawPenOne.DashStyle = DashStyle.Solid;
             drawPenTwo.DashStyle = DashStyle.Solid;
             //Search
-            x = (int)(searchRect.X * widthRatio - drawPenOne.Width);
-            y = (int)(searchRect.Y * heightRatio - drawPenOne.Width);
+            x = (int)((searchRect.X + parentWindowPointAtScreenshot.X) * widthRatio - drawPenOne.Width);
+            y = (int)((searchRect.Y + parentWindowPointAtScreenshot.Y) * heightRatio - drawPenOne.Width);
             rectWidth = (int)((searchRect.Width) * widthRatio + drawPenOne.Width);
             rectHeight = (int)((searchRect.Height) * heightRatio + drawPenOne.Width);
 
@@ -340,8 +340,13 @@ namespace net.beltero.pc.scenarioeditorUtils
         public static void RunUI(Form MainForm, System.Action action)
         {
 
-            // The lock is held while Invoke waits on the UI thread, so a UI-thread action that
-            // enters this lock from another thread could deadlock.
+            // Calls already on the form's thread run directly without the lock; other threads
+            // hold the lock while Invoke waits on the UI thread.
+            if (MainForm != null && !MainForm.InvokeRequired)
+            {
+                action();
+                return;
+            }
             lock (obj)
             {
                 if (MainForm != null)
