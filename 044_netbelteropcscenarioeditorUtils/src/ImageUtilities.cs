@@ -67,9 +67,12 @@ namespace net.beltero.pc.scenarioeditorUtils
                 // FileShare.ReadWrite allows reading a file that another writer still holds open.
                 using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    // Image.FromStream needs its stream alive for the image's lifetime; here the
-                    // stream is closed on leaving the using block.
-                    image = Image.FromStream(fs);
+                    // Image.FromStream needs its stream alive for the image's lifetime; the file
+                    // stream is closed on leaving the using block, so a memory copy backs the image.
+                    MemoryStream ms = new MemoryStream();
+                    fs.CopyTo(ms);
+                    ms.Position = 0;
+                    image = Image.FromStream(ms);
                 }
             }
             catch (Exception e)
@@ -146,13 +149,13 @@ namespace net.beltero.pc.scenarioeditorUtils
             try
             {
                 ms = new MemoryStream(bytes);
-                // The stream is closed straight after decoding, so later use of the image may need
-                // data it can no longer read.
+                // The stream stays open after decoding, since later use of the image may need
+                // data it still reads from it.
                 image = Image.FromStream(ms);
             }
             finally
             {
-                if (ms != null) { ms.Close(); }
+                if (ms != null && image == null) { ms.Close(); }
             }
             return image;
         }
