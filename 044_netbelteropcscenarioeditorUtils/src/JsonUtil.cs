@@ -86,9 +86,10 @@ namespace net.beltero.pc.scenarioeditorUtils
                     RemoveNullNodes(n, toRemoveKeyList);
                 });
 
-                // An array left empty after pruning removes its parent, which is normally the
-                // property holding it.
-                if (! ((JArray)root).HasValues) root.Parent.Remove();
+                // An array left empty after pruning removes the property holding it, or itself
+                // when it sits in another array.
+                if (! ((JArray)root).HasValues && root.Parent is JProperty) root.Parent.Remove();
+                else if (! ((JArray)root).HasValues && root.Parent != null) root.Remove();
             }
             else if (root is JProperty)
             {
@@ -120,10 +121,10 @@ namespace net.beltero.pc.scenarioeditorUtils
                 if (! ((JObject)root).HasValues)
                 {
                     // An empty object inside an array is removed together with every other empty
-                    // sibling of that array in one pass.
+                    // object in that array in one pass.
                     if (((JObject)root).Parent is JArray)
                     {
-                        (((JArray)((JObject)root).Parent).Where(x => ! x.HasValues)).ToList().ForEach(n =>
+                        (((JArray)((JObject)root).Parent).Where(x => x is JObject && ! x.HasValues)).ToList().ForEach(n =>
                                                                                                            {
                                                                                                                n.Remove();
                                                                                                            });
@@ -134,8 +135,8 @@ namespace net.beltero.pc.scenarioeditorUtils
                         JContainer parent = ((JObject)root).Parent;
                         // Otherwise climb to the nearest enclosing property and remove it, so the
                         // key that held the emptied object goes away too.
-                        while (! (parent is JProperty)) { parent = parent.Parent; }
-                        parent.Remove();
+                        while (parent != null && ! (parent is JProperty)) { parent = parent.Parent; }
+                        if (parent != null) parent.Remove();
                     }
                 }
             }
