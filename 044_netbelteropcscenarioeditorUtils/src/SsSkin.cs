@@ -198,9 +198,19 @@ namespace net.beltero.pc.scenarioeditorUtils
                     {
                         Console.WriteLine("test");
                     }
-                    if (c is System.Windows.Forms.TextBox
+                    if (c is System.Windows.Forms.TextBox && !(c is Telerik.WinControls.RadControl)
                         || c is CommonComponent.SSTextBox)
                     {
+                        if (!(c is CommonComponent.SSTextBox))
+                        {
+                            var box = (System.Windows.Forms.TextBox)c;
+                            box.Font = SsSkin.getFont(SsSkin.FontType.Normal9f);
+                            box.BackColor = box.ReadOnly ? SsSkin.panelBackColor : SsSkin.textBoxBackColor;
+                            box.BorderStyle = BorderStyle.Fixed3D;
+                            box.ForeColor = SsSkin.textBoxFontColor;
+                            box.EnabledChanged += textBox_EnabledChanged;
+                            continue;
+                        }
                         CommonComponent.SSTextBox input = c as CommonComponent.SSTextBox;
                         input.Font = SsSkin.getFont(SsSkin.FontType.Normal9f);
                         // Read-only boxes take the panel colour so they look inactive; the
