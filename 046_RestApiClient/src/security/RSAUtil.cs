@@ -22,9 +22,36 @@ namespace RestApiClient.security
         {
             KeyPairStr keystr = new KeyPairStr();
             var cp = new RSACryptoServiceProvider();
-            keystr.publicKeyBase64 = Convert.ToBase64String(cp.ExportParameters(false).Exponent);
-            keystr.privateKeyBase64 = Convert.ToBase64String(cp.ExportParameters(true).Exponent);
+            var pub = cp.ExportParameters(false);
+            var prv = cp.ExportParameters(true);
+            byte[] algId = { 0x30, 0x0D, 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x01, 0x05, 0x00 };
+            keystr.publicKeyBase64 = Convert.ToBase64String(DerEncode(0x30, algId, DerEncode(0x03, new byte[] { 0x00 }, DerEncode(0x30, DerInteger(pub.Modulus), DerInteger(pub.Exponent)))));
+            keystr.privateKeyBase64 = Convert.ToBase64String(DerEncode(0x30, DerInteger(new byte[] { 0x00 }), DerInteger(prv.Modulus), DerInteger(prv.Exponent), DerInteger(prv.D), DerInteger(prv.P), DerInteger(prv.Q), DerInteger(prv.DP), DerInteger(prv.DQ), DerInteger(prv.InverseQ)));
             return keystr;
+        }
+
+        private static byte[] DerEncode(byte tag, params byte[][] parts)
+        {
+            var content = new MemoryStream();
+            foreach (var p in parts) content.Write(p, 0, p.Length);
+            int len = (int)content.Length;
+            var ms = new MemoryStream();
+            ms.WriteByte(tag);
+            if (len >= 0x100) { ms.WriteByte(0x82); ms.WriteByte((byte)(len >> 8)); }
+            else if (len >= 0x80) ms.WriteByte(0x81);
+            ms.WriteByte((byte)len);
+            content.WriteTo(ms);
+            return ms.ToArray();
+        }
+
+        private static byte[] DerInteger(byte[] value)
+        {
+            int start = 0;
+            while (start < value.Length - 1 && value[start] == 0) start++;
+            bool pad = value[start] >= 0x80;
+            byte[] content = new byte[value.Length - start + (pad ? 1 : 0)];
+            Array.Copy(value, start, content, pad ? 1 : 0, value.Length - start);
+            return DerEncode(0x02, content);
         }
 
         /////////////////////////////////////    Encrype ////////////////////////////////////
