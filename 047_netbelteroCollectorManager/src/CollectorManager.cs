@@ -179,8 +179,8 @@ namespace net.beltero.CollectorManager
                 // When a load is not complete, the code records the last phase that has a non-zero
                 // time: -405 download, down to -400 interval only, or "0" if nothing was measured.
                 // The check order matters, because the latest phase wins.
-                if (st.isLoadCompleted)                                              return st.responseCode;
-                else if (lDownloadTime != 0)                                         return "-405";
+                if (st.isLoadCompleted)                                              return "200";
+                else if (lDownloadTime != 0 && lDownloadTime != -1)                  return "-405";
                 else if (lFirstByteTime != 0)                                        return "-404";
                 else if (lRequestTime != 0)                                          return "-403";
                 else if (lConnectTime != 0)                                          return "-402";
@@ -848,8 +848,8 @@ namespace net.beltero.CollectorManager
         private string GetRequestUrl(string requestUrl, bool bHostTrueOrSubFalse)
         {
             string url = string.Empty;
-            if (requestUrl.Contains("http://")) url = requestUrl.Replace("http://", "");
-            else if (requestUrl.Contains("https://")) url = requestUrl.Replace("https://", "");
+            if (requestUrl.StartsWith("http://")) url = requestUrl.Replace("http://", "");
+            else if (requestUrl.StartsWith("https://")) url = requestUrl.Replace("https://", "");
             else if(requestUrl.StartsWith("data:"))
             {
                 // For data URLs, the media-type part before the comma is kept, with colons
