@@ -175,7 +175,10 @@ namespace RemoteObject
             {
                 if (isFocusOut)
                 {
-                    actionValueList.Add(item);
+                    if (item != null)
+                    {
+                        actionValueList.Add(item);
+                    }
                     if (beforeValue != null)
                     {
                         actionValueList.Add(beforeValue);
