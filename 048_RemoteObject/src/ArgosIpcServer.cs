@@ -37,6 +37,7 @@ namespace RemoteObject
                 {
                     if (entries[i] != null && entries[i].ObjectUri == "ActionValue")
                     {
+                        actionRecord = (ActionRecord)Activator.GetObject(typeof(ActionRecord), "ipc://CommunicationBrowser/ActionValue");
                         return;
                     }
                 }
