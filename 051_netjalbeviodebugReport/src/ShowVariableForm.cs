@@ -615,7 +615,7 @@ namespace net.jalbevio.debugReport
 
 		bool SearchByName(RadTreeNode node, string scanText)
 		{
-			if (((VariableDisplayProperty)node.Value).Name.ToLower().Contains(scanText))
+			if (node.Value is VariableDisplayProperty && ((VariableDisplayProperty)node.Value).Name.ToLower().Contains(scanText))
 			{
 				searchList.Add(node);
 				return true;
