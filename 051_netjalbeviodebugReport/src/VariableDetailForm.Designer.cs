@@ -99,6 +99,8 @@ namespace net.jalbevio.debugReport
             // radPanel_Header
             // 
             this.radPanel_Header.BackColor = System.Drawing.Color.Transparent;
+            this.radPanel_Header.Controls.Add(this.radPanel_HaderLeft);
+            this.radPanel_Header.Controls.Add(this.radPanel_HaderRight_button);
             this.radPanel_Header.Dock = System.Windows.Forms.DockStyle.Top;
             this.radPanel_Header.Location = new System.Drawing.Point(0, 0);
             this.radPanel_Header.Name = "radPanel_Header";
