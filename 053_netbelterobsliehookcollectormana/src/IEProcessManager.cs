@@ -236,7 +236,13 @@ namespace net.beltero.bsl.iehookcollector.manager
                 {
                     // The sleep sits in finally so the loop never spins without a pause, even
                     // after an exception.
-                    Thread.Sleep(CurrentInterval);
+                    try
+                    {
+                        Thread.Sleep(CurrentInterval);
+                    }
+                    catch (ThreadInterruptedException)
+                    {
+                    }
                 }
             }
         }
@@ -286,7 +292,7 @@ namespace net.beltero.bsl.iehookcollector.manager
                         }
 
                         int noCount = 0;
-                        foreach (DateTime startTime in sortProcessList.Keys)
+                        foreach (DateTime startTime in new List<DateTime>(sortProcessList.Keys))
                         {
                             int id = sortProcessList[startTime].Id;
 
