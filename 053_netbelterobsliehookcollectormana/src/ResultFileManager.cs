@@ -63,9 +63,13 @@ namespace net.beltero.bsl.iehookcollector.manager
                 {
                     Logger.Error("SubResultFileManager Error : {0}", ex.ToString());
                 }
-                finally
+                try
                 {
                     Thread.Sleep(1000 * 60 * 60); //매시간마다 지워지도록
+                }
+                catch (ThreadInterruptedException)
+                {
+                    break;
                 }
             }
         }
