@@ -433,6 +433,7 @@ namespace net.beltero.Verification
             string resultChangeProcessStr = String.Empty;
 
             ThreadUtil threadUtil = new ThreadUtil();
+            Stopwatch runSw = Stopwatch.StartNew();
             
             runThread = new Thread(() =>
             {
@@ -522,10 +523,12 @@ namespace net.beltero.Verification
                                     if (bImageFIndSucces)
                                     {
                                         Point p = new Point(res.x, res.y);
-                                        // The nested wait gets the full timeout again, yet it
-                                        // still runs inside this worker, which the outer join
-                                        // limits to the same timeout.
-                                        result = RunProcess(captureMode, procName, wndTitle, true, timeout, net.beltero.selenium.TransactionCommand.ScreenShotUtilV2.GetImageSearchRect(p, this.chageImageLocation), this.FixTimeMs, isWaitChange, out resultChangeProcessStr, out tempEndTIme);
+                                        // The nested wait gets only the time left of the outer
+                                        // timeout, less the 100 ms its own join waits before it
+                                        // kills its worker, so it ends before the outer join gives
+                                        // up on this worker.
+                                        int remainMs = Math.Max(0, timeout - (int)runSw.ElapsedMilliseconds - 100);
+                                        result = RunProcess(captureMode, procName, wndTitle, true, remainMs, net.beltero.selenium.TransactionCommand.ScreenShotUtilV2.GetImageSearchRect(p, this.chageImageLocation), this.FixTimeMs, isWaitChange, out resultChangeProcessStr, out tempEndTIme);
                                         break;
                                     }
                                 }
