@@ -323,7 +323,7 @@ namespace net.beltero.bsl.collector.webclient
 
                 // Only jobs[0] is checked for null. A later null entry would throw at
                 // job.page_idx, and that exception is logged and rethrown.
-                if (siteInfo.jobs != null && siteInfo.jobs[0] != null)
+                if (siteInfo.jobs != null && siteInfo.jobs.Length > 0 && siteInfo.jobs[0] != null)
                 {
                     for (int i = 0; i < siteInfo.jobs.Length; i++)
                     {
@@ -1239,7 +1239,7 @@ namespace net.beltero.bsl.collector.webclient
                 int lastidx = records.Count - 1;
 
                 // Ref Count 가 최소 컨텐츠 이하일때 Ref count 까지로 제한한다.
-                if (siteInfo.jobs.Length == 0 && siteInfo.site.h_avg_resource != null &&  (int)siteInfo.site.h_avg_resource < (records.Count - 1))
+                if ((siteInfo.jobs == null || siteInfo.jobs.Length == 0) && siteInfo.site.h_avg_resource != null &&  (int)siteInfo.site.h_avg_resource < (records.Count - 1))
                 {
                     
                     lastidx = (int)siteInfo.site.h_avg_resource;
