@@ -206,6 +206,7 @@ namespace net.beltero.bsl.collector.webclient.Argos {
             for (int i = 0; i < lst.Count; i++)
             {
                 setAddSubData(result, lst[i] as ResultRecord); 
+                previousCollectInterval = (int)lst[i].collect_interval;
             }
 
             if (result.anchors != null && result.anchors.Count > 0)
