@@ -215,7 +215,11 @@ namespace ScenarioEditorInfo.FileServerService {
                 }
 
                 reader = new System.IO.FileStream(localImgFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                Bitmap img = new Bitmap(reader);
+                Bitmap img;
+                using (Bitmap srcImg = new Bitmap(reader))
+                {
+                    img = new Bitmap(srcImg);
+                }
                 
 
                 downloadImageList.Add( img);
