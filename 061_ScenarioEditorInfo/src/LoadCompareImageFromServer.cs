@@ -169,7 +169,7 @@ namespace ScenarioEditorInfo
 
         public Image InitImageDownload(string fileName)
         {
-            string url = $"http://{screenshotServerHost}/ScenarioImage/{fileName}";
+            string url = $"{screenshotServerHost}/ScenarioImage/{fileName}";
             return GetImageFromUrl(url);
             }
 
