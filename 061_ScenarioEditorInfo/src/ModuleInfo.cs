@@ -52,6 +52,14 @@ namespace ScenarioEditorInfo
             return name.Equals(((PluginModule)obj).name);
         }
 
+        private static bool tryParseVersion(string s, out System.Version v)
+        {
+            s = s.Trim();
+            if (s.IndexOf('.') < 0)
+                s += ".0";
+            return System.Version.TryParse(s, out v);
+        }
+
         /// <summary>
         /// Orders by plugin_version. A blank version sorts before any set version, and two blank
         /// versions compare equal.
@@ -66,7 +74,12 @@ namespace ScenarioEditorInfo
                 return 1;
             
             else
-                return new System.Version(plugin_version).CompareTo(new System.Version(obj.plugin_version));
+            {
+                System.Version a, b;
+                if (tryParseVersion(plugin_version, out a) && tryParseVersion(obj.plugin_version, out b))
+                    return a.CompareTo(b);
+                return string.CompareOrdinal(plugin_version, obj.plugin_version);
+            }
         }
     }
 
