@@ -6,15 +6,22 @@ namespace net.beltero.SharedObject
     public class BrowserEventRecord : MarshalByRefObject
     {
         public List<BrowserEventValue> browserEventList = new List<BrowserEventValue>();
+        private readonly object browserEventLock = new object();
         
         public void AddEventList(BrowserEventValue item)
         {
-            browserEventList.Add(item);
+            lock (browserEventLock)
+            {
+                browserEventList.Add(item);
+            }
         }
 
         public List<BrowserEventValue> getEventList()
         {
-            return browserEventList;
+            lock (browserEventLock)
+            {
+                return new List<BrowserEventValue>(browserEventList);
+            }
         }
 
 
