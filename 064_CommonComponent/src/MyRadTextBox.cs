@@ -22,7 +22,10 @@ namespace CommonComponent
             // Setting Text below raises this event again; the flag stops that nested call from
             // filtering twice.
             if (IsProcessing)
+            {
+                base.OnTextChanged(e);
                 return;
+            }
 
             var currText = this.Text;
             var currPos = SelectionStart;
