@@ -152,24 +152,24 @@ namespace CommonComponent
 
             Size glyphSize = RadioButtonRenderer.GetGlyphSize(pevent.Graphics, state);
 
-            // Glyph placement uses the clip rectangle, so a partial repaint can place it by the
-            // region size rather than the control size.
+            // Glyph placement uses the client rectangle, so a partial repaint places it by the
+            // control size rather than the region size.
             if (CheckAlign == System.Drawing.ContentAlignment.MiddleCenter)
             {
                 if (String.IsNullOrEmpty(Text))
                 {
                     // Example: a 20x20 area with a 13x13 glyph puts it at (10-6, 10-6) = (4,4).
-                    RadioButtonRenderer.DrawRadioButton(pevent.Graphics, new Point(pevent.ClipRectangle.Width / 2 - glyphSize.Width / 2, pevent.ClipRectangle.Height / 2 - glyphSize.Height / 2), state);
+                    RadioButtonRenderer.DrawRadioButton(pevent.Graphics, new Point(ClientRectangle.Width / 2 - glyphSize.Width / 2, ClientRectangle.Height / 2 - glyphSize.Height / 2), state);
                 }
                 else
                 {
 
-                    RadioButtonRenderer.DrawRadioButton(pevent.Graphics, new Point(pevent.ClipRectangle.Width / 2 - glyphSize.Width / 2, pevent.ClipRectangle.Height / 2 - glyphSize.Height / 2), pevent.ClipRectangle, Text, this.Font, Focused, state);
+                    RadioButtonRenderer.DrawRadioButton(pevent.Graphics, new Point(ClientRectangle.Width / 2 - glyphSize.Width / 2, ClientRectangle.Height / 2 - glyphSize.Height / 2), ClientRectangle, Text, this.Font, Focused, state);
                 }
             }
             else
             {
-                Rectangle bounds = pevent.ClipRectangle;
+                Rectangle bounds = ClientRectangle;
                 // Calculate correct bounds for text - the rest is space for glyph.
                 bounds.Width -= glyphSize.Width;
                 // Text starts just right of the glyph, and the glyph itself is drawn at x=0 and
