@@ -59,8 +59,8 @@ namespace CommonComponent
                 }
                 else
                 {
-                    // 이전 borderColor값이 있으면 리턴한다.
-                    if (defBorderColor != Color.Empty)
+                    // 빨간색 표시 중이면 이전 borderColor값(없으면 Empty)으로 되돌린다.
+                    if (_borderColor == Color.Red)
                         _borderColor = defBorderColor;
                 }
 
