@@ -249,13 +249,11 @@ namespace CommonComponent
         protected override void OnTextChanged(EventArgs e)
         {
             // Assigning the cleaned text below raises TextChanged again, and this flag makes that
-            // nested call return early.
-            if (IsProcessing) return;
-
+            // nested call skip the emoji check.
             var currText = this.Text;
             var currPos = this.SelectionStart;
 
-            if (StringCheckUtil.IsContainsEmoji(currText))
+            if (!IsProcessing && StringCheckUtil.IsContainsEmoji(currText))
             {
                 var newText = StringCheckUtil.RemoveEmojis(currText);
                 if (currText != newText)
