@@ -12,6 +12,7 @@ namespace ScenarioEditorControls {
         private System.Windows.Forms.PictureBox pbox_Icon;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.Panel pnl_Cover;
+        private ToolTip hoverToolTip;
 
         public bool editMode
         {
@@ -82,7 +83,11 @@ namespace ScenarioEditorControls {
 
         private void Pbox_Icon_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            if (hoverToolTip == null)
+            {
+                hoverToolTip = new ToolTip();
+            }
+            ToolTip t = hoverToolTip;
             Control c = sender as Control;
             t.SetToolTip(c, itemName);
         }
@@ -300,6 +305,11 @@ namespace ScenarioEditorControls {
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (hoverToolTip != null))
+            {
+                hoverToolTip.Dispose();
+                hoverToolTip = null;
             }
             base.Dispose(disposing);
         }
