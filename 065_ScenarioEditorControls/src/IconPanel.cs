@@ -489,23 +489,24 @@ namespace ScenarioEditorControls
         /// </summary>
         public void relocationIcon()
         {
-            // The cell size and column count come from the Event group, so when it has no icons,
-            // no group is repositioned.
-            if (this.grp_Event.Controls.Count == 0)
+            // The cell size and column count come from the Event group, or from the first other
+            // group with icons when it is empty. With no icons at all, no group is repositioned.
+            Panel baseGroup = this.grp_Event.Controls.Count > 0 ? this.grp_Event : new Panel[] { this.grp_Verify, this.grp_SystemCall, this.grp_DebugReport, this.grp_Plugin }.FirstOrDefault(g => g.Controls.Count > 0);
+            if (baseGroup == null)
                 return;
 
-            for (int i = 0; i < this.grp_Event.Controls.Count; i++)
+            for (int i = 0; i < baseGroup.Controls.Count; i++)
             {
                 // Once set, maximumSize is only replaced by a taller icon's size. It is shared by
                 // every group's layout, by drawLine's marker height and by the hit rectangles.
                 if (this.maximumSize == Size.Empty)
-                    this.maximumSize = this.grp_Event.Controls[i].Size;
-                else if (this.maximumSize.Height < this.grp_Event.Controls[i].Size.Height)
-                    this.maximumSize = this.grp_Event.Controls[i].Size;
+                    this.maximumSize = baseGroup.Controls[i].Size;
+                else if (this.maximumSize.Height < baseGroup.Controls[i].Size.Height)
+                    this.maximumSize = baseGroup.Controls[i].Size;
             }
-            // The column count comes from the first Event icon's width and the Event group's
+            // The column count comes from that group's first icon width and the Event group's
             // width, and the same count is applied to every group.
-            this.columnCount = this.getColumnCount(this.grp_Event.Controls[0].Width, this.grp_Event);
+            this.columnCount = this.getColumnCount(baseGroup.Controls[0].Width, this.grp_Event);
             for (int i = 0; i < this.grp_Event.Controls.Count; i++)
                 this.grp_Event.Controls[i].Location = new Point(this.getPointX(i, this.columnCount, this.maximumSize), this.getPointY(i, this.columnCount, this.maximumSize));
 
@@ -1360,6 +1361,7 @@ namespace ScenarioEditorControls
                 return;
             }
 
+            iconControl.disabled = true;
             foreach (string eventName in this.enableIconDisplayNameList)
             {
                 // Comparison is by display name, so the list must hold StringEnum values rather
