@@ -13,6 +13,9 @@ namespace ScenarioEditorControls {
 
         object scenarioStepLIst;
 
+        // True only while the action selection is updating the panels.
+        bool jumpStepRebindPending;
+
         #region 커스텀 이벤트
         [System.ComponentModel.Category("커스텀")]
         public event System.EventHandler PluginResultHandlerDeleteButtonClicked;
@@ -83,6 +86,7 @@ namespace ScenarioEditorControls {
             // Resumed in finally, so the early return still resumes layout.
             this.SuspendLayout();
             try {
+                jumpStepRebindPending = true;
                 // With nothing selected, both extra panels are hidden.
                 if (cbo_ResultCodeAction.SelectedIndex == -1) {
                     pnl_ResultCodeValue.Visible = false;
@@ -128,7 +132,7 @@ namespace ScenarioEditorControls {
                     pnl_ResultCodeJumpStep.Visible = true;
                     pnl_ResultCodeValue.Visible = false;
                 }
-            } finally { ResumeLayout(true); }
+            } finally { jumpStepRebindPending = false; ResumeLayout(true); }
         }
 
         /// <summary>
@@ -281,6 +285,9 @@ namespace ScenarioEditorControls {
         /// Visible값이 변경되는 경우 발생하며, ResultCode 처리방식 선택(cbo_ResultCodeAction)에서 JUMP_STEP이 선택된 경우만 초기화가 필요하다
         /// </summary>
         private void cbo_ResultCodeJumpStep_VisibleChanged(object sender, EventArgs e) {
+            // Changes caused by the parent being shown or hidden keep the current step.
+            if (!jumpStepRebindPending)
+                return;
             // Items cannot be cleared while a DataSource is set, so the DataSource is detached
             // first.
             cbo_ResultCodeJumpStep.DataSource = null;
