@@ -536,8 +536,8 @@ namespace ImageProcess
 					defaultValue.blurHeight = 3;
 					defaultValue.blurWidth = 3;
 					defaultValue.useThreshold = true;
-					defaultValue.thresholdHighGrayTone = 225;
-					defaultValue.thresholdLowGrayTone = 30;
+					defaultValue.thresholdHighGrayTone = 255;
+					defaultValue.thresholdLowGrayTone = 225;
 					defaultValue.thresholdType = ThresholdTypes.BinaryInv.ToString();
 					defaultValue.useEdgePreservingFilter = true;
 
