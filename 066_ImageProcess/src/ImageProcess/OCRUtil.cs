@@ -358,18 +358,21 @@ namespace ImageProcess
 
             string result = "";
 
-            using (var itr = page.GetIterator()) // inner rentangle
+            using (page)
             {
-                if(itr == null)
+                using (var itr = page.GetIterator()) // inner rentangle
                 {
-                    return "empty";
+                    if(itr == null)
+                    {
+                        return "empty";
+                    }
+                    // Called for its side effects: it fills findTextList and draws boxes. Its return
+                    // value is overwritten just below by the full page text.
+                    result = GetOcrResultText(itr, minSize);
                 }
-                // Called for its side effects: it fills findTextList and draws boxes. Its return
-                // value is overwritten just below by the full page text.
-                result = GetOcrResultText(itr, minSize);
-            }
 
-            result = page.GetText();
+                result = page.GetText();
+            }
 
             // Removes only ordinary spaces; line breaks and tabs stay in the result.
             if (option.ignoreBlank)
