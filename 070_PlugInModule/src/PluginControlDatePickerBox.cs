@@ -210,8 +210,8 @@ namespace PlugInModule
             }
             else
             {
-                pnl_Text.Enabled = false;
-                pnl_Label.Enabled = false;
+                pnl_Text.Enabled = true;
+                pnl_Label.Enabled = true;
             }
         }
 
@@ -303,6 +303,23 @@ namespace PlugInModule
                 return;
             }
                 
+            List<Control> oldControls = new List<Control>();
+            foreach (Control control in pnl_Text.Controls)
+            {
+                if (control != dpb_Value)
+                {
+                    oldControls.Add(control);
+                }
+            }
+            foreach (Control control in oldControls)
+            {
+                pnl_Text.Controls.Remove(control);
+            }
+            if (oldControls.Count > 0)
+            {
+                this.Height = pnl_Text.Controls[0].Height + (pnl_Text.Padding.Top * 2);
+            }
+
             String[] arrayValue = value.Split(new String[] { "|*|*|" }, StringSplitOptions.None);
             bool isFirst = true;
             foreach (String aValue in arrayValue)
