@@ -254,8 +254,8 @@ namespace PlugInModule
             }
             else
             {
-                this.pnl_Text.Enabled = false;
-                this.pnl_Label.Enabled = false;
+                this.pnl_Text.Enabled = true;
+                this.pnl_Label.Enabled = true;
             }
         }
 
@@ -337,9 +337,26 @@ namespace PlugInModule
             {
                 return;
             }
-            // The first piece goes to nud_Value and the rest append boxes after any already
-            // present. isFirst flips before parsing, so an unparsable first piece leaves the main
-            // box unchanged instead of shifting the next piece into it.
+            // Extra boxes from a default or an earlier value are removed first. The first piece
+            // goes to nud_Value and the rest append boxes. isFirst flips before parsing, so an
+            // unparsable first piece leaves the main box unchanged instead of shifting the next
+            // piece into it.
+            List<Control> oldControls = new List<Control>();
+            foreach (Control control in this.pnl_Text.Controls)
+            {
+                if (control != this.nud_Value)
+                {
+                    oldControls.Add(control);
+                }
+            }
+            foreach (Control control in oldControls)
+            {
+                this.pnl_Text.Controls.Remove(control);
+            }
+            if (oldControls.Count > 0)
+            {
+                this.Height = this.pnl_Text.Controls[0].Height + (this.pnl_Text.Padding.Top * 2);
+            }
             string[] values = value.Split(new string[] { MULTI_VALUE_DELIM }, StringSplitOptions.None);
             Boolean isFirst = true;
             foreach (string temp in values)
