@@ -232,8 +232,8 @@ namespace PlugInModule {
                 }
             }
             else {
-                pnl_Text.Enabled = false;
-                pnl_Label.Enabled = false;
+                pnl_Text.Enabled = true;
+                pnl_Label.Enabled = true;
             }
         }
         public Boolean isUseOption() {
@@ -316,6 +316,24 @@ namespace PlugInModule {
         public void setValue(string value) {
             if (value == null) {
                 return;
+            }
+            if (pnl_Text.Controls.Count > 1) {
+                this.Height = pnl_Text.Controls[0].Height + (pnl_Text.Padding.Top * 2);
+            }
+            List<Control> oldControls = new List<Control>();
+            foreach (Control cont in pnl_Text.Controls) {
+                if (cont != txt_Value) {
+                    oldControls.Add(cont);
+                }
+            }
+            foreach (Control cont in pnl_FileOpen.Controls) {
+                if (cont != btn_FileOpen) {
+                    oldControls.Add(cont);
+                }
+            }
+            foreach (Control cont in oldControls) {
+                pnl_Text.Controls.Remove(cont);
+                pnl_FileOpen.Controls.Remove(cont);
             }
             // Pieces are split with StringSplitOptions.None, so empty pieces survive:
             // "a|*|*||*|*|b" gives three boxes, the middle one empty. getValue would drop that
