@@ -66,11 +66,14 @@ namespace PlugInModule
             {
                 try
                 {
-                    // This deletes the parent of venvPath (the Stu folder) along with everything
-                    // under it, not only the venv folder. Any failure is ignored.
-                    Directory.GetParent(venvPath).Delete(true);
+                    // This deletes only the venv folder along with everything under it.
+                    // Any failure is logged.
+                    Directory.Delete(venvPath, true);
                 }
-                catch { }
+                catch (Exception e)
+                {
+                    Logger.Info("failed to delete venv folder => {0}", e.ToString());
+                }
             }
 
             if (alabsPpm == null)
