@@ -4,7 +4,7 @@ namespace ScenarioInfoClientService.ScheduleService
     {
         // 싱글톤으로 서버 연결 보장
         private static MeasurementScheduleService client = null;
-        private static string AppScenarioEditorServerUri = "http://scenario-mgr.example:8080/services/AppScenarioEditorService.AppScenarioEditorServiceHttpSoap11Endpoint/";
+        private static string AppScenarioEditorServerUri = "http://scenario-mgr.example:8080/services/MeasurementScheduleService.MeasurementScheduleServiceHttpSoap11Endpoint/";
 
         public static void SetMeasurementScheduleService(string hostInfo)
         {
