@@ -125,7 +125,7 @@ namespace net.beltero.bsl.utils
 					WinApis.BitBlt(hMemDC, 0, 0, width, height, hDC, 0, 0, DesktopScreenShot.Srccopy);
 					WinApis.SelectObject(hMemDC, oldBMP);
 					WinApis.DeleteDC(hMemDC);
-					WinApis.ReleaseDC(WinApis.GetDesktopWindow(), hDC);
+					WinApis.ReleaseDC(hWnd, hDC);
 
 					System.Drawing.Bitmap retImage = System.Drawing.Image.FromHbitmap(newBMP);
 					WinApis.DeleteObject(newBMP);
