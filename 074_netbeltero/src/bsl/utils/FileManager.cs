@@ -441,7 +441,7 @@ namespace net.beltero.bsl.utils
 		/// <returns></returns>
 		public static DirectoryInfo GetApplicationDirectory()
 		{
-			return new FileInfo(new Uri(Assembly.GetEntryAssembly().CodeBase).AbsolutePath).Directory;
+			return new FileInfo(new Uri(Assembly.GetEntryAssembly().CodeBase).LocalPath).Directory;
 		}
 	}
 }
