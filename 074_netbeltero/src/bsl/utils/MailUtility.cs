@@ -38,7 +38,12 @@ namespace net.beltero.bsl.utils
 					new[] { typeof(Stream) }, null);
 
 				// Construct MailWriter object with our FileStream
-				var mailWriter = mailWriterContructor.Invoke(new object[] { filestream });
+				var mailWriter = mailWriterContructor != null
+					? mailWriterContructor.Invoke(new object[] { filestream })
+					: mailWriterType.GetConstructor(
+						BindingFlags.Instance | BindingFlags.NonPublic, null,
+						new[] { typeof(Stream), typeof(bool) }, null)
+						.Invoke(new object[] { filestream, true });
 
 				// Get reflection info for Send() method on MailMessage
 				var sendMethod = typeof(MailMessage).GetMethod("Send",
