@@ -11,6 +11,7 @@ namespace net.beltero.bsl.utils
     {
         public MessageQueue messageQueue; 
         private bool isCreator = true;
+        private bool isCreated = false;
         private string name = null;
         private int size = 100;
         private List<Type> lstXmlFormatterType = new List<Type>();
@@ -39,14 +40,15 @@ namespace net.beltero.bsl.utils
         public void AddFormatterType(Type type)
         {
             lstXmlFormatterType.Add(type);
-            ((XmlMessageFormatter)messageQueue.Formatter).TargetTypes = lstXmlFormatterType.ToArray();
+            messageQueue.Formatter = new XmlMessageFormatter(lstXmlFormatterType.ToArray());
         }
 
         public void Init()
         {
-            if (isCreator)
+            if (isCreator && !isCreated)
             {
                 messageQueue = MakeMSMQueue(name, size);
+                isCreated = messageQueue != null;
             }
             else
             {
@@ -277,9 +279,10 @@ namespace net.beltero.bsl.utils
                     messageQueue.MaximumQueueSize = MaxQueueSize;
                     messageQueue.SetPermissions("Everyone", MessageQueueAccessRights.FullControl, AccessControlEntryType.Allow);
 
-                    messageQueue.Send("TEST");
+                    Message testMessage = new Message("TEST");
+                    messageQueue.Send(testMessage);
 
-                    if (messageQueue.Receive().Body.ToString().Equals("TEST"))
+                    if (messageQueue.ReceiveById(testMessage.Id).Body.ToString().Equals("TEST"))
                     {
                         return messageQueue;
                     }
