@@ -51,7 +51,7 @@ namespace net.beltero.bsl.utils
 
 			int rangeSize = pageSize;
 
-			if (pageNumber == totalPageCount)
+			if (pageNumber >= totalPageCount)
 			{
 				rangeSize = list.Count - (pageNumber - 1) * pageSize;
 			}
