@@ -199,7 +199,7 @@ namespace net.beltero.bsl.utils
 
 		public static string ByteToString(byte[] strByte)
 		{
-			return Encoding.Default.GetString(strByte);
+			return Encoding.UTF8.GetString(strByte);
 		}
 
 		public static byte[] StringToByte(string str)
