@@ -300,11 +300,11 @@ namespace net.beltero.bsl.utils
 
                     string value = Environment.GetEnvironmentVariable("RATIO_THUMNAIL_CAPTURE", EnvironmentVariableTarget.User);
                     if (string.IsNullOrEmpty(value))
-                        value = "0.6";
+                        value = (0.6f).ToString();
 
                     // float.Parse uses the current culture. A stored "0.6" can fail or mean
                     // something else under a culture whose decimal separator is a comma. The
-                    // default "0.6" is parsed the same way.
+                    // default is formatted in the current culture, so it parses back correctly.
                     private_RATIO_THUMNAIL_CAPTURE = float.Parse(value);
                 }
 
@@ -491,7 +491,7 @@ namespace net.beltero.bsl.utils
 
                     string value = Environment.GetEnvironmentVariable("WEBSITEMONITOR_LOG_FOLDER", EnvironmentVariableTarget.User);
                     if (string.IsNullOrEmpty(value))
-                        value = WEBSITEMONITOR_BASE_FOLDER + "Logs";
+                        value = Path.Combine(WEBSITEMONITOR_BASE_FOLDER, "Logs");
 
                     private_WEBSITEMONITOR_LOG_FOLDER = value;
                 }
@@ -519,8 +519,8 @@ namespace net.beltero.bsl.utils
 
                     // Unlike its neighbours, this value is kept in the application's user registry
                     // key through getEnvValueFromRegistry, not in an environment variable. Its
-                    // default follows the same concatenation as WEBSITEMONITOR_LOG_FOLDER.
-                    private_SCENARIOSTUDIO_LOG_FOLDER = (string)getEnvValueFromRegistry("SCENARIOSTUDIO_LOG_FOLDER", WEBSITEMONITOR_BASE_FOLDER + "Logs");
+                    // default follows the same path as WEBSITEMONITOR_LOG_FOLDER.
+                    private_SCENARIOSTUDIO_LOG_FOLDER = (string)getEnvValueFromRegistry("SCENARIOSTUDIO_LOG_FOLDER", Path.Combine(WEBSITEMONITOR_BASE_FOLDER, "Logs"));
                 }
 
                 return private_SCENARIOSTUDIO_LOG_FOLDER;
@@ -608,7 +608,7 @@ namespace net.beltero.bsl.utils
 
                     string value = Environment.GetEnvironmentVariable("WEBSITEMONITOR_AGENT_MODULE_FILE", EnvironmentVariableTarget.User);
                     if (string.IsNullOrEmpty(value))
-                        value = WEBSITEMONITOR_BASE_FOLDER + "Win\\" + WEBSITEMONITOR_AGENT_MODULE_FILE_NAME;
+                        value = Path.Combine(Path.Combine(WEBSITEMONITOR_BASE_FOLDER, "Win"), WEBSITEMONITOR_AGENT_MODULE_FILE_NAME);
 
                     private_WEBSITEMONITOR_AGENT_MODULE_FILE = value;
                 }
