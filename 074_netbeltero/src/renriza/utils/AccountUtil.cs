@@ -81,7 +81,7 @@ namespace net.beltero.bsl.utils
             
             foreach (AccountInfo accountInfo in accountInfoList)
             {
-                if (accountInfo.host.Contains(ip_port))
+                if (string.Equals(accountInfo.host, ip_port))
                 {
                     return accountInfo;
                 }
