@@ -158,8 +158,8 @@ namespace PlugInModule
             }
             else
             {
-                this.pnl_Text.Enabled = false;
-                this.pnl_Label.Enabled = false;
+                this.pnl_Text.Enabled = true;
+                this.pnl_Label.Enabled = true;
             }
         }
 

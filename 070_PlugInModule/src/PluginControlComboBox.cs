@@ -159,10 +159,10 @@ namespace PlugInModule
 			}
 			else
 			{
-				// Without the checkbox panel shown, the row stays disabled whatever the checkbox
-				// state is.
-				pnl_Text.Enabled = false;
-				pnl_Label.Enabled = false;
+				// Without the checkbox panel shown, as for a parameter, the row is enabled
+				// whatever the checkbox state is.
+				pnl_Text.Enabled = true;
+				pnl_Label.Enabled = true;
 			}
 		}
 
