@@ -162,8 +162,9 @@ namespace ScenarioEditorInfo
         {
             using (HttpWebResponse webResponse = (HttpWebResponse)((HttpWebRequest)WebRequest.Create(url)).GetResponse())
             using (Stream stream = webResponse.GetResponseStream())
+            using (Image srcImg = Image.FromStream(stream))
             {
-                return Image.FromStream(stream);
+                return new Bitmap(srcImg);
             }
         }
 
