@@ -129,8 +129,9 @@ namespace PamVer
             {
                 using (var p = Process.Start(pi))
                 {
+                    var errTask = p.StandardError.ReadToEndAsync();
                     string stdoutput = p.StandardOutput.ReadToEnd();
-                    string error = p.StandardError.ReadToEnd();
+                    string error = errTask.Result;
                     p.WaitForExit();
 
                     if (!string.IsNullOrWhiteSpace(error))

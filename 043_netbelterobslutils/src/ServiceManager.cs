@@ -43,10 +43,11 @@ namespace net.beltero.bsl.utils
             {
                 using (var process = Process.Start(psInfo))
                 {
-                    // Standard output is read fully before standard error; the process is only
-                    // awaited after both streams end.
+                    // Standard error is read on a task while standard output is read, so neither pipe
+                    // fills and blocks sc; the process is only awaited after both streams end.
+                    var errTask = process.StandardError.ReadToEndAsync();
                     resultString = process.StandardOutput.ReadToEnd();
-                    string errorString = process.StandardError.ReadToEnd();
+                    string errorString = errTask.Result;
 
                     process.WaitForExit();
 
