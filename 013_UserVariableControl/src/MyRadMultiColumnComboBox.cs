@@ -39,7 +39,10 @@ namespace UserVariableControl
         protected override void OnTextChanged(EventArgs e)
         {
             if (IsProcessing)
+            {
+                base.OnTextChanged(e);
                 return;
+            }
 
             RadTextBoxItem textBoxItem = this.MultiColumnComboBoxElement.TextBoxElement.TextBoxItem;
             string currText = textBoxItem.Text;

@@ -148,6 +148,7 @@ namespace WebSiteMonitorTray
             // from being filtered twice.
             if (IsProcessing)
             {
+                base.OnTextChanged(e);
                 return;
             }
             string currText = Text;
