@@ -1819,6 +1819,11 @@ namespace BeldeTix
                 }
             }
 
+            if (loginUserInfo == null)
+            {
+                return;
+            }
+
             if (!isStartingEditor) 
             {
                 btn_PCEditor_Click();
