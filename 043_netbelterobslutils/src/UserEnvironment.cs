@@ -240,7 +240,7 @@ namespace net.beltero.bsl.utils
                     string value = Environment.GetEnvironmentVariable("RPA_RATIO_THUMNAIL_CAPTURE", EnvironmentVariableTarget.Machine);
                     if (string.IsNullOrEmpty(value))
                     {
-                        value = "0.6";
+                        value = (0.6f).ToString();
                     }
 
                     private_RATIO_THUMNAIL_CAPTURE = float.Parse(value);
