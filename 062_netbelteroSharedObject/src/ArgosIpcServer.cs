@@ -37,7 +37,11 @@ namespace net.beltero.SharedObject
                 if (entries != null)
                     for (int i = 0; i < entries.Length; i++)
                         if (entries[i].ObjectUri == "BrowserEventValue")
+                        {
+                            actionRecord = (BrowserEventRecord)Activator.GetObject(typeof(BrowserEventRecord),
+                                                           "ipc://ArgosBrowserEventPort/BrowserEventValue");
                             return;
+                        }
 
                 try
                 {
