@@ -160,6 +160,10 @@ namespace Mirelor.Tests
                 var pay = new ScenarioStep { indexDS = 4, displayName = "Pay" };
                 row.setDatabindStepComboBox(new List<ScenarioStep> { pay });
                 row.setVerifyResultActionData(new PluginResultAction { resultCode = 3, actionType = VerifyActionType.JUMP_STEP.ToString(), step = pay }, i => i);
+                // As when the editor loads a .bot before its window is shown.
+                form.Hide();
+                form.Show();
+                Ui.Pump();
                 PluginResultAction action = row.getResultHandler(o => o);
                 Assert.Equal((3, VerifyActionType.JUMP_STEP.ToString(), 4), (action.resultCode, action.actionType, action.stepNum));
             });

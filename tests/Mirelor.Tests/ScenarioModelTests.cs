@@ -68,6 +68,8 @@ namespace Mirelor.Tests
             var module = JsonConvert.DeserializeObject<PluginModule>(items[2].pluginDumpspec);
             Assert.Equal("pkg==1.10", module.getRequirementString());
             Assert.Equal(1, module.compareTo(new PluginModule { name = "pkg", plugin_version = "1.9" }));
+            Assert.Equal((1, 0), (module.compareTo(new PluginModule { name = "pkg", plugin_version = "1" }), module.compareTo(new PluginModule { name = "pkg", plugin_version = "1.10" })));
+            Assert.Equal(0, new PluginModule { name = "pkg", plugin_version = "1.0.0b1" }.compareTo(new PluginModule { name = "pkg", plugin_version = "1.0.0b1" }));
         }
 
         [Fact]

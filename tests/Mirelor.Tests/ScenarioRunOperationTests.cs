@@ -86,11 +86,13 @@ namespace Mirelor.Tests
 
         private Dictionary<string, string> Run(params JObject[] items) => Run(true, items);
 
-        /// <summary>Runs one step of items, which succeeds or fails as told; the values of group G it dumped (by name).</summary>
-        private Dictionary<string, string> Run(bool succeeds, params JObject[] items)
+        private Dictionary<string, string> Run(bool succeeds, params JObject[] items) => Run(Bot(new[] { Step(1, items) }), succeeds);
+
+        /// <summary>Runs a scenario, which succeeds or fails as told; the values of group G it dumped (by name).</summary>
+        private Dictionary<string, string> Run(JObject bot, bool succeeds)
         {
             string path = Path.Combine(dir, "s.bot");
-            Bots.Write(path, Bot(new[] { Step(1, items) }));
+            Bots.Write(path, bot);
             var loader = new ScenarioLoader();
             Assert.True(loader.IsScenarioOpen(path));
             string dump = UserEnvironment.PAM_RESULT_DIR + "allUserDefined.json";
@@ -251,6 +253,14 @@ namespace Mirelor.Tests
             Assert.Equal(2, shown.Count); // asked once
             Assert.DoesNotContain("HELLO42", shown[0]);
             Assert.Contains("HELLO42", shown[1]);
+        }
+
+        [Fact]
+        public void AScriptTakesEachSiteVariableOfItsLine()
+        {
+            var bot = Bot(new[] { Step(1, Navigate(1, "/long"), Script(2, "return '{{3}}|{{4:1-2}}'", "{{G.codes}}"), Dump(3)) });
+            bot["variableDefaultValue"] = JArray.FromObject(new[] { new { variableCode = 3, defaultValue = "abc" }, new { variableCode = 4, defaultValue = "xyz" } });
+            Assert.Equal("abc|xy", Run(bot, true)["codes"]);
         }
 
         [Fact]

@@ -90,6 +90,8 @@ namespace Mirelor.Tests
             Assert.False(Run(new[] { Step(1, Compare(1, "1", "1"), Compare(2, "a", "b"), Set(3, "{{G.after}}", "reached")) }));
             Assert.Equal("failure", TestResult.Result);
             Assert.Contains("a == b ? False", TestResult.Content);
+            // A comparison whose left value was never picked fails too.
+            Assert.False(Run(new[] { Step(1, Item(1, "Verification", "verifyType", "CompareVariable", "compareText", new { compareTextValues = new[] { new { rightValue = new { VariableText = "x" }, logicalOperator = "==" } } })) }));
         }
 
         [Fact]
@@ -143,8 +145,11 @@ namespace Mirelor.Tests
             Assert.True(Run(new[] { Step(1, Set(1, "{{G.a}}", "abc"), Set(2, "{{G.b}}", "{{G.a}}-{{Global.stepNo}}"), Set(3, "{{G.arr(2)}}", "second", true),
                 Op(4, "SetVariable", "setVariable", new { valueFromType = "Clipboard", removeLastLineFeed = true, VariableText = "{{G.clip}}" }),
                 Op(5, "SetVariable", "setVariable", new { valueFromType = "Date", textValue = "yyyy-MM", VariableText = "{{G.month}}" }),
-                Op(6, "SetVariable", "setVariable", new { valueFromType = "Clear", VariableText = "{{G.a}}" }), Dump(7)) }), TestResult.Content);
+                Op(6, "SetVariable", "setVariable", new { valueFromType = "Clear", VariableText = "{{G.a}}" }),
+                Set(7, "{{G.brace}}", "x-{{y"), Set(8, "{{G.typo}}", "x{{G.unset}}"), Dump(9)) }), TestResult.Content);
             Assert.Equal("abc-1", (string)Dumped("b"));
+            // Braces left open stay as typed; a variable never set gives nothing.
+            Assert.Equal(("x-{{y", "x"), ((string)Dumped("brace"), (string)Dumped("typo")));
             Assert.Equal(new[] { "", "second" }, Dumped("arr").ToObject<string[]>());
             Assert.Equal(("copied", DateTime.Now.ToString("yyyy-MM"), ""), ((string)Dumped("clip"), (string)Dumped("month"), (string)Dumped("a")));
         }
