@@ -303,22 +303,7 @@ namespace PlugInModule
                 return;
             }
                 
-            List<Control> oldControls = new List<Control>();
-            foreach (Control control in pnl_Text.Controls)
-            {
-                if (control != dpb_Value)
-                {
-                    oldControls.Add(control);
-                }
-            }
-            foreach (Control control in oldControls)
-            {
-                pnl_Text.Controls.Remove(control);
-            }
-            if (oldControls.Count > 0)
-            {
-                this.Height = pnl_Text.Controls[0].Height + (pnl_Text.Padding.Top * 2);
-            }
+            removeExtraPickers();
 
             String[] arrayValue = value.Split(new String[] { "|*|*|" }, StringSplitOptions.None);
             bool isFirst = true;
@@ -358,35 +343,43 @@ namespace PlugInModule
                 // was checked.
                 chk_UseOption.Checked = false;
 
-                if(pnl_Text.Controls.Count > 1)
-                {
-                    int configureHeight = pnl_Text.Controls[0].Height;
-                    int configurePadding = pnl_Text.Padding.Top;
-
-                    this.Height = configureHeight + (configurePadding * 2);
-                }
-
-                // The extra pickers are gathered first because removing controls while enumerating
-                // pnl_Text.Controls would break the loop.
-                List<Control> deleteControls = new List<Control>();
-                foreach (Control control in pnl_Text.Controls)
-                {
-                    if(control != dpb_Value)
-                    {
-                        deleteControls.Add(control);
-                    }
-                }
-
-                foreach(Control control in deleteControls)
-                {
-                    pnl_Text.Controls.Remove(control);
-                }
+                removeExtraPickers();
 
                 // This runs after the extra pickers are removed, so array defaults rebuild from a
                 // single picker.
                 setDefaultValue(_defaultValue);
 
                 pnl_Help.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Shrinks the row back to dpb_Value alone, removing the pickers a default or a value added.
+        /// </summary>
+        private void removeExtraPickers()
+        {
+            if(pnl_Text.Controls.Count > 1)
+            {
+                int configureHeight = pnl_Text.Controls[0].Height;
+                int configurePadding = pnl_Text.Padding.Top;
+
+                this.Height = configureHeight + (configurePadding * 2);
+            }
+
+            // The extra pickers are gathered first because removing controls while enumerating
+            // pnl_Text.Controls would break the loop.
+            List<Control> deleteControls = new List<Control>();
+            foreach (Control control in pnl_Text.Controls)
+            {
+                if(control != dpb_Value)
+                {
+                    deleteControls.Add(control);
+                }
+            }
+
+            foreach(Control control in deleteControls)
+            {
+                pnl_Text.Controls.Remove(control);
             }
         }
     }

@@ -341,22 +341,7 @@ namespace PlugInModule
             // goes to nud_Value and the rest append boxes. isFirst flips before parsing, so an
             // unparsable first piece leaves the main box unchanged instead of shifting the next
             // piece into it.
-            List<Control> oldControls = new List<Control>();
-            foreach (Control control in this.pnl_Text.Controls)
-            {
-                if (control != this.nud_Value)
-                {
-                    oldControls.Add(control);
-                }
-            }
-            foreach (Control control in oldControls)
-            {
-                this.pnl_Text.Controls.Remove(control);
-            }
-            if (oldControls.Count > 0)
-            {
-                this.Height = this.pnl_Text.Controls[0].Height + (this.pnl_Text.Padding.Top * 2);
-            }
+            this.removeExtraBoxes();
             string[] values = value.Split(new string[] { MULTI_VALUE_DELIM }, StringSplitOptions.None);
             Boolean isFirst = true;
             foreach (string temp in values)
@@ -391,31 +376,39 @@ namespace PlugInModule
             if(this.Visible == false)
             {
                 this.chk_UseOption.Checked = false;
-                if (this.pnl_Text.Controls.Count > 1)
-                {
-                    // Taken from nud_Value, e.g. 21 + 2 * 2 = 25.
-                    int height = this.pnl_Text.Controls[0].Height;
-                    int top = this.pnl_Text.Padding.Top;
-                    this.Height = height + (top * 2);
-                }
-                // Collected first and removed afterwards, so Controls is not changed while it is
-                // enumerated.
-                List<Control> removeList = new List<Control>();
-                foreach (Control control in this.pnl_Text.Controls)
-                {
-                    if (control != this.nud_Value)
-                    {
-                        removeList.Add(control);
-                    }
-                }
-                foreach (Control control in removeList)
-                {
-                    this.pnl_Text.Controls.Remove(control);
-                }
+                this.removeExtraBoxes();
                 // Runs after the extra boxes are gone, since a JArray default adds its later
                 // values as new boxes.
                 this.setDefaultValue(this._defaultValue);
                 this.pnl_Help.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Shrinks the row back to nud_Value alone, removing the boxes a default or a value added.
+        /// </summary>
+        private void removeExtraBoxes()
+        {
+            if (this.pnl_Text.Controls.Count > 1)
+            {
+                // Taken from nud_Value, e.g. 21 + 2 * 2 = 25.
+                int height = this.pnl_Text.Controls[0].Height;
+                int top = this.pnl_Text.Padding.Top;
+                this.Height = height + (top * 2);
+            }
+            // Collected first and removed afterwards, so Controls is not changed while it is
+            // enumerated.
+            List<Control> removeList = new List<Control>();
+            foreach (Control control in this.pnl_Text.Controls)
+            {
+                if (control != this.nud_Value)
+                {
+                    removeList.Add(control);
+                }
+            }
+            foreach (Control control in removeList)
+            {
+                this.pnl_Text.Controls.Remove(control);
             }
         }
     }

@@ -317,24 +317,7 @@ namespace PlugInModule {
             if (value == null) {
                 return;
             }
-            if (pnl_Text.Controls.Count > 1) {
-                this.Height = pnl_Text.Controls[0].Height + (pnl_Text.Padding.Top * 2);
-            }
-            List<Control> oldControls = new List<Control>();
-            foreach (Control cont in pnl_Text.Controls) {
-                if (cont != txt_Value) {
-                    oldControls.Add(cont);
-                }
-            }
-            foreach (Control cont in pnl_FileOpen.Controls) {
-                if (cont != btn_FileOpen) {
-                    oldControls.Add(cont);
-                }
-            }
-            foreach (Control cont in oldControls) {
-                pnl_Text.Controls.Remove(cont);
-                pnl_FileOpen.Controls.Remove(cont);
-            }
+            this.removeExtraBoxes();
             // Pieces are split with StringSplitOptions.None, so empty pieces survive:
             // "a|*|*||*|*|b" gives three boxes, the middle one empty. getValue would drop that
             // empty box again.
@@ -415,40 +398,49 @@ namespace PlugInModule {
                 // hidden.
                 this.chk_UseOption.Checked = false;
 
-                if (this.pnl_Text.Controls.Count > 1) {
-                    int cHeight = this.pnl_Text.Controls[0].Height;
-                    int pTop = this.pnl_Text.Padding.Top;
-                    // Back to a single row, e.g. 19 + 2 * 2 = 23.
-                    this.Height = (cHeight * 1) + (pTop * 2);
-                }
+                this.removeExtraBoxes();
 
-                // Controls to remove are gathered first because a ControlCollection cannot change
-                // while it is being enumerated.
-                List<Control> removeControls = new List<Control>();
-                foreach (Control cont in this.pnl_Text.Controls) {
-                    if (cont != this.txt_Value) {
-                        removeControls.Add(cont);
-                    }
-                }
-                foreach (Control cont in this.pnl_FileOpen.Controls) {
-                    if (cont != this.btn_FileOpen) {
-                        removeControls.Add(cont);
-                    }
-                }
-                foreach (Control cont in removeControls) {
-                    if (this.pnl_Text.Controls.Contains(cont)) {
-                        this.pnl_Text.Controls.Remove(cont);
-                    }
-                    else if (this.pnl_FileOpen.Controls.Contains(cont)) {
-                        this.pnl_FileOpen.Controls.Remove(cont);
-                    }
-                }
                 // Defaults are restored only after the extra boxes are gone, so a JArray default
                 // does not stack onto old boxes.
                 setDefaultValue(_defaultValue);
                 this.pnl_Help.Visible = false;
             }
 
+        }
+
+        /// <summary>
+        /// Shrinks the row back to txt_Value and btn_FileOpen alone, removing the boxes and
+        /// buttons a default or a value added.
+        /// </summary>
+        private void removeExtraBoxes() {
+            if (this.pnl_Text.Controls.Count > 1) {
+                int cHeight = this.pnl_Text.Controls[0].Height;
+                int pTop = this.pnl_Text.Padding.Top;
+                // Back to a single row, e.g. 19 + 2 * 2 = 23.
+                this.Height = (cHeight * 1) + (pTop * 2);
+            }
+
+            // Controls to remove are gathered first because a ControlCollection cannot change
+            // while it is being enumerated.
+            List<Control> removeControls = new List<Control>();
+            foreach (Control cont in this.pnl_Text.Controls) {
+                if (cont != this.txt_Value) {
+                    removeControls.Add(cont);
+                }
+            }
+            foreach (Control cont in this.pnl_FileOpen.Controls) {
+                if (cont != this.btn_FileOpen) {
+                    removeControls.Add(cont);
+                }
+            }
+            foreach (Control cont in removeControls) {
+                if (this.pnl_Text.Controls.Contains(cont)) {
+                    this.pnl_Text.Controls.Remove(cont);
+                }
+                else if (this.pnl_FileOpen.Controls.Contains(cont)) {
+                    this.pnl_FileOpen.Controls.Remove(cont);
+                }
+            }
         }
 
         #region Windows Form Designer generated code
