@@ -76,8 +76,7 @@ namespace com.jalbevio.command_client
         {
             ServicePointManager.Expect100Continue = true;
 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3
-                                                 | SecurityProtocolType.Tls
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls
                                                  | SecurityProtocolType.Tls11
                                                  | SecurityProtocolType.Tls12;
             
