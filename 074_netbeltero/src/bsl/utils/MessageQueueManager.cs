@@ -251,7 +251,7 @@ namespace net.beltero.bsl.utils
                 {
                     messageQueue = new MessageQueue(Name);
                     messageQueue.MaximumJournalSize = 524280;
-                    messageQueue.SetPermissions("Everyone", MessageQueueAccessRights.FullControl, AccessControlEntryType.Allow);
+                    messageQueue.SetPermissions("Everyone", MessageQueueAccessRights.GenericRead | MessageQueueAccessRights.GenericWrite, AccessControlEntryType.Allow);
                     messageQueue.Purge();
                     messageQueue.Close();
                     
@@ -267,7 +267,7 @@ namespace net.beltero.bsl.utils
                 messageQueue = MessageQueue.Create(Name);
                 messageQueue.MaximumQueueSize = MaxQueueSize;
                 messageQueue.MaximumJournalSize = 524280;
-                messageQueue.SetPermissions("Everyone", MessageQueueAccessRights.FullControl, AccessControlEntryType.Allow);
+                messageQueue.SetPermissions("Everyone", MessageQueueAccessRights.GenericRead | MessageQueueAccessRights.GenericWrite, AccessControlEntryType.Allow);
                 messageQueue.Refresh();
             }
             catch (System.Exception)
@@ -277,7 +277,7 @@ namespace net.beltero.bsl.utils
                     messageQueue = new MessageQueue(Name);
                     messageQueue.MaximumJournalSize = 524280;
                     messageQueue.MaximumQueueSize = MaxQueueSize;
-                    messageQueue.SetPermissions("Everyone", MessageQueueAccessRights.FullControl, AccessControlEntryType.Allow);
+                    messageQueue.SetPermissions("Everyone", MessageQueueAccessRights.GenericRead | MessageQueueAccessRights.GenericWrite, AccessControlEntryType.Allow);
 
                     Message testMessage = new Message("TEST");
                     messageQueue.Send(testMessage);
