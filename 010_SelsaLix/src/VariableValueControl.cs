@@ -495,8 +495,8 @@ namespace SelsaLix
                 try
                 {
                     if (item.isEncryptedDS) {
-                        // An empty default value is left as it is, not encrypted.
-                        if(!string.IsNullOrEmpty(item.defaultValueDS))
+                        // An empty default value, or one already marked as encrypted, is left as it is.
+                        if(!string.IsNullOrEmpty(item.defaultValueDS) && !AESUtil.IsEncryptedPhrase(item.defaultValueDS))
                         {
                             item.defaultValueDS = AESUtil.markTheEncryptedPhrase(AESUtil.plainTextToEncryptString(item.defaultValueDS, AESUtil.GetSHA256Hash(this.hashKey), AESUtil.getIV));
                         }

@@ -136,6 +136,9 @@ namespace Mirelor.Tests
             });
         }
 
+        private static string SavedDefault(string data, string name) =>
+            JsonConvert.DeserializeObject<SiteScenarioVariable[]>(File.ReadAllText(Path.Combine(data, "sitevars", "5.json"))).Single(v => v.variableName == name).defaultValue;
+
         [Fact]
         public void SiteVariables_AreLoadedFromAndSavedToTheCenter()
         {
@@ -155,6 +158,16 @@ namespace Mirelor.Tests
                     var form = new SelsaLix.VariableValueControl(5, "C1", "H1");
                     Assert.Equal(new[] { "host" }, F<SSComboBox>(form, "cbo_VarCombo").Items.Cast<SiteScenarioVariable>().Select(v => v.variableNameDS));
                     Assert.Equal(2, F<SSComboBox>(form, "cbo_Equip").Items.Count);
+                    // An encrypted default value is encrypted once: saving after an edit of the description keeps it.
+                    F<SSComboBox>(form, "cbo_VarCombo").SelectedIndex = 0;
+                    F<CheckBox>(form, "chk_EncryptionType").Checked = true;
+                    Assert.True((bool)Call(form, "saveVariableValue"));
+                    string encrypted = SavedDefault(data, "host");
+                    F<SSTextBox>(form, "txt_VarDescription").Text = "the host";
+                    Call(form, "txt_VarDescription_Leave", null, EventArgs.Empty);
+                    Assert.True((bool)Call(form, "saveVariableValue"));
+                    Assert.Equal(encrypted, SavedDefault(data, "host"));
+                    Assert.NotEqual("a", encrypted);
                     Call(form, "btn_AddVariable_Click", null, EventArgs.Empty);
                     F<SSTextBox>(form, "txt_VarName").Text = " port ";
                     Call(form, "txt_VarName_Leave", null, EventArgs.Empty);
