@@ -89,6 +89,14 @@ namespace net.beltero.bsl.utils
             using (Stream input = FileOpen(imagePath))
             {
                 result = AddMetaInfo(input, metaTitle, metaSubject, metaComment, imageFormat);
+                if (result == input)
+                {
+                    // An unknown format comes back unchanged: its bytes are copied before the file closes.
+                    result = new MemoryStream();
+                    input.Seek(0, SeekOrigin.Begin);
+                    input.CopyTo(result);
+                    result.Seek(0, SeekOrigin.Begin);
+                }
             }
             return result;
         }   
@@ -102,8 +110,8 @@ namespace net.beltero.bsl.utils
             //디코더 구하기 (image sharing 을 이용한 벤치마킹과 동일하게 PreservePixelFormat 사용 )
             BitmapDecoder decoder = GetBitmapDecoder(input, imageType);
 
-            // For unknown formats the input is returned unchanged; from the path overload that
-            // stream is already disposed.
+            // For unknown formats the input is returned unchanged; the path overload then returns
+            // a copy of it.
             if (decoder == null) return input;
 
             //bitmapFrame 구하기
