@@ -26,15 +26,15 @@ namespace ModuleCustomizeForm
 
         public ModuleSetttingForm(string moduleInfoFilePath) : this()
         {
-            LoadModuleDataFile();
+            LoadModuleDataFile(moduleInfoFilePath);
         }
 
-        private void LoadModuleDataFile()
+        private void LoadModuleDataFile(string moduleInfoFilePath)
         {
-            // Strips the assembly file name to get its folder, e.g. "C:\app\Editor.dll" becomes
-            // "C:\app\module.data".
+            // Without a given path, strips the assembly file name to get its folder, e.g.
+            // "C:\app\Editor.dll" becomes "C:\app\module.data".
             var info = new System.IO.DirectoryInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            var fileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(info.FullName), "module.data");
+            var fileName = moduleInfoFilePath ?? System.IO.Path.Combine(System.IO.Path.GetDirectoryName(info.FullName), "module.data");
             Console.WriteLine("devuser debug ::fileName  {0}", fileName);
             var fileInfo = new System.IO.FileInfo(fileName);
             // A missing file leaves the form with no module data and raises no error.

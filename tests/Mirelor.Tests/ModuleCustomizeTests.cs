@@ -76,14 +76,16 @@ namespace Mirelor.Tests
         {
             using (var box = new Sandbox())
             {
+                string given = Path.Combine(box.Root, "given.data");
+                File.WriteAllText(given, "{\"moduleName\":\"a\",\"propertyList\":[]}\n{\"moduleName\":\"b\",\"propertyList\":[]}\n");
                 string output = RunScript(box,
                     "var info = new ModuleCustomizeForm.ModuleInfo { moduleName = \"m\", propertyList = { new ModuleProperty { name = \"d\", type = \"DateTime\" } } };\n" +
                     "var before = TimeUtil.GetUnixTimeStamp(DateTime.UtcNow); var form = new ModuleSetttingForm(info);\n" +
                     "var value = (long)form.getModuleInfoWhenUsingApplyAtItemList().propertyList[0].value;\n" +
                     "Console.WriteLine(\"NOW=\" + (value >= before && value <= TimeUtil.GetUnixTimeStamp(DateTime.UtcNow)));\n" +
-                    "Console.WriteLine(\"FILE=\" + new ModuleSetttingForm(\"ignored\").getModuleInfo().moduleName);");
+                    "Console.WriteLine(\"FILE=\" + new ModuleSetttingForm(\"" + given + "\").getModuleInfo().moduleName);");
                 Assert.Equal("True", Value(output, "NOW"));
-                Assert.Equal("other", Value(output, "FILE"));
+                Assert.Equal("b", Value(output, "FILE"));
             }
         }
     }
