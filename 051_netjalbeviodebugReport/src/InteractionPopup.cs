@@ -39,6 +39,8 @@ namespace net.jalbevio.debugReport
 
 			InitializeComponent();
 			initControl();
+			// The countdown ends with the dialogue, so a late tick cannot overwrite the result.
+			FormClosed += (s, e) => tm?.Dispose();
 
 			this.Text = "Dialogue";
 			if (string.IsNullOrWhiteSpace(title))

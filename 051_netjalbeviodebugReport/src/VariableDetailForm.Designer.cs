@@ -238,6 +238,7 @@ namespace net.jalbevio.debugReport
             // radPanel_Content_Top
             // 
             this.radPanel_Content_Top.Controls.Add(this.radPanel_ContentTopRight);
+            this.radPanel_Content_Top.Controls.Add(this.radButton_copyValue);
             this.radPanel_Content_Top.Dock = System.Windows.Forms.DockStyle.Top;
             this.radPanel_Content_Top.Location = new System.Drawing.Point(15, 20);
             this.radPanel_Content_Top.Name = "radPanel_Content_Top";
@@ -257,7 +258,7 @@ namespace net.jalbevio.debugReport
             // 
             // radButton_copyValue
             // 
-            this.radButton_copyValue.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+            this.radButton_copyValue.Dock = System.Windows.Forms.DockStyle.Right;
             this.radButton_copyValue.Location = new System.Drawing.Point(5, 18);
             this.radButton_copyValue.Name = "radButton_copyValue";
             this.radButton_copyValue.Size = new System.Drawing.Size(45, 50);

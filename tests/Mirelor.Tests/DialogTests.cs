@@ -51,8 +51,10 @@ namespace Mirelor.Tests
         [InlineData("btn_Func_2", InteractionPopupResult.Step2)]
         public void InteractionPopup_EachButtonGivesItsResult(string button, InteractionPopupResult expected)
         {
-            var popup = new InteractionPopup("Continue?", "Go on", "Retry", "Skip", true, 0, null);
+            var popup = new InteractionPopup("Continue?", "Go on", "Retry", "Skip", true, 500, "abortaserror");
             ShowAndDrive(popup, () => Field<Button>(popup, button).PerformClick());
+            // The countdown ends with the dialogue: its timeout does not overwrite the button's result later.
+            for (var watch = System.Diagnostics.Stopwatch.StartNew(); watch.ElapsedMilliseconds < 1500; System.Threading.Thread.Sleep(20)) Application.DoEvents();
             Assert.Equal(expected, popup.InteractionResult);
         }
 
@@ -74,6 +76,7 @@ namespace Mirelor.Tests
         {
             var form = new VariableDetailForm("G", "list", value, 3);
             string shownPretty = null, copied = null;
+            (bool Shown, string Value, string Copied) copiedValue = (false, null, "");
             ShowAndDrive(form, () =>
             {
                 var box = Field<TextBox>(form, "radTextBox_Value");
@@ -84,12 +87,17 @@ namespace Mirelor.Tests
                 box.Text = box.Text.Replace("1", "7");
                 Field<Button>(form, "radButton_copyText").PerformClick();
                 copied = Clipboard.GetText();
+                var copyValue = Field<Button>(form, "radButton_copyValue");
+                copyValue.PerformClick();
+                copiedValue = (form.Contains(copyValue), box.Text, Clipboard.GetText());
                 form.Close();
             });
             Assert.Equal(pretty.Replace("\r\n", "\n"), shownPretty.Replace("\r\n", "\n").Replace(Environment.NewLine, "\n"));
             Assert.True(form.IsValueChanged);
             Assert.Equal(value.Replace("1", "7"), form.GetValueText);
             Assert.Equal("{{G.list(3)}}", copied);
+            Assert.True(copiedValue.Shown);
+            Assert.Equal(copiedValue.Value, copiedValue.Copied);
         }
 
         [Fact]
