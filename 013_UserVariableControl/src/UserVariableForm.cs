@@ -304,9 +304,10 @@ namespace UserVariableControl
             }
             UserStructer newRowInfo = new UserStructer();
             newRowInfo.GroupName = e.Row.Cells[0].Value.ToString();
-            // Names edited in the grid are trimmed. An emptied cell gives null, which the
-            // duplicate check rejects.
+            // Names edited in the grid are trimmed, in the cell too. An emptied cell gives null,
+            // which the duplicate check rejects.
             newRowInfo.VariableName = e.Row.Cells[1].Value == null?null:e.Row.Cells[1].Value.ToString().Trim();
+            e.Row.Cells[1].Value = newRowInfo.VariableName;
             newRowInfo.IsArray = (bool)e.Row.Cells[2].Value;
 
             if(this.beforeRowInfo.Equals(newRowInfo))

@@ -45,6 +45,17 @@ namespace Mirelor.Tests
                 F<RadButton>(form, "btn_AddVariable").PerformClick();
                 Assert.Contains(new UserStructer("G2", "total"), form.variableList);
 
+                // A name typed with spaces is kept trimmed, in the grid too, so the next rename finds it.
+                var variables = F<RadGridView>(form, "gridview_VariableList");
+                foreach (string name in new[] { " nick ", "nick2" })
+                {
+                    variables.CurrentCell = ((DataGridView)variables).Rows[0].Cells[1];
+                    variables.BeginEdit(false);
+                    variables.EditingControl.Text = name;
+                    variables.EndEdit();
+                }
+                Assert.Contains(new UserStructer("G1", "nick2"), form.variableList);
+
                 // In the group manager: G1 renamed to G9, G2 deleted and added again, G3 added.
                 OnDialog<GroupManagerForm>(dialog =>
                 {
