@@ -52,12 +52,12 @@ namespace net.jalbevio.forms
             }
 
             var textSize = System.Windows.Forms.TextRenderer.MeasureText(father.linkLabel_Message.Text, father.linkLabel_Message.Font);
-            // The panel is widened before the form. The form-width delta is computed afterwards,
-            // so it reduces to WIDTH_PADDING only.
+            // The form grows by what the text lacks plus WIDTH_PADDING, then the panel takes the
+            // text width.
             if (father.radPanel_Message.Width < textSize.Width)
             {
-                father.radPanel_Message.Width = textSize.Width;
                 father.Width += (textSize.Width - father.radPanel_Message.Width) + WIDTH_PADDING;
+                father.radPanel_Message.Width = textSize.Width;
 
                 if (father.Width > MAX_WIDTH)
                 {
