@@ -67,11 +67,12 @@ namespace net.jalbevio.excel
                 return;
 
             // Without an explicit close, pending changes are still saved to the same path and
-            // format before Excel quits.
+            // format before Excel quits; a file opened in read mode is left unchanged.
             if (worksheet != null)
             {
-                ((Microsoft.Office.Interop.Excel._Worksheet)worksheet).SaveAs(excelFilePath, workbook.FileFormat, Type.Missing, Type.Missing, Type.Missing,
-                Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                if (!IsReadMode)
+                    ((Microsoft.Office.Interop.Excel._Worksheet)worksheet).SaveAs(excelFilePath, workbook.FileFormat, Type.Missing, Type.Missing, Type.Missing,
+                    Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 ReleaseObject(worksheet);
             }
             if (workbook != null)

@@ -333,6 +333,14 @@ namespace Mirelor.Tests
             Assert.Equal(new[] { "a,c", "b,1234" }, reader.ReadData("Data", "A1:B2", ExcelControl.K_ExcelDataDirection.Row));
             Assert.Equal(new[] { "c" }, reader.ReadData("Data", "A2", ExcelControl.K_ExcelDataDirection.Row));
             Assert.True(reader.CloseExcelFile());
+
+            // A file only read, its control collected without CloseExcelFile, is left as it was.
+            DateTime written = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            File.SetLastWriteTimeUtc(path, written);
+            new Action(() => { var unclosed = new ExcelControl(); unclosed.OpenExcelFile(path, true); unclosed.GetValue("Data", "1,2"); })();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(written, File.GetLastWriteTimeUtc(path));
             Directory.Delete(dir, true);
         }
     }
