@@ -37,10 +37,10 @@ namespace ScenarioEditorControls
             foreach (GridViewRowInfo row in grid_VariableList.Rows)
             {
                 UserVariableInfo info = new UserVariableInfo();
-                // Name and memo must be strings or null, and the array flag must hold a bool, or
-                // the cast throws. The Reference column is never read back.
+                // Name and memo must be strings or null; an array flag never set (a row the user
+                // added) reads as false. The Reference column is never read back.
                 info.VariableName = (string)row.Cells["col_Name"].Value;
-                info.IsArray = (bool)row.Cells["col_IsArray"].Value;
+                info.IsArray = row.Cells["col_IsArray"].Value as bool? ?? false;
                 info.memo = (string)row.Cells["col_Memo"].Value;
                 result.Add(info);
             }

@@ -113,6 +113,14 @@ namespace Mirelor.Tests
                     Ui.Pump();
                     Assert.NotNull(message);
                     Assert.Equal(new[] { "total|False", "count|True" }, form.GetVariableList().Select(v => v.VariableName + "|" + v.IsArray));
+
+                    // A row the user adds without touching its array box reads back as no array.
+                    grid.CurrentCell = ((DataGridView)grid).Rows[2].Cells[0];
+                    grid.BeginEdit(false);
+                    grid.EditingControl.Text = "fresh";
+                    grid.EndEdit();
+                    Ui.Pump();
+                    Assert.Equal("fresh|False", form.GetVariableList().Select(v => v.VariableName + "|" + v.IsArray).Last());
                 }
             });
         }
