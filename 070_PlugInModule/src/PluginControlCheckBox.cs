@@ -175,10 +175,10 @@ namespace PlugInModule
         }
         private void PluginControlCheckBox_VisibleChanged(object sender, EventArgs e)
         {
-            // Hiding resets the row. It clears the switch, firing useOptionCheckboxClicked if it
-            // was ticked. It then keeps only checkBox1 in pnl_Text, restores the default and hides
-            // help.
-            if(this.Visible == false)
+            // Hiding the row itself resets it; a hidden parent (another tab shown) keeps it. It
+            // clears the switch, firing useOptionCheckboxClicked if it was ticked. It then keeps
+            // only checkBox1 in pnl_Text, restores the default and hides help.
+            if(this.Visible == false && (this.Parent == null || this.Parent.Visible))
             {
                 this.chk_UseOption.Checked = false;
                 List<Control> removeList = new List<Control>();

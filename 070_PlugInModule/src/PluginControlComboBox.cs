@@ -188,7 +188,8 @@ namespace PlugInModule
 		/// </summary>
 		private void PluginControlComboBox_VisibleChanged(object sender, EventArgs e)
 		{
-			if (!this.Visible)
+			// Only hiding the row itself resets it; a hidden parent (another tab shown) keeps it.
+			if (!this.Visible && (this.Parent == null || this.Parent.Visible))
 			{
 				// Unchecking raises CheckedChanged, which disables the row and notifies
 				// useOptionCheckboxClicked subscribers.

@@ -337,7 +337,8 @@ namespace PlugInModule
         /// </summary>
         private void PluginControlDatePickerBox_VisibleChanged(object sender, EventArgs e)
         {
-            if (!this.Visible)
+            // Only hiding the row itself resets it; a hidden parent (another tab shown) keeps it.
+            if (!this.Visible && (this.Parent == null || this.Parent.Visible))
             {
                 // This raises CheckedChanged, and with it useOptionCheckboxClicked, when the box
                 // was checked.

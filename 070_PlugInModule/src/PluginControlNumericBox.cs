@@ -370,10 +370,10 @@ namespace PlugInModule
 
         private void PluginControlNumericBox_VisibleChanged(object sender, EventArgs e)
         {
-            // Hiding resets the row. It clears the switch, which fires useOptionCheckboxClicked if
-            // it was ticked. It then shrinks to one box, drops the extra boxes, reloads the
-            // default and hides help.
-            if(this.Visible == false)
+            // Hiding the row itself resets it; a hidden parent (another tab shown) keeps it. It
+            // clears the switch, which fires useOptionCheckboxClicked if it was ticked. It then
+            // shrinks to one box, drops the extra boxes, reloads the default and hides help.
+            if(this.Visible == false && (this.Parent == null || this.Parent.Visible))
             {
                 this.chk_UseOption.Checked = false;
                 this.removeExtraBoxes();

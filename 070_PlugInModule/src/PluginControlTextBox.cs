@@ -393,7 +393,8 @@ namespace PlugInModule {
         }
 
         private void PluginControlTextBox_VisibleChanged(object sender, EventArgs e) {
-            if (!this.Visible) {
+            // Only hiding the row itself resets it; a hidden parent (another tab shown) keeps it.
+            if (!this.Visible && (this.Parent == null || this.Parent.Visible)) {
                 // Unchecking raises CheckedChanged, so listeners get (name, false) when the row is
                 // hidden.
                 this.chk_UseOption.Checked = false;
