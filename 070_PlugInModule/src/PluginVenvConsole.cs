@@ -51,6 +51,9 @@ namespace PlugInModule
 
         static PluginVenvConsole()
         {
+            pr.OutputDataReceived += Pr_OutputDataReceived;
+            pr.ErrorDataReceived += Pr_ErrorDataReceived;
+            timer.Elapsed += Timer_Elapsed;
             // Both the static constructor and init create and prepare the instance only if none
             // exists, so repeated init calls reuse it.
             if (alabsPpm == null)
