@@ -136,6 +136,11 @@ namespace Mirelor.Tests
         public void OfflineRunsStoredScenariosOnlyWhileTheLicenceAllows()
         {
             Pass();
+            // A schedule that fails to convert (a bot the center does not send) counts as a server error: the stored
+            // scenarios run and stay.
+            string schedule = Path.Combine(data, "schedules", Pam + ".json");
+            File.WriteAllText(schedule, File.ReadAllText(schedule).Replace("{\"botId\":101,", "{\"botId\":999},{\"botId\":101,"));
+            Assert.Contains("QUEUED=101|0|1", Pass());
             Dispose(server);
             Assert.Contains("QUEUED=101|0|1", Pass());
             string last = Directory.GetFiles(box.AppData, "lastConnected.info", SearchOption.AllDirectories).Single();

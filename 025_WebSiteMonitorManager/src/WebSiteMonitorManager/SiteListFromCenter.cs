@@ -106,7 +106,8 @@ namespace WebSiteMonitorManager
         {
             threadCallInterval = getSiteInfoInterval;
             sleepInterval = threadCallInterval;
-            threadSiteListReader = new Thread(new ThreadStart(Looping));
+            // StopThread's interrupt ends Looping here, whether it came during a pass or a sleep.
+            threadSiteListReader = new Thread(() => { try { Looping(); } catch (ThreadInterruptedException) { } });
             threadSiteListReader.IsBackground = true;
             threadSiteListReader.Start();
         }
@@ -436,8 +437,8 @@ namespace WebSiteMonitorManager
                 }
                 catch (ThreadInterruptedException ie)
                 {
-                    // An interrupt from StopThread is rethrown so that it ends the loop and is not
-                    // logged as an ordinary error.
+                    // An interrupt from StopThread is rethrown so that it ends the loop (StartThread's
+                    // thread catches it) and is not logged as an ordinary error.
                     throw ie;
                 }
                 catch (Exception e)
@@ -837,6 +838,7 @@ namespace WebSiteMonitorManager
                 Logger.Error("Get Schedule Scenario Exception : {0}", qmsClient.Url.ToString());
                 if (e != null)
                     Logger.Error("{0}", e.ToString());
+                bServerError = true;
                 return null;
             }
             return res;
