@@ -151,7 +151,7 @@ namespace net.beltero.bsl.utils
 		}
 
         /// <summary>
-        /// Copies width x height from the window DC at (0,0) into the memory bitmap at (left, top).
+        /// Copies width x height from the window DC at (left, top) into the memory bitmap at (0,0).
         /// </summary>
         public static Bitmap GetScreenShot(IntPtr hMainWnd, int left, int top, int width, int height)
         {
@@ -170,7 +170,7 @@ namespace net.beltero.bsl.utils
                 {
                     IntPtr hOldBMP = WinApis.SelectObject(hSrcDC, newBMP);
 
-                    WinApis.BitBlt(hSrcDC, left, top, width, height, hDesktopDC, 0, 0, SRCCOPY);
+                    WinApis.BitBlt(hSrcDC, 0, 0, width, height, hDesktopDC, left, top, SRCCOPY);
 
                     WinApis.SelectObject(hSrcDC, hOldBMP);
 
