@@ -934,12 +934,10 @@ namespace net.beltero.CollectorManager
       if (!work_dir.Exists)
         work_dir.Create();
 
-      // The file name is HourMinute_site_server.report with no zero padding and no date. For
-      // example, 9:05 gives "95_..." and 19:5 gives "195_...", so runs at different times or on
-      // different days can overwrite each other. The server part has ':' turned into '_' and the
-      // scheme and slashes removed.
-      var shortFileName = string.Format("{0}{1}_{2}_{3}.{4}", result.mainResult.collect_time.Value.Hour,
-                                                result.mainResult.collect_time.Value.Minute,
+      // The file name is yyyyMMddHHmmss_site_server.report from the collect time, so runs at
+      // different times or on different days keep their own files. The server part has ':'
+      // turned into '_' and the scheme and slashes removed.
+      var shortFileName = string.Format("{0:yyyyMMddHHmmss}_{1}_{2}.{3}", result.mainResult.collect_time.Value,
                                                 result.mainResult.site_code,
                                                 result.centerServerInfo.Replace(":", "_").Replace("https", "").Replace("http", "").Replace("/", ""),
                                                 "report");

@@ -304,16 +304,18 @@ namespace Mirelor.Tests
         [Fact]
         public void AResultTheCenterCouldNotTakeIsSentAgainWithTheNextRunOnceItAnswers()
         {
-            // The center is down while the agent runs the scenario the manager's queue holds: its result is kept.
+            // The center is down while the agent runs the scenario the manager's queue holds: its result is kept, each
+            // run's apart.
             server.Kill();
             string scenario = Bot(Set(1, "{{G.a}}", "offline")).Replace("\"", "\"\"");
-            Script("MirelorConfig.LoadConfig(\"\"); PamKeyManager.PamKeyForManager = PamKeyManager.GetPamKey; MeasureListServer.RegServerChannel();\n" +
-                "MeasureListClient.Getservice().SetScenario(new CollectSiteWithTransactionV2 { site = new site_info { site_code = \"101\", scenario_version = \"V3\", scenario_text = @\"" + scenario + "\" }, input_time = DateTime.UtcNow });\n" +
-                "System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(\"mono\", \"\\\"" + agent + "\\\"\") { UseShellExecute = false }).WaitForExit(); Environment.Exit(0);");
-            Assert.Single(Written("*.report"));
+            for (int run = 0; run < 2; run++)
+                Script("MirelorConfig.LoadConfig(\"\"); PamKeyManager.PamKeyForManager = PamKeyManager.GetPamKey; MeasureListServer.RegServerChannel();\n" +
+                    "MeasureListClient.Getservice().SetScenario(new CollectSiteWithTransactionV2 { site = new site_info { site_code = \"101\", scenario_version = \"V3\", scenario_text = @\"" + scenario + "\" }, input_time = DateTime.UtcNow });\n" +
+                    "System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(\"mono\", \"\\\"" + agent + "\\\"\") { UseShellExecute = false }).WaitForExit(); Environment.Exit(0);");
+            Assert.Equal(2, Written("*.report").Length);
             server = Sandbox.StartCenter(port, data);
             box.Run(agent, "shortcut", "101");
-            Assert.Equal(2, Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Length);
+            Assert.Equal(3, Directory.GetFiles(Path.Combine(data, "reports"), "*.json").Length);
             Assert.Empty(Written("*.report"));
         }
 
