@@ -139,10 +139,10 @@ namespace net.beltero.bsl.collector.webclient
         /// </summary>
         [NonSerialized()]
         [System.Xml.Serialization.XmlIgnore()]  // For Xml Serializer Exclude
-        public float min_content_ratio = 0.9f;
+        public float min_content_ratio = 90f;
         [NonSerialized()]
         [System.Xml.Serialization.XmlIgnore()]  // For Xml Serializer Exclude
-        public float max_content_ratio = 1.2f;
+        public float max_content_ratio = 120f;
 
         public bool sendForce = false;
 
