@@ -69,8 +69,8 @@ namespace ScenarioEditorControls
             }
 
             // If loadConfig is false while a config exists, the lists stay empty here. The sync
-            // step then adds every kind as a non-favourite, and because that counts as a change,
-            // it saves the result over the stored config.
+            // step then adds every kind as a non-favourite, and does not save that over the
+            // stored config.
             if (loadConfig && string.IsNullOrEmpty(Options.itemIconConfig) == false)
             {
                 // This goes through fromJson on this instance, not a static path. Only this
@@ -85,7 +85,7 @@ namespace ScenarioEditorControls
                 this.pluginItemList = temp.pluginItemList;
             }
 
-            checkNewEventOrDeletedEvent();
+            checkNewEventOrDeletedEvent(loadConfig);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace ScenarioEditorControls
         /// <summary>
         /// Editor에서 새로운 이벤트가 추가되었다면 아이템 목록에 추가해준다.
         /// </summary>
-        private void checkNewEventOrDeletedEvent()
+        private void checkNewEventOrDeletedEvent(bool saveChanges)
         {
             Boolean hasChanged = false;
 
@@ -423,9 +423,9 @@ namespace ScenarioEditorControls
                 pluginItemList.Remove(item);
             }
 
-            // The config is written back only when something was added or removed. Rebinding
-            // plugins alone does not trigger a save.
-            if (hasChanged)
+            // The config is written back only when something was added or removed, and only for
+            // lists loaded from it. Rebinding plugins alone does not trigger a save.
+            if (hasChanged && saveChanges)
             {
                 Options.registerItemIconConfig(this.toJson());
             }

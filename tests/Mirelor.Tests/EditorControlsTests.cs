@@ -223,6 +223,11 @@ namespace Mirelor.Tests
                     EditorControlsTests.F<Button>(panel, "btn_Save").PerformClick();
                     Assert.True((bool)Saved("eventItemList", "Delay")["isFavorite"]);
                     Assert.NotEmpty(JObject.Parse(Options.itemIconConfig)["verifyItemList"]);
+
+                    // A manager made without loading the config leaves the stored one as it is.
+                    string stored = Options.itemIconConfig;
+                    new ItemIconManager(null, false, null);
+                    Assert.Equal(stored, Options.itemIconConfig);
                 });
             }
             finally
