@@ -108,16 +108,17 @@ namespace ScenarioEditorControls
         {
             foreach (GridViewRowInfo row in grid_VariableList.Rows)
             {
-                // Skip the row being pasted into so it does not match itself.
-                if (row.Index != e.RowIndex)
+                // Skip the row being pasted into so it does not match itself. Only a name pasted
+                // into the name column is checked; the grid stores e.Value after this handler.
+                if (row.Index != e.RowIndex && e.Column.Name == "col_Name")
                 {
-                    if ((string)row.Cells["col_Name"].Value == (string)e.RowInfo.Cells["col_Name"].Value)
+                    if ((string)row.Cells["col_Name"].Value == e.Value as string)
                     {
                         MessageBox.Show("Duplicate name. The name is automatically changed.");
                         // Appends "_" and the current tick count, so "count" becomes "count_"
                         // followed by the ticks. Later rows in this loop are compared against the
                         // new name.
-                        e.RowInfo.Cells["col_Name"].Value = e.RowInfo.Cells["col_Name"].Value + "_" + System.DateTime.Now.Ticks;
+                        e.Value = e.Value + "_" + System.DateTime.Now.Ticks;
                     }
                 }
             }

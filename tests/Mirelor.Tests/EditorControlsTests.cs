@@ -114,6 +114,13 @@ namespace Mirelor.Tests
                     Assert.NotNull(message);
                     Assert.Equal(new[] { "total|False", "count|True" }, form.GetVariableList().Select(v => v.VariableName + "|" + v.IsArray));
 
+                    // A name pasted over another row's name is renamed as well.
+                    OnForm(IsMessageBox, box => box.Close());
+                    Clipboard.SetText("total");
+                    Ui.Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+                    Ui.Pump();
+                    Assert.StartsWith("total_", form.GetVariableList()[1].VariableName);
+
                     // A row the user adds without touching its array box reads back as no array.
                     grid.CurrentCell = ((DataGridView)grid).Rows[2].Cells[0];
                     grid.BeginEdit(false);

@@ -452,8 +452,8 @@ namespace Telerik.WinControls.UI
                 && MasterTemplate.ClipboardPasteMode != GridViewClipboardPasteMode.Disable && Clipboard.ContainsText())
             {
                 var a = new GridViewCellValueEventArgs(Row(CurrentCell.RowIndex), Col(CurrentCell.ColumnIndex), Clipboard.GetText());
-                CurrentCell.Value = a.Value;
                 PastingCellClipboardContent?.Invoke(this, a);
+                CurrentCell.Value = a.Value;
                 e.Handled = true;
             }
             base.OnKeyDown(e);
