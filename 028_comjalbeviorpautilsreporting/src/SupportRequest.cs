@@ -268,6 +268,8 @@ namespace com.jalbevio.rpa.utils.reporting
             if (isValid)
             {
                 var attachmentList = new List<Attachment>();
+                // Before this submit zips anything, the temp files listed are pasted screenshots.
+                int pastedCount = tempFileList.Count;
 
                 // First compress the file to be attached
                 try
@@ -347,15 +349,17 @@ namespace com.jalbevio.rpa.utils.reporting
                 }
 
                 bool isSaveAttachment = false;
+                bool isSent = false;
 
                 // Third, if compression is complete, send e-mail.
                 try
                 {
                     // On Cancel nothing is sent, and the finally block still deletes the zips
-                    // built for this attempt.
+                    // built for this attempt; the pasted screenshots stay for the next submit.
                     if (SupportRequest.MessageBoxEx.Show(this, "Would you like to proceed?", "Request Support", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
                         email_send(attachmentList);
+                        isSent = true;
                         SupportRequest.MessageBoxEx.Show(this, "Request Support succeeded");
                         this.Close();
                     }
@@ -377,7 +381,7 @@ namespace com.jalbevio.rpa.utils.reporting
                     }
 
                     // Temp files are kept only when sending failed and the user chose OK.
-                    // Otherwise they are deleted, whatever the outcome.
+                    // Otherwise the zips are deleted, and the pasted screenshots too once sent.
                     if (isSaveAttachment)
                     {
                         string folderPath = MakeAttachmentFileFolder();
@@ -390,7 +394,12 @@ namespace com.jalbevio.rpa.utils.reporting
                     }
                     else
                     {
+                        // Until the mail is sent, the pasted screenshots stay on disk and listed,
+                        // so a later submit attaches them again.
+                        List<string> pastedFiles = tempFileList.GetRange(0, isSent ? 0 : pastedCount);
+                        tempFileList.RemoveRange(0, pastedFiles.Count);
                         DeleteTempFile();
+                        tempFileList.AddRange(pastedFiles);
                     }
                 }
             }
@@ -439,8 +448,8 @@ namespace com.jalbevio.rpa.utils.reporting
                     // Create a new file name, save the image to a temporary folder
                     String filename = Path.GetTempPath() + Guid.NewGuid().ToString() + ".png";
                     image.Save(filename);
-                    // Registered as a temp file so it is deleted, or moved into the save folder,
-                    // after submitting.
+                    // Registered as a temp file so it is deleted once the mail is sent, or moved
+                    // into the save folder when sending fails.
                     tempFileList.Add(filename);
 
                     // Connect the file to the TextBox, separated by ';'
