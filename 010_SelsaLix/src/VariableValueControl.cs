@@ -227,6 +227,8 @@ namespace SelsaLix
 
             //current value
             SiteScenarioVariableValue value = bs_VariableValue.Current as SiteScenarioVariableValue;
+            // An emptied list has no current row, so there is no device to select.
+            if (value == null) return;
 
             int equipCode = value.equipCode;
 
@@ -837,9 +839,11 @@ namespace SelsaLix
                     {
                         dtv_VariableValue.Rows[e.RowIndex].Tag = e.Value;
                         // A throwaway text box supplies the system password character, so the grid
-                        // mask matches the one in the text boxes.
-                        TextBox textBoxTemp = new TextBox { UseSystemPasswordChar = true };
-                        e.Value = new string(textBoxTemp.PasswordChar, e.Value.ToString().Length);
+                        // mask matches the one in the text boxes. It is disposed at once, with its handle.
+                        using (TextBox textBoxTemp = new TextBox { UseSystemPasswordChar = true })
+                        {
+                            e.Value = new string(textBoxTemp.PasswordChar, e.Value.ToString().Length);
+                        }
                     }                    
                 }
             }
