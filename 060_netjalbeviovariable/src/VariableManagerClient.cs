@@ -183,9 +183,9 @@ namespace net.jalbevio.variable
 			StringContent content = new StringContent(dataVariableTextGet.ToString(), Encoding.UTF8, "application/json");
 			try
 			{
-				// The task is discarded, so the try only catches synchronous errors; a failed POST
-				// goes unobserved and the call returns before the value is stored.
-				_ = PostApiResult("/api/v1.0/var/variables", content);
+				// Waits for the POST, so the value is stored when the call returns and a failed POST
+				// is caught here; blocking like GetVariableText, it can deadlock on a UI thread.
+				PostApiResult("/api/v1.0/var/variables", content).Wait();
 			}
 			catch (Exception ex)
 			{
@@ -203,7 +203,7 @@ namespace net.jalbevio.variable
 			StringContent content = new StringContent(setValueText.ToString(), Encoding.UTF8, "application/json");
 			try
 			{
-				_ = PostApiResult("/api/v1.0/var/variables", content);
+				PostApiResult("/api/v1.0/var/variables", content).Wait();
 			}
 			catch (Exception ex)
 			{

@@ -26,7 +26,6 @@ namespace Mirelor.Tests
                     "var loaded = UserEnvironment.WEBSITEMONITOR_BASE_FOLDER; UserEnvironment.WEBSITEMONITOR_BASE_FOLDER = \"" + Sandbox.Out + "\\\\\"; Environment.SetEnvironmentVariable(\"VARIABLE_MANAGER_PORT\", \"" + port + "\");\n" +
                     "var client = new VariableManagerClient(\"http://127.0.0.1:" + port + "\", \"" + box.AppData + "\");\n" +
                     "client.SetUserVariable(\"{{G.user}}\", \"bob\"); client.SetUserVariable(\"{{G.list}}\", new[] { \"a\", \"b\" });\n" +
-                    "for (int i = 0; i < 50 && client.GetVariableText(\"{{G.list}}\") == null; i++) System.Threading.Thread.Sleep(100);\n" +
                     "Console.WriteLine(\"USER=\" + client.GetVariableText(\"{{G.user}}\"));\n" +
                     "Console.WriteLine(\"TEXT=\" + client.GetUserVariableAppliedText(\"{{G.user}}: {{G.list}} in {{Global.year}}\"));\n" +
                     "client.CloseVariableManager(); System.Threading.Thread.Sleep(500);\n");
