@@ -689,7 +689,7 @@ namespace WebSiteMonitorManager
                     {
                         if (schedule != null)
                         {
-                            Logger.Info("GetSiteList schdule time check: start : {0} // end : {1}", schedule.start_time.Value, schedule.end_time.Value);
+                            Logger.Info("GetSiteList schdule time check: start : {0} // end : {1}", schedule.start_time, schedule.end_time);
 
                             Logger.Info("GetSiteList schdule info : siteCode({0}), cronText({1}) "
                                     , schedule.site_code, schedule.cron_text);
